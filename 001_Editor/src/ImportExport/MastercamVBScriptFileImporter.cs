@@ -1,0 +1,31 @@
+using CodeExpert.Shared;
+using Editor.Metadata;
+using Editor.Models;
+using Editor.Resources;
+using MastercamExtensions.ImportExport.Exceptions;
+using MastercamExtensions.ImportExport.Infrastructure.Reading;
+using System;
+
+namespace Editor.ImportExport
+{
+    /// <summary>
+    /// Imports .vbs files as VBScript code documents; reading is left to the base.
+    /// </summary>
+    public class MastercamVBScriptFileImporter : CodeFileImporterBase
+    {
+        public MastercamVBScriptFileImporter(MastercamVBScriptFileFormat fileFormat) : base(fileFormat) { }
+
+        /// <summary>
+        /// Must return the same document type that GetImportType reports.
+        /// </summary>
+        protected override CodeDocument CreateCodeDocument()
+        {
+            return new MastercamVBScriptCodeDocument();
+        }
+
+        protected override Type GetImportType()
+        {
+            return typeof(MastercamVBScriptCodeDocument);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Editor.Views
+{
+    public partial class QuickInfoProviderView : UserControl
+    {
+        public QuickInfoProviderView()
+        {
+            InitializeComponent();
+        }
+    }
+}
