@@ -558,7 +558,7 @@ namespace Editor
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<HeidenhainFileImporter>());
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<GenericAptFileImporter>());
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<TextFileImporter>());
-            this.ImportExportService.RegisterFileImporter(this.Container.Resolve<MastercamPostFileImporter>());
+            this.ImportExportService.RegisterFileImporter(this.Container.Resolve<DorririaPostFileImporter>());
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<LogFileImporter>());
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<VisualBasicFileImporter>());
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<NCConfigurationStateFileImporter>());
@@ -576,7 +576,7 @@ namespace Editor
 
             // TextFileFormat is registered with both an NC exporter and a plain code exporter.
             this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new TextFileFormat()));
-            this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new MastercamPostFileFormat()));
+            this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new DorririaPostFileFormat()));
             this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new LogFileFormat()));
             this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new VisualBasicFileFormat()));
             this.ImportExportService.RegisterFileExporter(this.Container.Resolve<NCConfigurationStateFileExporter>());

@@ -1,4 +1,4 @@
-using DorririaExtensions.Infrastructure;
+using MastercamExtensions.Infrastructure;
 
 namespace Editor.FindExtents
 {

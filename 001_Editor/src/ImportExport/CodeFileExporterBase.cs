@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using DorririaExtensions.ImportExport;
+using MastercamExtensions.ImportExport;
 using Editor.Models;
 
 namespace Editor.ImportExport

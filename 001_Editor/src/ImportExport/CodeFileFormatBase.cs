@@ -1,4 +1,4 @@
-using DorririaExtensions.ImportExport;
+using MastercamExtensions.ImportExport;
 using Editor.Models;
 
 namespace Editor.ImportExport

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
-using DorririaExtensions.ImportExport;
+using MastercamExtensions.ImportExport;
 using Editor.Models;
 
 namespace Editor.ImportExport

@@ -1,4 +1,4 @@
-using DorririaExtensions.ImportExport;
+using MastercamExtensions.ImportExport;
 
 namespace Editor.ImportExport
 {

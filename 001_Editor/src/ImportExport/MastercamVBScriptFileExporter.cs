@@ -1,11 +1,6 @@
-using CodeExpert.Shared;
-using Editor.Common.Export;
 using Editor.Models;
 using Editor.Resources;
-using Editor.Services;
 using MastercamExtensions.ImportExport;
-using MastercamExtensions.ImportExport.Exceptions;
-using MastercamExtensions.ImportExport.Infrastructure.Writing;
 using System;
 
 namespace Editor.ImportExport

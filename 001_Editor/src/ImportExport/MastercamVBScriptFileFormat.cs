@@ -1,4 +1,3 @@
-using CodeExpert.Shared;
 using Editor.Models;
 using Editor.Resources.Strings;
 using MastercamExtensions.ImportExport;

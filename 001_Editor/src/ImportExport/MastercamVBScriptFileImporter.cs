@@ -1,9 +1,5 @@
-using CodeExpert.Shared;
-using Editor.Metadata;
 using Editor.Models;
 using Editor.Resources;
-using MastercamExtensions.ImportExport.Exceptions;
-using MastercamExtensions.ImportExport.Infrastructure.Reading;
 using System;
 
 namespace Editor.ImportExport

@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Runtime.Serialization;
 using System.Xml;
-using DorririaExtensions.ImportExport;
+using MastercamExtensions.ImportExport;
 using Editor.NCConfiguration;
 using Editor.Models;
 

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Xml;
-using DorririaExtensions.ImportExport;
+using MastercamExtensions.ImportExport;
 using Editor.NCConfiguration;
 
 namespace Editor.ImportExport

@@ -1,6 +1,6 @@
 using System;
 using Editor.Models;
-using DorririaExtensions.ImportExport;
+using MastercamExtensions.ImportExport;
 
 namespace Editor.ImportExport
 {

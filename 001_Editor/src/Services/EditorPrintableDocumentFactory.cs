@@ -9,10 +9,10 @@ using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
 using Editor.Common.Print;
 using Editor.ViewModels;
-using DorririaExtensions.Infrastructure.Services;
-using DorririaExtensions.Infrastructure.Services.PageSetup;
-using DorririaExtensions.Infrastructure.ViewModels;
-using DorririaExtensions.Infrastructure.ViewModels.Document;
+using MastercamExtensions.Infrastructure.Services;
+using MastercamExtensions.Infrastructure.Services.PageSetup;
+using MastercamExtensions.Infrastructure.ViewModels;
+using MastercamExtensions.Infrastructure.ViewModels.Document;
 
 namespace Editor.Services
 {

@@ -8,9 +8,9 @@ using Editor.Services.BlockNumbering;
 using Editor.Services.GoToNavigation;
 using Editor.Services.MachineCommunication;
 using Editor.Services.MultiStreamDisplay;
-using DorririaExtensions.Infrastructure.Commands;
-using DorririaExtensions.Infrastructure.Services;
-using DorririaExtensions.Infrastructure.Services.DocumentManagement;
+using MastercamExtensions.Infrastructure.Commands;
+using MastercamExtensions.Infrastructure.Services;
+using MastercamExtensions.Infrastructure.Services.DocumentManagement;
 using Microsoft.Win32;
 using Prism;
 using Prism.Events;
@@ -18,8 +18,8 @@ using System;
 using System.Linq;
 using System.Windows.Input;
 using Prism.Regions;
-using DorririaExtensions.Infrastructure.Services.ImportExport;
-using ImportExportDialog = DorririaExtensions.ImportExport.ImportExportDialog;
+using MastercamExtensions.Infrastructure.Services.ImportExport;
+using ImportExportDialog = MastercamExtensions.ImportExport.ImportExportDialog;
 
 namespace Editor.ViewModels
 {

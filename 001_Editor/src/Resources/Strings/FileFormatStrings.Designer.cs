@@ -102,6 +102,24 @@ namespace Editor.Resources.Strings {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Mastercam VBScript File.
+        /// </summary>
+        public static string MastercamVBScriptFileDescription {
+            get {
+                return ResourceManager.GetString("MastercamVBScriptFileDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to VBScript.
+        /// </summary>
+        public static string MastercamVBScriptFileName {
+            get {
+                return ResourceManager.GetString("MastercamVBScriptFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Microsoft Visual Basic Script File.
         /// </summary>
         public static string MicrosoftVBFileDescription {

@@ -1,7 +1,7 @@
 using ActiproSoftware.Text;
 using Editor.Common.Validation;
 using Editor.ViewModels;
-using DorririaExtensions.Infrastructure.Services;
+using MastercamExtensions.Infrastructure.Services;
 using System;
 using System.Collections.ObjectModel;
 using System.Globalization;

@@ -1,5 +1,5 @@
 using ActiproSoftware.Text;
-using DorririaExtensions.Infrastructure.Views;
+using MastercamExtensions.Infrastructure.Views;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;

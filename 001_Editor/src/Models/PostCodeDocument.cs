@@ -1,0 +1,9 @@
+namespace Editor.Models
+{
+    /// <summary>
+    /// Post code, which the post code view model can debug.
+    /// </summary>
+    public class PostCodeDocument : CodeDocument
+    {
+    }
+}
