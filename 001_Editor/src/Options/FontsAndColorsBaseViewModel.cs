@@ -5,7 +5,6 @@ using ActiproSoftware.Text;
 using ActiproSoftware.Text.Utility;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
-using Editor.Common.Controls.SyntaxEditors.SyntaxEditor;
 using Editor.Common.SyntaxLanguages;
 using Editor.Common.SyntaxLanguages.Classification;
 using Editor.Models;

@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using Editor.NCConfiguration;
 using Editor.Options;
-using Editor.Resources;
+using Strings = Editor.Resources.Strings;
 using Editor.ViewModels.NCConfigurationManagement.ConfigurationEditor;
 using Editor.Views.NCConfigurationManagement.ConfigurationEditor;
 using MastercamExtensions.Infrastructure.Extensions;

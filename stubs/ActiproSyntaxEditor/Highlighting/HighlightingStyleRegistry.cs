@@ -1,0 +1,52 @@
+// Stand-in for the ActiproSoftware SyntaxEditor control side (ActiproSoftware.Windows.*).
+using System.Collections.Generic;
+using ActiproSoftware.Text;
+
+namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting
+{
+    /// <summary>
+    /// The highlighting styles of classification types.
+    /// </summary>
+    public interface IHighlightingStyleRegistry
+    {
+        IEnumerable<IClassificationType> ClassificationTypes { get; }
+
+        /// <summary>
+        /// The style registered for the type, or null.
+        /// </summary>
+        IHighlightingStyle this[IClassificationType classificationType] { get; }
+    }
+}
+
+namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation
+{
+    /// <summary>
+    /// Keeps the style registered for each classification type.
+    /// </summary>
+    public class HighlightingStyleRegistry : IHighlightingStyleRegistry
+    {
+        private readonly Dictionary<IClassificationType, IHighlightingStyle> styles = new Dictionary<IClassificationType, IHighlightingStyle>();
+
+        public IEnumerable<IClassificationType> ClassificationTypes
+        {
+            get { return styles.Keys; }
+        }
+
+        public IHighlightingStyle this[IClassificationType classificationType]
+        {
+            get
+            {
+                styles.TryGetValue(classificationType, out var style);
+                return style;
+            }
+        }
+
+        /// <summary>
+        /// Registers the style for the type, replacing one registered before.
+        /// </summary>
+        public void Register(IClassificationType classificationType, IHighlightingStyle style)
+        {
+            styles[classificationType] = style;
+        }
+    }
+}

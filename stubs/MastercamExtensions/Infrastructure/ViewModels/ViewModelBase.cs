@@ -1,0 +1,41 @@
+// Stand-in for the host application's framework (MastercamExtensions.Infrastructure).
+using System.ComponentModel;
+
+namespace MastercamExtensions.Infrastructure.ViewModels
+{
+    /// <summary>
+    /// A view model over a model object, with property change notification.
+    /// </summary>
+    public class ViewModelBase : INotifyPropertyChanged
+    {
+        private object modelObject;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Setting another model calls <see cref="OnModelObjectChanged"/>.
+        /// </summary>
+        public object ModelObject
+        {
+            get { return modelObject; }
+            set
+            {
+                if (!ReferenceEquals(modelObject, value))
+                {
+                    modelObject = value;
+                    OnModelObjectChanged();
+                    RaisePropertyChanged(nameof(ModelObject));
+                }
+            }
+        }
+
+        protected virtual void OnModelObjectChanged()
+        {
+        }
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for Prism's logging (Prism.Logging).
+namespace Prism.Logging
+{
+    /// <summary>
+    /// The kind of a logged message.
+    /// </summary>
+    public enum Category
+    {
+        Debug,
+        Exception,
+        Info,
+        Warn,
+    }
+
+    /// <summary>
+    /// How urgent a logged message is.
+    /// </summary>
+    public enum Priority
+    {
+        None,
+        High,
+        Medium,
+        Low,
+    }
+
+    /// <summary>
+    /// Writes a message to the host's log.
+    /// </summary>
+    public interface ILoggerFacade
+    {
+        void Log(string message, Category category, Priority priority);
+    }
+}
