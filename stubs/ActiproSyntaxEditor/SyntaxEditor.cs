@@ -1,13 +1,73 @@
 // Stand-in for the ActiproSoftware SyntaxEditor control side (ActiproSoftware.Windows.*).
 using System;
+using System.Windows;
 using System.Windows.Controls;
+using ActiproSoftware.Text;
+using ActiproSoftware.Text.Implementation;
 
 namespace ActiproSoftware.Windows.Controls.SyntaxEditor
 {
     /// <summary>
-    /// The code editor control; a plain control here.
+    /// The code editor control; a plain control over its document here.
     /// </summary>
     public class SyntaxEditor : Control
+    {
+        private IEditorDocument document = new EditorDocument();
+
+        /// <summary>
+        /// Raised when the document's parse data changes.
+        /// </summary>
+        public event RoutedEventHandler DocumentParseDataChanged;
+
+        public IEditorDocument Document
+        {
+            get => document;
+            set
+            {
+                Unhook();
+                document = value ?? new EditorDocument();
+                Hook();
+            }
+        }
+
+        public SyntaxEditor()
+        {
+            Hook();
+        }
+
+        private void Hook()
+        {
+            if (document is CodeDocument code)
+            {
+                code.ParseDataChanged += OnParseDataChanged;
+            }
+        }
+
+        private void Unhook()
+        {
+            if (document is CodeDocument code)
+            {
+                code.ParseDataChanged -= OnParseDataChanged;
+            }
+        }
+
+        private void OnParseDataChanged(object sender, EventArgs e)
+        {
+            DocumentParseDataChanged?.Invoke(this, new RoutedEventArgs());
+        }
+    }
+
+    /// <summary>
+    /// The document of an editor.
+    /// </summary>
+    public interface IEditorDocument : ICodeDocument
+    {
+    }
+
+    /// <summary>
+    /// A code document shown in an editor.
+    /// </summary>
+    public class EditorDocument : CodeDocument, IEditorDocument
     {
     }
 

@@ -87,6 +87,22 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementat
         private LineKind underlineKind;
         private LineWeight underlineWeight;
 
+        public HighlightingStyle()
+        {
+        }
+
+        public HighlightingStyle(Color? foreground)
+        {
+            this.foreground = foreground;
+        }
+
+        public HighlightingStyle(Color? foreground, Color? background, bool? bold)
+        {
+            this.foreground = foreground;
+            this.background = background;
+            this.bold = bold;
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public Color? Background { get => background; set => Set(ref background, value); }

@@ -1,5 +1,6 @@
 // Stand-in for the ActiproSoftware SyntaxEditor control side (ActiproSoftware.Windows.*).
 using System.Collections.Generic;
+using System.Linq;
 using ActiproSoftware.Text;
 
 namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting
@@ -15,6 +16,16 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting
         /// The style registered for the type, or null.
         /// </summary>
         IHighlightingStyle this[IClassificationType classificationType] { get; }
+
+        /// <summary>
+        /// The registered classification type of the key, or null.
+        /// </summary>
+        IClassificationType GetClassificationType(string key);
+
+        /// <summary>
+        /// Registers the style for the type, replacing one registered before.
+        /// </summary>
+        void Register(IClassificationType classificationType, IHighlightingStyle style);
     }
 }
 
@@ -41,12 +52,22 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementat
             }
         }
 
-        /// <summary>
-        /// Registers the style for the type, replacing one registered before.
-        /// </summary>
+        public IClassificationType GetClassificationType(string key)
+        {
+            return styles.Keys.FirstOrDefault(type => type.Key == key);
+        }
+
         public void Register(IClassificationType classificationType, IHighlightingStyle style)
         {
             styles[classificationType] = style;
         }
+    }
+
+    /// <summary>
+    /// The registry that languages share when they are given none of their own.
+    /// </summary>
+    public class AmbientHighlightingStyleRegistry : HighlightingStyleRegistry
+    {
+        public static AmbientHighlightingStyleRegistry Instance { get; } = new AmbientHighlightingStyleRegistry();
     }
 }

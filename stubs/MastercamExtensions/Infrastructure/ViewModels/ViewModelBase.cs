@@ -1,16 +1,12 @@
 // Stand-in for the host application's framework (MastercamExtensions.Infrastructure).
-using System.ComponentModel;
-
 namespace MastercamExtensions.Infrastructure.ViewModels
 {
     /// <summary>
     /// A view model over a model object, with property change notification.
     /// </summary>
-    public class ViewModelBase : INotifyPropertyChanged
+    public class ViewModelBase : NotifyPropertyChangedBase
     {
         private object modelObject;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// Setting another model calls <see cref="OnModelObjectChanged"/>.
@@ -31,11 +27,6 @@ namespace MastercamExtensions.Infrastructure.ViewModels
 
         protected virtual void OnModelObjectChanged()
         {
-        }
-
-        protected void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 }

@@ -10,6 +10,7 @@ using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
 using Editor.Common.SyntaxLanguages.NC.Adornments;
 using Editor.Common.SyntaxLanguages.NC.Lexer;
+using Editor.Common.SyntaxLanguages.NC.Parser;
 using Editor.Common.SyntaxLanguages.NC.Taggers;
 using Editor.NCConfiguration;
 using System;
@@ -30,6 +31,37 @@ namespace Editor.Common.SyntaxLanguages.NC
 		private readonly NCClassificationTypeProvider classificationTypeProvider;
 		private readonly NCLexer nclexer;
 		private NCConfiguration.NCConfiguration ncconfiguration;
+
+		/// <summary>
+		/// Registers the NC lexer, taggers, parser, line commenter and sync-point adornments, with
+		/// classification styles of the language's own; the patterns are those of a default
+		/// configuration until <see cref="UpdateFromNCConfiguration"/> is called.
+		/// </summary>
+		public NCSyntaxLanguage()
+			: base("NC")
+		{
+			classificationTypeProvider = new NCClassificationTypeProvider(new HighlightingStyleRegistry());
+			classificationTypeProvider.RegisterAll();
+			nclexer = new NCLexer(classificationTypeProvider);
+			ncconfiguration = new NCConfiguration.NCConfiguration();
+			ExtentAddressCharacters = new System.Collections.Generic.Dictionary<IParseTarget, System.Collections.Generic.IEnumerable<string>>();
+
+			this.RegisterService<ILexer>(nclexer);
+			RegisterService(typeof(NCTokenTaggerProvider), new NCTokenTaggerProvider(classificationTypeProvider));
+			RegisterService(typeof(SyncPointTagger), new CodeDocumentTaggerProvider<SyncPointTagger>(document => new SyncPointTagger(document)));
+			RegisterService(typeof(ToolChangeIndicatorTagger), new CodeDocumentTaggerProvider<ToolChangeIndicatorTagger>(document => new ToolChangeIndicatorTagger(document)));
+			RegisterService(typeof(SyncPointIntraLineTagger), new TextViewTaggerProvider<SyncPointIntraLineTagger>(view => new SyncPointIntraLineTagger(view)));
+			this.RegisterService<IParser>(new NCParser());
+			this.RegisterLineCommenter(new NCLineBasedCommenter());
+
+			var registry = classificationTypeProvider.Registry;
+			RegisterService(typeof(SyncPointConnectionLineAdornmentManager), new DelegatingAdornmentManagerFactory<SyncPointConnectionLineAdornmentManager>(
+				view => new SyncPointConnectionLineAdornmentManager(view, registry[classificationTypeProvider.SyncPointConnectionLine])));
+			RegisterService(typeof(SyncPointMultiStreamLineHighlightAdornmentManager), new DelegatingAdornmentManagerFactory<SyncPointMultiStreamLineHighlightAdornmentManager>(
+				view => new SyncPointMultiStreamLineHighlightAdornmentManager(view, registry[classificationTypeProvider.SyncPointMultiStreamLineHighlight])));
+			RegisterService(typeof(SyncPointIntraLineAdornmentManager), new DelegatingAdornmentManagerFactory<SyncPointIntraLineAdornmentManager>(
+				view => new SyncPointIntraLineAdornmentManager(view)));
+		}
 
 		public CommandPattern SyncPointPattern => ncconfiguration.SyncPointPattern;
 

@@ -8,7 +8,6 @@ using ActiproSoftware.Text.Tagging;
 using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Text.Utility;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
-using CodeExpert.Shared.Extensions;
 using CodeExpert.Shared.Services.SyncPoints;
 using Editor.Common.SyntaxLanguages.NC;
 using Editor.Common.SyntaxLanguages.NC.Parser;

@@ -1,0 +1,140 @@
+// Stand-in for the ActiproSoftware text framework (ActiproSoftware.Text); names no WPF type.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ActiproSoftware.Text
+{
+    /// <summary>
+    /// A range of offsets.
+    /// </summary>
+    public struct TextRange
+    {
+        public TextRange(int startOffset, int endOffset)
+        {
+            StartOffset = Math.Min(startOffset, endOffset);
+            EndOffset = Math.Max(startOffset, endOffset);
+        }
+
+        public int StartOffset { get; }
+
+        public int EndOffset { get; }
+
+        public int Length => EndOffset - StartOffset;
+    }
+
+    /// <summary>
+    /// A range of a snapshot's text.
+    /// </summary>
+    public struct TextSnapshotRange
+    {
+        public TextSnapshotRange(ITextSnapshot snapshot, int startOffset, int endOffset)
+        {
+            Snapshot = snapshot ?? throw new ArgumentNullException(nameof(snapshot));
+            if (startOffset < 0 || endOffset > snapshot.Length || startOffset > endOffset)
+            {
+                throw new ArgumentOutOfRangeException(nameof(startOffset));
+            }
+
+            StartOffset = startOffset;
+            EndOffset = endOffset;
+        }
+
+        public TextSnapshotRange(ITextSnapshot snapshot, TextRange range)
+            : this(snapshot, range.StartOffset, range.EndOffset)
+        {
+        }
+
+        public static TextSnapshotRange FromSpan(ITextSnapshot snapshot, int offset, int length)
+        {
+            return new TextSnapshotRange(snapshot, offset, offset + length);
+        }
+
+        public ITextSnapshot Snapshot { get; }
+
+        public int StartOffset { get; }
+
+        public int EndOffset { get; }
+
+        public int Length => EndOffset - StartOffset;
+
+        public TextRange TextRange => new TextRange(StartOffset, EndOffset);
+
+        public string Text => Snapshot.Text.Substring(StartOffset, Length);
+
+        public ITextSnapshotLine StartLine => Snapshot.Lines[Snapshot.OffsetToPosition(StartOffset).Line];
+
+        public ITextSnapshotLine EndLine => Snapshot.Lines[Snapshot.OffsetToPosition(EndOffset).Line];
+
+        public TextPosition StartPosition => Snapshot.OffsetToPosition(StartOffset);
+
+        public TextPosition EndPosition => Snapshot.OffsetToPosition(EndOffset);
+
+        /// <summary>
+        /// Whether the ranges share text; an empty range counts where it touches the other.
+        /// </summary>
+        public bool IntersectsWith(TextSnapshotRange other)
+        {
+            return StartOffset < other.EndOffset && other.StartOffset < EndOffset
+                || (Length == 0 && StartOffset >= other.StartOffset && StartOffset <= other.EndOffset)
+                || (other.Length == 0 && other.StartOffset >= StartOffset && other.StartOffset <= EndOffset);
+        }
+    }
+
+    /// <summary>
+    /// An offset in a snapshot.
+    /// </summary>
+    public struct TextSnapshotOffset
+    {
+        public TextSnapshotOffset(ITextSnapshot snapshot, int offset)
+        {
+            Snapshot = snapshot;
+            Offset = offset;
+        }
+
+        public ITextSnapshot Snapshot { get; }
+
+        public int Offset { get; }
+
+        public TextPosition Position => Snapshot.OffsetToPosition(Offset);
+    }
+
+    /// <summary>
+    /// Ranges of one snapshot, sorted, with the ones that overlap or touch joined.
+    /// </summary>
+    public class NormalizedTextSnapshotRangeCollection : List<TextSnapshotRange>
+    {
+        public NormalizedTextSnapshotRangeCollection(TextSnapshotRange range)
+            : this(new[] { range })
+        {
+        }
+
+        public NormalizedTextSnapshotRangeCollection(IEnumerable<TextSnapshotRange> ranges)
+        {
+            foreach (var range in ranges.OrderBy(r => r.StartOffset))
+            {
+                var last = Count - 1;
+                if (last >= 0 && range.StartOffset <= this[last].EndOffset)
+                {
+                    this[last] = new TextSnapshotRange(range.Snapshot, this[last].StartOffset, Math.Max(this[last].EndOffset, range.EndOffset));
+                }
+                else
+                {
+                    Add(range);
+                }
+            }
+        }
+    }
+}
+
+namespace ActiproSoftware.Text
+{
+    /// <summary>
+    /// How a tracked range follows text inserted at its edges.
+    /// </summary>
+    public enum TextRangeTrackingModes
+    {
+        Default,
+        ExpandBothEdges,
+    }
+}

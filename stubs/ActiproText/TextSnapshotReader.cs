@@ -1,0 +1,44 @@
+// Stand-in for the ActiproSoftware text framework (ActiproSoftware.Text); names no WPF type.
+using System;
+
+namespace ActiproSoftware.Text
+{
+    /// <summary>
+    /// Reads a snapshot from an offset.
+    /// </summary>
+    public interface ITextSnapshotReader
+    {
+        ITextSnapshot Snapshot { get; }
+
+        int Offset { get; set; }
+
+        /// <summary>
+        /// The text from the offset, at most the given length, without moving.
+        /// </summary>
+        string PeekText(int length);
+    }
+
+    internal sealed class TextSnapshotReader : ITextSnapshotReader
+    {
+        private int offset;
+
+        public TextSnapshotReader(ITextSnapshot snapshot, int offset)
+        {
+            Snapshot = snapshot;
+            Offset = offset;
+        }
+
+        public ITextSnapshot Snapshot { get; }
+
+        public int Offset
+        {
+            get => offset;
+            set => offset = Math.Min(Math.Max(value, 0), Snapshot.Length);
+        }
+
+        public string PeekText(int length)
+        {
+            return Snapshot.Text.Substring(offset, Math.Min(length, Snapshot.Length - offset));
+        }
+    }
+}
