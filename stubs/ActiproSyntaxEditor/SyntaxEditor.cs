@@ -12,49 +12,19 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     /// </summary>
     public class SyntaxEditor : Control
     {
-        private IEditorDocument document = new EditorDocument();
+        private readonly EditorDocument document = new EditorDocument();
+
+        public SyntaxEditor()
+        {
+            document.ParseDataChanged += (sender, e) => DocumentParseDataChanged?.Invoke(this, new RoutedEventArgs());
+        }
 
         /// <summary>
         /// Raised when the document's parse data changes.
         /// </summary>
         public event RoutedEventHandler DocumentParseDataChanged;
 
-        public IEditorDocument Document
-        {
-            get => document;
-            set
-            {
-                Unhook();
-                document = value ?? new EditorDocument();
-                Hook();
-            }
-        }
-
-        public SyntaxEditor()
-        {
-            Hook();
-        }
-
-        private void Hook()
-        {
-            if (document is CodeDocument code)
-            {
-                code.ParseDataChanged += OnParseDataChanged;
-            }
-        }
-
-        private void Unhook()
-        {
-            if (document is CodeDocument code)
-            {
-                code.ParseDataChanged -= OnParseDataChanged;
-            }
-        }
-
-        private void OnParseDataChanged(object sender, EventArgs e)
-        {
-            DocumentParseDataChanged?.Invoke(this, new RoutedEventArgs());
-        }
+        public IEditorDocument Document => document;
     }
 
     /// <summary>

@@ -71,8 +71,6 @@ namespace ActiproSoftware.Text
     {
         ITextSnapshot Snapshot { get; }
 
-        ITextChangeType Type { get; }
-
         void InsertText(int offset, string text);
 
         void DeleteText(int offset, int length);
@@ -94,13 +92,10 @@ namespace ActiproSoftware.Text
         public TextChange(ITextSnapshot snapshot, ITextChangeType type, ITextChangeOptions options)
         {
             Snapshot = snapshot;
-            Type = type;
             this.options = options ?? new TextChangeOptions();
         }
 
         public ITextSnapshot Snapshot { get; }
-
-        public ITextChangeType Type { get; }
 
         public void InsertText(int offset, string text)
         {

@@ -15,13 +15,6 @@ namespace ActiproSoftware.Text
 
         IPropertyDictionary Properties { get; }
 
-        bool IsReadOnly { get; set; }
-
-        /// <summary>
-        /// Raised after each change of the text.
-        /// </summary>
-        event EventHandler TextChanged;
-
         void SetText(string text);
 
         ITextChange CreateTextChange(ITextChangeType type, ITextChangeOptions options = null);
@@ -55,13 +48,9 @@ namespace ActiproSoftware.Text.Implementation
             CurrentSnapshot = new TextSnapshot(this, string.Empty);
         }
 
-        public event EventHandler TextChanged;
-
         public ITextSnapshot CurrentSnapshot { get; private set; }
 
         public IPropertyDictionary Properties { get; } = new PropertyDictionary();
-
-        public bool IsReadOnly { get; set; }
 
         public void SetText(string text)
         {
@@ -81,12 +70,6 @@ namespace ActiproSoftware.Text.Implementation
         internal void SetCurrentText(string text)
         {
             CurrentSnapshot = new TextSnapshot(this, text.Replace("\r\n", "\n").Replace('\r', '\n'));
-            OnTextChanged();
-        }
-
-        protected virtual void OnTextChanged()
-        {
-            TextChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 

@@ -24,13 +24,9 @@ namespace ActiproSoftware.Text
         /// </summary>
         TextSnapshotRange SnapshotRange { get; }
 
-        string GetSubstring(int offset, int length);
-
         TextPosition OffsetToPosition(int offset);
 
         int PositionToOffset(TextPosition position);
-
-        ITextSnapshotReader GetReader(int offset);
 
         ITextSnapshotReader GetReader(TextPosition position);
 
@@ -71,8 +67,6 @@ namespace ActiproSoftware.Text
         /// is none.
         /// </summary>
         int FirstNonWhitespaceCharacterOffset { get; }
-
-        TextSnapshotRange SnapshotRange { get; }
     }
 
     /// <summary>
@@ -117,11 +111,6 @@ namespace ActiproSoftware.Text
             }
         }
 
-        public string GetSubstring(int offset, int length)
-        {
-            return Text.Substring(offset, length);
-        }
-
         public TextPosition OffsetToPosition(int offset)
         {
             var line = lineStarts.BinarySearch(offset);
@@ -139,14 +128,9 @@ namespace ActiproSoftware.Text
             return Math.Min(line.StartOffset + Math.Max(position.Character, 0), line.EndOffset);
         }
 
-        public ITextSnapshotReader GetReader(int offset)
-        {
-            return new TextSnapshotReader(this, offset);
-        }
-
         public ITextSnapshotReader GetReader(TextPosition position)
         {
-            return GetReader(PositionToOffset(position));
+            return new TextSnapshotReader(this, PositionToOffset(position));
         }
 
         public ITextChange CreateTextChange(ITextChangeType type, ITextChangeOptions options = null)
@@ -206,8 +190,6 @@ namespace ActiproSoftware.Text
                     return offset;
                 }
             }
-
-            public TextSnapshotRange SnapshotRange => new TextSnapshotRange(snapshot, StartOffset, EndOffset);
         }
     }
 }

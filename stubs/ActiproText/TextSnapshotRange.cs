@@ -6,24 +6,6 @@ using System.Linq;
 namespace ActiproSoftware.Text
 {
     /// <summary>
-    /// A range of offsets.
-    /// </summary>
-    public struct TextRange
-    {
-        public TextRange(int startOffset, int endOffset)
-        {
-            StartOffset = Math.Min(startOffset, endOffset);
-            EndOffset = Math.Max(startOffset, endOffset);
-        }
-
-        public int StartOffset { get; }
-
-        public int EndOffset { get; }
-
-        public int Length => EndOffset - StartOffset;
-    }
-
-    /// <summary>
     /// A range of a snapshot's text.
     /// </summary>
     public struct TextSnapshotRange
@@ -40,11 +22,6 @@ namespace ActiproSoftware.Text
             EndOffset = endOffset;
         }
 
-        public TextSnapshotRange(ITextSnapshot snapshot, TextRange range)
-            : this(snapshot, range.StartOffset, range.EndOffset)
-        {
-        }
-
         public static TextSnapshotRange FromSpan(ITextSnapshot snapshot, int offset, int length)
         {
             return new TextSnapshotRange(snapshot, offset, offset + length);
@@ -58,17 +35,11 @@ namespace ActiproSoftware.Text
 
         public int Length => EndOffset - StartOffset;
 
-        public TextRange TextRange => new TextRange(StartOffset, EndOffset);
-
         public string Text => Snapshot.Text.Substring(StartOffset, Length);
 
         public ITextSnapshotLine StartLine => Snapshot.Lines[Snapshot.OffsetToPosition(StartOffset).Line];
 
         public ITextSnapshotLine EndLine => Snapshot.Lines[Snapshot.OffsetToPosition(EndOffset).Line];
-
-        public TextPosition StartPosition => Snapshot.OffsetToPosition(StartOffset);
-
-        public TextPosition EndPosition => Snapshot.OffsetToPosition(EndOffset);
 
         /// <summary>
         /// Whether the ranges share text; an empty range counts where it touches the other.
@@ -79,24 +50,6 @@ namespace ActiproSoftware.Text
                 || (Length == 0 && StartOffset >= other.StartOffset && StartOffset <= other.EndOffset)
                 || (other.Length == 0 && other.StartOffset >= StartOffset && other.StartOffset <= EndOffset);
         }
-    }
-
-    /// <summary>
-    /// An offset in a snapshot.
-    /// </summary>
-    public struct TextSnapshotOffset
-    {
-        public TextSnapshotOffset(ITextSnapshot snapshot, int offset)
-        {
-            Snapshot = snapshot;
-            Offset = offset;
-        }
-
-        public ITextSnapshot Snapshot { get; }
-
-        public int Offset { get; }
-
-        public TextPosition Position => Snapshot.OffsetToPosition(Offset);
     }
 
     /// <summary>

@@ -8,8 +8,6 @@ namespace ActiproSoftware.Text
     /// </summary>
     public interface ITextSnapshotReader
     {
-        ITextSnapshot Snapshot { get; }
-
         int Offset { get; set; }
 
         /// <summary>
@@ -20,25 +18,24 @@ namespace ActiproSoftware.Text
 
     internal sealed class TextSnapshotReader : ITextSnapshotReader
     {
+        private readonly ITextSnapshot snapshot;
         private int offset;
 
         public TextSnapshotReader(ITextSnapshot snapshot, int offset)
         {
-            Snapshot = snapshot;
+            this.snapshot = snapshot;
             Offset = offset;
         }
-
-        public ITextSnapshot Snapshot { get; }
 
         public int Offset
         {
             get => offset;
-            set => offset = Math.Min(Math.Max(value, 0), Snapshot.Length);
+            set => offset = Math.Min(Math.Max(value, 0), snapshot.Length);
         }
 
         public string PeekText(int length)
         {
-            return Snapshot.Text.Substring(offset, Math.Min(length, Snapshot.Length - offset));
+            return snapshot.Text.Substring(offset, Math.Min(length, snapshot.Length - offset));
         }
     }
 }

@@ -89,7 +89,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
     /// <summary>
     /// A lexical state: its pattern groups, the scopes that enter it and the states it may enter.
     /// </summary>
-    public class DynamicLexicalState : ILexicalState
+    public class DynamicLexicalState
     {
         public DynamicLexicalState(int id, string key)
         {
@@ -241,7 +241,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
 
                 AddDefaultToken(tokens, state, ref defaultStart, offset);
                 var tokenState = entered ?? state;
-                tokens.Add(new LexicalToken(group.TokenId, group.TokenKey, offset, offset + length, tokenState, group.ClassificationType ?? tokenState.DefaultClassificationType));
+                tokens.Add(new LexicalToken(group.TokenId, group.TokenKey, offset, offset + length, group.ClassificationType ?? tokenState.DefaultClassificationType));
                 offset += length;
 
                 if (entered != null)
@@ -262,7 +262,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
         {
             if (defaultStart >= 0)
             {
-                tokens.Add(new LexicalToken(state.DefaultTokenId, state.DefaultTokenKey ?? state.Key, defaultStart, offset, state, state.DefaultClassificationType));
+                tokens.Add(new LexicalToken(state.DefaultTokenId, state.DefaultTokenKey ?? state.Key, defaultStart, offset, state.DefaultClassificationType));
                 defaultStart = -1;
             }
         }
@@ -363,13 +363,12 @@ namespace ActiproSoftware.Text.Lexing.Implementation
     /// </summary>
     public class LexicalToken : IToken
     {
-        public LexicalToken(int id, string key, int startOffset, int endOffset, ILexicalState lexicalState, IClassificationType classificationType)
+        public LexicalToken(int id, string key, int startOffset, int endOffset, IClassificationType classificationType)
         {
             Id = id;
             Key = key;
             StartOffset = startOffset;
             EndOffset = endOffset;
-            LexicalState = lexicalState;
             ClassificationType = classificationType;
         }
 
@@ -382,8 +381,6 @@ namespace ActiproSoftware.Text.Lexing.Implementation
         public int EndOffset { get; }
 
         public int Length => EndOffset - StartOffset;
-
-        public ILexicalState LexicalState { get; }
 
         public IClassificationType ClassificationType { get; }
     }

@@ -4,16 +4,6 @@ using System.Collections.Generic;
 namespace ActiproSoftware.Text.Lexing
 {
     /// <summary>
-    /// A lexical state of a lexer.
-    /// </summary>
-    public interface ILexicalState
-    {
-        int Id { get; }
-
-        string Key { get; }
-    }
-
-    /// <summary>
     /// A token that a lexer read.
     /// </summary>
     public interface IToken
@@ -27,8 +17,6 @@ namespace ActiproSoftware.Text.Lexing
         int EndOffset { get; }
 
         int Length { get; }
-
-        ILexicalState LexicalState { get; }
 
         /// <summary>
         /// How the token is highlighted; null when it is not.

@@ -15,16 +15,10 @@ namespace ActiproSoftware.Text.Tagging.Implementation
     {
         protected TaggerBase(string key, IEnumerable<Ordering> orderings, ICodeDocument document, bool isForLanguage)
         {
-            Key = key;
-            Orderings = orderings?.ToList() ?? new List<Ordering>();
             Document = document ?? throw new ArgumentNullException(nameof(document));
         }
 
         public event EventHandler<TagsChangedEventArgs> TagsChanged;
-
-        public string Key { get; }
-
-        public IReadOnlyList<Ordering> Orderings { get; }
 
         public ICodeDocument Document { get; }
 
