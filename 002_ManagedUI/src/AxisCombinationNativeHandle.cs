@@ -80,6 +80,7 @@ public sealed partial class AxisCombinationNativeHandle : IDisposable
                 NativeModule.delete((void*)__os, 16ul);
             }
         }
+        this.ReleaseNative();
         this.pPtr = ouint64;
         GC.KeepAlive(this);
         return this;

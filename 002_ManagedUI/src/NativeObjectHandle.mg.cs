@@ -13,7 +13,7 @@ public sealed partial class NativeObjectHandle : IDisposable
 	public unsafe NativeObjectHandle op_Assign(NativeObject* ptr)
 	{
 		// Builds a new 16-byte holder around ptr, the same as the target handle. The previous
-		// block is not freed here.
+		// block is freed before the new one is kept.
 		std.InternalRecord16_10* pBlock = (std.InternalRecord16_10*)NativeModule.@new(16ul);
 		bool constructed = false;
 		std.InternalRecord16_10* pNew;
@@ -30,6 +30,7 @@ public sealed partial class NativeObjectHandle : IDisposable
 			if (!constructed)
 				NativeModule.delete((void*)pBlock, 16ul);
 		}
+		this.DisposeNative();
 		this.pPtr = pNew;
 		GC.KeepAlive(this);
 		return this;

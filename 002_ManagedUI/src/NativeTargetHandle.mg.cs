@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 public sealed partial class NativeTargetHandle : IDisposable {
 	private unsafe std.NativeBlock16* pPtr;
 
-	[HandleProcessCorruptedStateExceptions]
 	public unsafe NativeTargetHandle(std.NativeTarget* t) {
 		// Allocates 16 bytes for the holder block. If construction throws, the finally frees the
 		// block so no memory is lost.
@@ -49,6 +48,7 @@ public sealed partial class NativeTargetHandle : IDisposable {
 			if( !constructed )
 				NativeModule.delete((void*)pBlock, 16ul);
 		}
+		this.DisposeNative();
 		pPtr = pNew;
 		GC.KeepAlive(this);
 		return this;

@@ -32,6 +32,7 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
       if (!flag)
         global::NativeHelpers.delete((void*) record, 16UL);
     }
+    this.OnFinalize();
     this.pPtr = result;
     GC.KeepAlive((object) this);
     return this;

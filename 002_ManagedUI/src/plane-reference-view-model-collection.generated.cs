@@ -75,6 +75,7 @@ public sealed partial class WrappingHandle : IDisposable
       if (!flag)
         global::NativeHelpers.delete((void*) record, 16UL);
     }
+    this.OnFinalize();
     // Assigning null still allocates a record, wrapping a null target.
     this.pPtr = result;
     GC.KeepAlive((object) this);

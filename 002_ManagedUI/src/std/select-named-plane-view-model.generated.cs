@@ -297,7 +297,7 @@ namespace ManagedUI.Interop
 }
 namespace ZalvoBex.Interop.Planes
 {
-  public class SelectNamedPlaneViewModel : NamedPlaneModelViewModelBase
+  public partial class SelectNamedPlaneViewModel : NamedPlaneModelViewModelBase
   {
     private bool m_IsDisposed;
     private PlaneReferenceViewModelCollection m_NamedPlanes;

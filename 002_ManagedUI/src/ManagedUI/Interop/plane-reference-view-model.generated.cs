@@ -189,7 +189,7 @@ namespace ZalvoBex.Interop.Planes
   /// <summary>
   /// Wraps a single native plane reference for binding.
   /// </summary>
-  public class PlaneReferenceViewModel : NativeModelViewModel
+  public partial class PlaneReferenceViewModel : NativeModelViewModel
   {
     private bool m_IsDisposed;
 

@@ -417,7 +417,7 @@ namespace ManagedUI.Interop
 
 namespace ZalvoBex.Interop.Chaining
 {
-  public class ChainReferenceViewModel : ManagedUI.Interop.ChainReferenceModelBase
+  public partial class ChainReferenceViewModel : ManagedUI.Interop.ChainReferenceModelBase
   {
     private bool m_IsDisposed;
 
@@ -532,6 +532,7 @@ public sealed partial class ChainReferenceBox : global::System.IDisposable
         Module1.delete((void*)ptr2, 16uL);
       }
     }
+    this.ReleaseOnFinalize();
     pPtr = value;
     GC.KeepAlive(this);
     return this;
@@ -588,6 +589,7 @@ public sealed partial class CollectionObserverHandle : global::System.IDisposabl
         Module1.delete((void*)ptr2, 16uL);
       }
     }
+    this.ReleaseOnFinalize();
     pPtr = value;
     GC.KeepAlive(this);
     return this;
@@ -979,7 +981,7 @@ namespace ManagedUI.Interop
 
 namespace ZalvoBex.Interop.Color
 {
-  public class ColorReferenceViewModel : ManagedUI.Interop.ColorReferenceModelBase
+  public partial class ColorReferenceViewModel : ManagedUI.Interop.ColorReferenceModelBase
   {
     private bool m_IsDisposed;
 
@@ -1092,6 +1094,7 @@ public sealed partial class ColorReferenceBox : global::System.IDisposable
         Module1.delete((void*)ptr2, 16uL);
       }
     }
+    this.ReleaseOnFinalize();
     pPtr = value;
     GC.KeepAlive(this);
     return this;
@@ -1146,6 +1149,7 @@ public sealed partial class ColorCollectionObserverHandle : global::System.IDisp
         Module1.delete((void*)ptr2, 16uL);
       }
     }
+    this.ReleaseOnFinalize();
     pPtr = value;
     GC.KeepAlive(this);
     return this;

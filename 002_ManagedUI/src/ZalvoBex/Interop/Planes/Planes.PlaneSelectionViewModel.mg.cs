@@ -12,7 +12,7 @@ namespace ZalvoBex.Interop.Planes {
 	/// View model for choosing a work plane. Each child and command property is released through
 	/// the base class when disposed.
 	/// </summary>
-	public class PlaneSelectionViewModel : ManagedUI.Interop.NativeViewModelBase {
+	public partial class PlaneSelectionViewModel : ManagedUI.Interop.NativeViewModelBase {
 		
 		/// <summary>
 		/// This flag only tracks this level; the base keeps its own flag and does the actual

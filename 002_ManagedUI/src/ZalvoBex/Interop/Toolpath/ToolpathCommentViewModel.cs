@@ -4,14 +4,13 @@ using System.Windows;
 using ManagedUI.Interop;
 using ZalvoBex;
 using ZalvoBex.Interop;
-using ZalvoBex.Interop.Simulation;
 
 namespace ZalvoBex.Interop.Toolpath
 {
     /// <summary>
     /// This class is the ViewModel for the interop class 'ToolpathCommentInterop'
     /// </summary>
-    public class ToolpathCommentViewModel : NativeCommentViewModelBase
+    public partial class ToolpathCommentViewModel : NativeCommentViewModelBase
 	{
 		/// <summary>
 		/// Tracks whether this level has run its own .NET-side teardown; the base class keeps a

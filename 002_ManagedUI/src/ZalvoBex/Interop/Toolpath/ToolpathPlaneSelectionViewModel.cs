@@ -6,14 +6,13 @@ using System.Windows.Input;
 using ManagedUI.Interop;
 using ZalvoBex;
 using ZalvoBex.Interop;
-using ZalvoBex.Interop.Simulation;
 
 namespace ZalvoBex.Interop.Toolpath
 {
     /// <summary>
     /// This class is the ViewModel for the interop class 'ToolpathPlaneSelectionInterop'
     /// </summary>
-    public class ToolpathPlaneSelectionViewModel : PlaneSelectionViewModelBase
+    public partial class ToolpathPlaneSelectionViewModel : PlaneSelectionViewModelBase
 	{
 		/// <summary>
 		/// Tracks this level's own teardown. The base class keeps its own flag and owns the native

@@ -12,7 +12,7 @@ namespace ZalvoBex.Interop.Toolpath
     /// Disposes its own state once, then always hands off to the base class, which tears down
     /// registered collections and native handles.
     /// </summary>
-    public class ToolpathAxisCombinationViewModel : AxisCombinationNativeBase
+    public partial class ToolpathAxisCombinationViewModel : AxisCombinationNativeBase
     {
         private bool m_IsDisposed;
         private AxisCombinationReferenceViewModelCollection m_AxisCombinationReferences;

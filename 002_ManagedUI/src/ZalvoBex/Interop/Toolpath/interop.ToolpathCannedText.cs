@@ -15,7 +15,7 @@ namespace ZalvoBex.Interop.Toolpath
     /// Exposes canned text, its options and the add/remove commands for binding; the base class
     /// owns their teardown.
     /// </summary>
-    public class ToolpathCannedTextViewModel : CannedTextNativeBase
+    public partial class ToolpathCannedTextViewModel : CannedTextNativeBase
     {
         private bool m_IsDisposed;
         private ICommand m_AddCannedTextCommand;

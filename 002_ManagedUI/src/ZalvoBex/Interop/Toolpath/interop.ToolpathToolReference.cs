@@ -11,7 +11,9 @@ using System.Windows.Media.Imaging;
 
 namespace ZalvoBex.Interop.Toolpath
 {
-    public class ToolpathToolReferenceViewModel : ToolReferenceNativeBase
+    using Color = System.Windows.Media.Color;
+
+    public partial class ToolpathToolReferenceViewModel : ToolReferenceNativeBase
     {
         private bool m_IsDisposed;
 

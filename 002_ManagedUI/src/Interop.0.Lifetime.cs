@@ -1,0 +1,64 @@
+// The part's own lifetime halves of the holders in Interop.0.cs: constructors and the destroy/finalize pairs.
+using NativeInterop;
+
+public sealed partial class ToolReferenceNativeHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe ToolReferenceNativeHandle(IToolpathToolReference* target)
+    {
+        pPtr = (std.PublicRecord16_26*)NativeRecord.Create(target);
+    }
+
+    ~ToolReferenceNativeHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyNative()
+    {
+        ReleaseNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void ReleaseNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_26*)NativeRecord.Empty;
+    }
+}
+
+public sealed partial class ToolReferenceObserverHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe ToolReferenceObserverHandle(ManagedUI.Interop.ToolReferenceObserverTarget* target)
+    {
+        pPtr = (std.InternalRecord16_33*)NativeRecord.Create(target);
+    }
+
+    ~ToolReferenceObserverHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyNative()
+    {
+        ReleaseNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void ReleaseNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_33*)NativeRecord.Empty;
+    }
+}

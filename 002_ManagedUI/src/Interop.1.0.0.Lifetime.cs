@@ -1,0 +1,64 @@
+// The part's own lifetime halves of the holders in Interop.1.0.0.cs: constructors and the destroy/finalize pairs.
+using NativeInterop;
+
+public sealed partial class CannedTextNativeHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe CannedTextNativeHandle(IToolpathCannedText* target)
+    {
+        pPtr = (std.PublicRecord16_21*)NativeRecord.Create(target);
+    }
+
+    ~CannedTextNativeHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyNative()
+    {
+        ReleaseNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void ReleaseNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_21*)NativeRecord.Empty;
+    }
+}
+
+public sealed partial class CannedTextObserverHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe CannedTextObserverHandle(ManagedUI.Interop.CannedTextObserverTarget* target)
+    {
+        pPtr = (std.InternalRecord16_28*)NativeRecord.Create(target);
+    }
+
+    ~CannedTextObserverHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyNative()
+    {
+        ReleaseNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void ReleaseNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_28*)NativeRecord.Empty;
+    }
+}

@@ -1,0 +1,33 @@
+// The part's own lifetime halves of the holders in MiscellaneousIntegerHandle.mg.cs: constructors and the destroy/finalize pairs.
+using NativeInterop;
+
+public sealed partial class MiscellaneousIntegerHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe MiscellaneousIntegerHandle(IMiscellaneousInteger* target)
+    {
+        pPtr = (std.PublicRecord16_12*)NativeRecord.Create(target);
+    }
+
+    ~MiscellaneousIntegerHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DisposeManaged()
+    {
+        DisposeNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_12*)NativeRecord.Empty;
+    }
+}

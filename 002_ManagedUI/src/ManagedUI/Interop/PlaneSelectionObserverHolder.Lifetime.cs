@@ -1,0 +1,36 @@
+// The part's own lifetime halves of the holders in PlaneSelectionObserverHolder.cs: constructors and the destroy/finalize pairs.
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public sealed partial class PlaneSelectionObserverHolder
+    {
+        /// <summary>
+        /// Holds the object in a new native record.
+        /// </summary>
+        public unsafe PlaneSelectionObserverHolder(ManagedUI.Interop.PlaneSelectionObserver* target)
+        {
+            pPtr = (std.InternalRecord16_30*)NativeRecord.Create(target);
+        }
+
+        ~PlaneSelectionObserverHolder()
+        {
+            Dispose(false);
+        }
+
+        private void Clear()
+        {
+            ClearNative();
+        }
+
+        /// <summary>
+        /// Lets the object go and frees the record; the holder is left on the empty record, so a
+        /// second disposal does nothing.
+        /// </summary>
+        private unsafe void ClearNative()
+        {
+            NativeRecord.Destroy(pPtr);
+            pPtr = (std.InternalRecord16_30*)NativeRecord.Empty;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+// The part's own halves of the view-model bases in interop.ManagedUI.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class AxisCombinationNativeBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe AxisCombinationNativeBase(global::IToolpathAxisCombination* model)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new AxisCombinationNativeModel(model);
+            m_spModelObserverImpl = new AxisCombinationModelObserver(NativeMemory.New<global::ModelObserverImpl>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public bool HasErrors => false;
+
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// The part's own lifetime halves of the holders in NativeTargetHandle.mg.cs: constructors and the destroy/finalize pairs.
+using NativeInterop;
+
+public sealed partial class NativeTargetHandle
+{
+    ~NativeTargetHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DisposeManaged()
+    {
+        DisposeNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.NativeBlock16*)NativeRecord.Empty;
+    }
+}

@@ -1,0 +1,33 @@
+// The part's own lifetime halves of the holders in ToolPlaneWorkOffsetHolder.cs: constructors and the destroy/finalize pairs.
+using NativeInterop;
+
+public sealed partial class ToolPlaneWorkOffsetHolder
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe ToolPlaneWorkOffsetHolder(IToolpathToolPlaneWorkOffset* target)
+    {
+        pPtr = (std.PublicRecord16_25*)NativeRecord.Create(target);
+    }
+
+    ~ToolPlaneWorkOffsetHolder()
+    {
+        Dispose(false);
+    }
+
+    private void Clear()
+    {
+        ClearNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void ClearNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_25*)NativeRecord.Empty;
+    }
+}

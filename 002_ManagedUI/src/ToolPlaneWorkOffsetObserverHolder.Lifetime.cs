@@ -1,0 +1,33 @@
+// The part's own lifetime halves of the holders in ToolPlaneWorkOffsetObserverHolder.cs: constructors and the destroy/finalize pairs.
+using NativeInterop;
+
+public sealed partial class ToolPlaneWorkOffsetObserverHolder
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe ToolPlaneWorkOffsetObserverHolder(ManagedUI.Interop.ToolPlaneWorkOffsetObserver* target)
+    {
+        pPtr = (std.InternalRecord16_32*)NativeRecord.Create(target);
+    }
+
+    ~ToolPlaneWorkOffsetObserverHolder()
+    {
+        Dispose(false);
+    }
+
+    private void Clear()
+    {
+        ClearNative();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void ClearNative()
+    {
+        NativeRecord.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_32*)NativeRecord.Empty;
+    }
+}
