@@ -1,4 +1,5 @@
 // The part's own lifetime halves of the holders in AxisCombinationNativeHandle.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
 using NativeInterop;
 
 public sealed partial class AxisCombinationNativeHandle
@@ -19,7 +20,7 @@ public sealed partial class AxisCombinationNativeHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.NativeSlot16*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.NativeSlot16*)NativeRecords.Empty;
     }
 }

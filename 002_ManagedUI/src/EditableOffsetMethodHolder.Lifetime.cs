@@ -8,7 +8,7 @@ public sealed partial class EditableOffsetMethodHolder
     /// </summary>
     public unsafe EditableOffsetMethodHolder(IToolpathToolPlaneWorkOffset.IEditableOffsetMethod* target)
     {
-        pPtr = (std.PublicRecord16_24*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_24*)NativeRecords.Create(target);
     }
 
     ~EditableOffsetMethodHolder()
@@ -27,7 +27,7 @@ public sealed partial class EditableOffsetMethodHolder
     /// </summary>
     private unsafe void ClearNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_24*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_24*)NativeRecords.Empty;
     }
 }

@@ -8,7 +8,7 @@ public sealed partial class EditableOffsetMethodObserverHolder
     /// </summary>
     public unsafe EditableOffsetMethodObserverHolder(ManagedUI.Interop.EditableOffsetMethodObserver* target)
     {
-        pPtr = (std.InternalRecord16_31*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_31*)NativeRecords.Create(target);
     }
 
     ~EditableOffsetMethodObserverHolder()
@@ -27,7 +27,7 @@ public sealed partial class EditableOffsetMethodObserverHolder
     /// </summary>
     private unsafe void ClearNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_31*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_31*)NativeRecords.Empty;
     }
 }

@@ -1,4 +1,5 @@
 // The part's own lifetime halves of the holders in Interop.0.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
 using NativeInterop;
 
 public sealed partial class ToolReferenceNativeHandle
@@ -8,7 +9,7 @@ public sealed partial class ToolReferenceNativeHandle
     /// </summary>
     public unsafe ToolReferenceNativeHandle(IToolpathToolReference* target)
     {
-        pPtr = (std.PublicRecord16_26*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_26*)NativeRecords.Create(target);
     }
 
     ~ToolReferenceNativeHandle()
@@ -27,8 +28,8 @@ public sealed partial class ToolReferenceNativeHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_26*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_26*)NativeRecords.Empty;
     }
 }
 
@@ -39,7 +40,7 @@ public sealed partial class ToolReferenceObserverHandle
     /// </summary>
     public unsafe ToolReferenceObserverHandle(ManagedUI.Interop.ToolReferenceObserverTarget* target)
     {
-        pPtr = (std.InternalRecord16_33*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_33*)NativeRecords.Create(target);
     }
 
     ~ToolReferenceObserverHandle()
@@ -58,7 +59,7 @@ public sealed partial class ToolReferenceObserverHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_33*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_33*)NativeRecords.Empty;
     }
 }

@@ -8,7 +8,7 @@ public sealed partial class CannedTextNativeHandle
     /// </summary>
     public unsafe CannedTextNativeHandle(IToolpathCannedText* target)
     {
-        pPtr = (std.PublicRecord16_21*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_21*)NativeRecords.Create(target);
     }
 
     ~CannedTextNativeHandle()
@@ -27,8 +27,8 @@ public sealed partial class CannedTextNativeHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_21*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_21*)NativeRecords.Empty;
     }
 }
 
@@ -39,7 +39,7 @@ public sealed partial class CannedTextObserverHandle
     /// </summary>
     public unsafe CannedTextObserverHandle(ManagedUI.Interop.CannedTextObserverTarget* target)
     {
-        pPtr = (std.InternalRecord16_28*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_28*)NativeRecords.Create(target);
     }
 
     ~CannedTextObserverHandle()
@@ -58,7 +58,7 @@ public sealed partial class CannedTextObserverHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_28*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_28*)NativeRecords.Empty;
     }
 }

@@ -7,13 +7,13 @@ using NativeInterop;
 /// Holds a native object in a shared-pointer record, as the part's other holders do; disposing
 /// lets the object go and frees the record.
 /// </summary>
-public abstract unsafe class NativeRecordHolder<T> : IDisposable where T : unmanaged
+public unsafe class NativeRecordHolder<T> : IDisposable where T : unmanaged
 {
     private void* record;
 
-    protected NativeRecordHolder(T* target)
+    public NativeRecordHolder(T* target)
     {
-        record = NativeRecord.Create(target);
+        record = NativeRecords.Create(target);
     }
 
     ~NativeRecordHolder()
@@ -31,7 +31,7 @@ public abstract unsafe class NativeRecordHolder<T> : IDisposable where T : unman
     /// </summary>
     public void reset()
     {
-        NativeRecord.Reset(record);
+        NativeRecords.Reset(record);
         GC.KeepAlive(this);
     }
 
@@ -47,8 +47,8 @@ public abstract unsafe class NativeRecordHolder<T> : IDisposable where T : unman
     /// </summary>
     private void Release()
     {
-        NativeRecord.Destroy(record);
-        record = NativeRecord.Empty;
+        NativeRecords.Destroy(record);
+        record = NativeRecords.Empty;
     }
 }
 

@@ -1,4 +1,5 @@
 // The part's own lifetime halves of the holders in ModelObserverHandle.mg.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
 using NativeInterop;
 
 public sealed partial class ModelObserverHandle
@@ -8,7 +9,7 @@ public sealed partial class ModelObserverHandle
     /// </summary>
     public unsafe ModelObserverHandle(ModelObserverImpl* target)
     {
-        pPtr = (std.InternalRecord16_21*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_21*)NativeRecords.Create(target);
     }
 
     ~ModelObserverHandle()
@@ -27,7 +28,7 @@ public sealed partial class ModelObserverHandle
     /// </summary>
     private unsafe void DisposeNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_21*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_21*)NativeRecords.Empty;
     }
 }

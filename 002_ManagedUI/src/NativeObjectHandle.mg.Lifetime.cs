@@ -1,4 +1,5 @@
 // The part's own lifetime halves of the holders in NativeObjectHandle.mg.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
 using NativeInterop;
 
 public sealed partial class NativeObjectHandle
@@ -8,7 +9,7 @@ public sealed partial class NativeObjectHandle
     /// </summary>
     public unsafe NativeObjectHandle(NativeObject* target)
     {
-        pPtr = (std.InternalRecord16_10*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_10*)NativeRecords.Create(target);
     }
 
     ~NativeObjectHandle()
@@ -27,7 +28,7 @@ public sealed partial class NativeObjectHandle
     /// </summary>
     private unsafe void DisposeNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_10*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_10*)NativeRecords.Empty;
     }
 }

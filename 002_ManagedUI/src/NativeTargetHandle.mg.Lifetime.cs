@@ -19,7 +19,7 @@ public sealed partial class NativeTargetHandle
     /// </summary>
     private unsafe void DisposeNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.NativeBlock16*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.NativeBlock16*)NativeRecords.Empty;
     }
 }

@@ -8,7 +8,7 @@ public sealed partial class PlaneObserverHandle
     /// </summary>
     public unsafe PlaneObserverHandle(ManagedUI.Interop.PlaneReferenceObserver* target)
     {
-        pPtr = (std.InternalRecord16_24*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_24*)NativeRecords.Create(target);
     }
 
     ~PlaneObserverHandle()
@@ -27,7 +27,7 @@ public sealed partial class PlaneObserverHandle
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_24*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_24*)NativeRecords.Empty;
     }
 }

@@ -8,7 +8,7 @@ public sealed partial class PlaneSelectionHolder
     /// </summary>
     public unsafe PlaneSelectionHolder(IToolpathPlaneSelection* target)
     {
-        pPtr = (std.PublicRecord16_23*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_23*)NativeRecords.Create(target);
     }
 
     ~PlaneSelectionHolder()
@@ -27,7 +27,7 @@ public sealed partial class PlaneSelectionHolder
     /// </summary>
     private unsafe void ClearNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_23*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_23*)NativeRecords.Empty;
     }
 }

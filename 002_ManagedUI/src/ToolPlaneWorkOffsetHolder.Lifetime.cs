@@ -8,7 +8,7 @@ public sealed partial class ToolPlaneWorkOffsetHolder
     /// </summary>
     public unsafe ToolPlaneWorkOffsetHolder(IToolpathToolPlaneWorkOffset* target)
     {
-        pPtr = (std.PublicRecord16_25*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_25*)NativeRecords.Create(target);
     }
 
     ~ToolPlaneWorkOffsetHolder()
@@ -27,7 +27,7 @@ public sealed partial class ToolPlaneWorkOffsetHolder
     /// </summary>
     private unsafe void ClearNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_25*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_25*)NativeRecords.Empty;
     }
 }

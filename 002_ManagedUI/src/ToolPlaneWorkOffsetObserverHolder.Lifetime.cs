@@ -8,7 +8,7 @@ public sealed partial class ToolPlaneWorkOffsetObserverHolder
     /// </summary>
     public unsafe ToolPlaneWorkOffsetObserverHolder(ManagedUI.Interop.ToolPlaneWorkOffsetObserver* target)
     {
-        pPtr = (std.InternalRecord16_32*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_32*)NativeRecords.Create(target);
     }
 
     ~ToolPlaneWorkOffsetObserverHolder()
@@ -27,7 +27,7 @@ public sealed partial class ToolPlaneWorkOffsetObserverHolder
     /// </summary>
     private unsafe void ClearNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_32*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_32*)NativeRecords.Empty;
     }
 }

@@ -8,7 +8,7 @@ public sealed partial class CollectionObserverHandle2
     /// </summary>
     public unsafe CollectionObserverHandle2(ManagedUI.Interop.PlaneReferenceCollectionObserver* target)
     {
-        pPtr = (std.InternalRecord16_12*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_12*)NativeRecords.Create(target);
     }
 
     ~CollectionObserverHandle2()
@@ -27,7 +27,7 @@ public sealed partial class CollectionObserverHandle2
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_12*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_12*)NativeRecords.Empty;
     }
 }

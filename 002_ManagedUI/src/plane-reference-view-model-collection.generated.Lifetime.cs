@@ -19,7 +19,7 @@ public sealed partial class WrappingHandle
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_36*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_36*)NativeRecords.Empty;
     }
 }

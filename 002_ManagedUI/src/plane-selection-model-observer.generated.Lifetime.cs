@@ -8,7 +8,7 @@ public sealed partial class PlaneSelectionObserverHandle
     /// </summary>
     public unsafe PlaneSelectionObserverHandle(ManagedUI.Interop.PlaneSelectionObserver* target)
     {
-        pPtr = (std.InternalRecord16_25*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_25*)NativeRecords.Create(target);
     }
 
     ~PlaneSelectionObserverHandle()
@@ -27,7 +27,7 @@ public sealed partial class PlaneSelectionObserverHandle
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_25*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_25*)NativeRecords.Empty;
     }
 }

@@ -8,7 +8,7 @@ public sealed partial class PlaneSelectionHandle
     /// </summary>
     public unsafe PlaneSelectionHandle(IPlaneSelection* target)
     {
-        pPtr = (std.PublicRecord16_18*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_18*)NativeRecords.Create(target);
     }
 
     ~PlaneSelectionHandle()
@@ -27,7 +27,7 @@ public sealed partial class PlaneSelectionHandle
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_18*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_18*)NativeRecords.Empty;
     }
 }

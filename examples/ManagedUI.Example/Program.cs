@@ -1,4 +1,6 @@
 using System;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using JobSetup.Interop.MachineGroupSetup;
 using NativeInterop;
 using ZalvoBex.Interop.Planes;
 using ZalvoBex.Interop.Toolpath;
@@ -33,10 +35,17 @@ namespace ManagedUI.Example
                 Console.WriteLine("plane references: a collection over 0x" + ((IntPtr)planes).ToString("X") + ", native blocks " + NativeMemory.LiveBlocks);
             }
 
+            var machine = NativeHost.Create<IMachine>();
+            using (var viewModel = new MachineViewModel(machine))
+            {
+                Show("job setup machine", (IntPtr)machine, (IntPtr)viewModel.RawNativeModel);
+            }
+
             Console.WriteLine("native blocks after disposal, held by the host: " + NativeMemory.LiveBlocks);
             NativeHost.Release(planeSelection);
             NativeHost.Release(comment);
             NativeHost.Release(planes);
+            NativeHost.Release(machine);
             Console.WriteLine("native blocks after the host lets go: " + NativeMemory.LiveBlocks);
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the C++ half of the interop: the native functions that the managed half calls,
-// under the names it calls them by. Each works on the records of NativeInterop.NativeRecord.
+// under the names it calls them by. Each works on the records of NativeInterop.NativeRecords.
 using NativeInterop;
 
 /// <summary>
@@ -32,25 +32,25 @@ public static unsafe partial class NativeModule
 
     public static void delete(void* block, ulong size) => NativeMemory.Free(block);
 
-    public static std.NativeSlot16* ConstructAxisCombinationSlot(std.NativeSlot16* record, std.AxisCombinationReference* target) => (std.NativeSlot16*)NativeRecord.Construct(record, target);
+    public static std.NativeSlot16* ConstructAxisCombinationSlot(std.NativeSlot16* record, std.AxisCombinationReference* target) => (std.NativeSlot16*)NativeRecords.Construct(record, target);
 
-    public static std.InternalRecord16_10* ConstructNativeObject(std.InternalRecord16_10* record, NativeObject* target) => (std.InternalRecord16_10*)NativeRecord.Construct(record, target);
+    public static std.InternalRecord16_10* ConstructNativeObject(std.InternalRecord16_10* record, NativeObject* target) => (std.InternalRecord16_10*)NativeRecords.Construct(record, target);
 
-    public static std.NativeBlock16* ConstructNativeTarget(std.NativeBlock16* record, std.NativeTarget* target) => (std.NativeBlock16*)NativeRecord.Construct(record, target);
+    public static std.NativeBlock16* ConstructNativeTarget(std.NativeBlock16* record, std.NativeTarget* target) => (std.NativeBlock16*)NativeRecords.Construct(record, target);
 
-    public static void ResetCannedTextObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetCannedTextObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetCannedTextPointer(void* record) => NativeRecord.Reset(record);
+    public static void ResetCannedTextPointer(void* record) => NativeRecords.Reset(record);
 
-    public static void ResetMiscellaneousInteger(void* record) => NativeRecord.Reset(record);
+    public static void ResetMiscellaneousInteger(void* record) => NativeRecords.Reset(record);
 
-    public static void ResetModelObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetModelObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetNativeObject(void* record, void* target) => NativeRecord.Reset(record, target);
+    public static void ResetNativeObject(void* record, void* target) => NativeRecords.Reset(record, target);
 
-    public static void ResetToolReferenceObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetToolReferenceObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetToolReferencePointer(void* record) => NativeRecord.Reset(record);
+    public static void ResetToolReferencePointer(void* record) => NativeRecords.Reset(record);
 }
 
 /// <summary>
@@ -62,9 +62,9 @@ public static unsafe partial class NativeHelpers
 
     public static void delete(void* block, ulong size) => NativeMemory.Free(block);
 
-    public static std.InternalRecord16_12* ConstructCollectionObserver(std.InternalRecord16_12* record, void* observer) => (std.InternalRecord16_12*)NativeRecord.Construct(record, observer);
+    public static std.InternalRecord16_12* ConstructCollectionObserver(std.InternalRecord16_12* record, void* observer) => (std.InternalRecord16_12*)NativeRecords.Construct(record, observer);
 
-    public static std.InternalRecord16_36* ConstructWrapping(std.InternalRecord16_36* record, void* wrapping) => (std.InternalRecord16_36*)NativeRecord.Construct(record, wrapping);
+    public static std.InternalRecord16_36* ConstructWrapping(std.InternalRecord16_36* record, void* wrapping) => (std.InternalRecord16_36*)NativeRecords.Construct(record, wrapping);
 
     public static void DestroyNativeBuffer(NativeBufferData* buffer) => Clear(buffer, 64);
 
@@ -78,19 +78,19 @@ public static unsafe partial class NativeHelpers
     {
     }
 
-    public static void ResetCollectionObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetCollectionObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetNamedPlaneObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetNamedPlaneObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetPlaneObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetPlaneObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetPlaneReference(void* record) => NativeRecord.Reset(record);
+    public static void ResetPlaneReference(void* record) => NativeRecords.Reset(record);
 
-    public static void ResetPlaneSelection(void* record) => NativeRecord.Reset(record);
+    public static void ResetPlaneSelection(void* record) => NativeRecords.Reset(record);
 
-    public static void ResetPlaneSelectionObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetPlaneSelectionObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetSelectNamedPlane(void* record) => NativeRecord.Reset(record);
+    public static void ResetSelectNamedPlane(void* record) => NativeRecords.Reset(record);
 
     internal static void Clear(void* block, int size)
     {
@@ -111,13 +111,13 @@ public static unsafe partial class Module1
 
     public static void delete(void* block, ulong size) => NativeMemory.Free(block);
 
-    public static std.InternalRecord16_34* ConstructChainReferenceBox(std.InternalRecord16_34* record, void* target) => (std.InternalRecord16_34*)NativeRecord.Construct(record, target);
+    public static std.InternalRecord16_34* ConstructChainReferenceBox(std.InternalRecord16_34* record, void* target) => (std.InternalRecord16_34*)NativeRecords.Construct(record, target);
 
-    public static std.InternalRecord16_06* ConstructCollectionObserver(std.InternalRecord16_06* record, void* observer) => (std.InternalRecord16_06*)NativeRecord.Construct(record, observer);
+    public static std.InternalRecord16_06* ConstructCollectionObserver(std.InternalRecord16_06* record, void* observer) => (std.InternalRecord16_06*)NativeRecords.Construct(record, observer);
 
-    public static std.InternalRecord16_07* ConstructColorCollectionObserver(std.InternalRecord16_07* record, void* observer) => (std.InternalRecord16_07*)NativeRecord.Construct(record, observer);
+    public static std.InternalRecord16_07* ConstructColorCollectionObserver(std.InternalRecord16_07* record, void* observer) => (std.InternalRecord16_07*)NativeRecords.Construct(record, observer);
 
-    public static std.InternalRecord16_35* ConstructColorReferenceBox(std.InternalRecord16_35* record, void* target) => (std.InternalRecord16_35*)NativeRecord.Construct(record, target);
+    public static std.InternalRecord16_35* ConstructColorReferenceBox(std.InternalRecord16_35* record, void* target) => (std.InternalRecord16_35*)NativeRecords.Construct(record, target);
 
     public static void DeleteNativeBuffer(void* buffer) => NativeMemory.Free(buffer);
 
@@ -139,33 +139,33 @@ public static unsafe partial class Module1
     {
     }
 
-    public static void ReleaseChainReference(void* record) => NativeRecord.Reset(record);
+    public static void ReleaseChainReference(void* record) => NativeRecords.Reset(record);
 
-    public static void ReleaseColorReference(void* record) => NativeRecord.Reset(record);
+    public static void ReleaseColorReference(void* record) => NativeRecords.Reset(record);
 
-    public static void ResetChainModelObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetChainModelObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetCollectionObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetCollectionObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetColorCollectionObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetColorCollectionObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
-    public static void ResetColorModelObserver(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void ResetColorModelObserver(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
     /// <summary>Resets the plane selection record.</summary>
-    public static void gul(void* record) => NativeRecord.Reset(record);
+    public static void gul(void* record) => NativeRecords.Reset(record);
 
     /// <summary>Points the plane selection observer record at the observer.</summary>
-    public static void guw(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void guw(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
     /// <summary>Resets the offset method record.</summary>
-    public static void gxh(void* record) => NativeRecord.Reset(record);
+    public static void gxh(void* record) => NativeRecords.Reset(record);
 
     /// <summary>Resets the tool plane work offset record.</summary>
-    public static void gxj(void* record) => NativeRecord.Reset(record);
+    public static void gxj(void* record) => NativeRecords.Reset(record);
 
     /// <summary>Points the tool plane work offset observer record at the observer.</summary>
-    public static void gyk(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void gyk(void* record, void* observer) => NativeRecords.Reset(record, observer);
 
     /// <summary>Points the offset method observer record at the observer.</summary>
-    public static void gym(void* record, void* observer) => NativeRecord.Reset(record, observer);
+    public static void gym(void* record, void* observer) => NativeRecords.Reset(record, observer);
 }

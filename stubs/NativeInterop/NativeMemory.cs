@@ -148,7 +148,7 @@ namespace NativeInterop
     /// A 16-byte record of a shared pointer: its first 8 bytes hold the object's address, the
     /// other 8 are unused here. A record holds one reference to its object.
     /// </summary>
-    public static unsafe class NativeRecord
+    public static unsafe class NativeRecords
     {
         public const ulong Size = 16;
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace std
 {
-    // The 16-byte shared-pointer records of the native side; see NativeInterop.NativeRecord.
+    // The 16-byte shared-pointer records of the native side; see NativeInterop.NativeRecords.
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct InternalRecord16_06
     {

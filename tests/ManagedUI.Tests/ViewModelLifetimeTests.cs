@@ -16,6 +16,7 @@ namespace ManagedUI.Tests
     /// the native objects through the stand-in and pushes values in through the private property
     /// setters, as the host does.
     /// </summary>
+    [Collection("NativeMemory")]
     public unsafe class ViewModelLifetimeTests
     {
         private sealed class HostCommand : ICommand, IDisposable

@@ -8,7 +8,7 @@ public sealed partial class PlaneReferenceHolder
     /// </summary>
     public unsafe PlaneReferenceHolder(IPlaneReference* target)
     {
-        pPtr = (std.PublicRecord16_17*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_17*)NativeRecords.Create(target);
     }
 
     ~PlaneReferenceHolder()
@@ -27,7 +27,7 @@ public sealed partial class PlaneReferenceHolder
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_17*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_17*)NativeRecords.Empty;
     }
 }

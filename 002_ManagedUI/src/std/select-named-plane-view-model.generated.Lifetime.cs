@@ -1,4 +1,5 @@
 // The part's own lifetime halves of the holders in select-named-plane-view-model.generated.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
 using NativeInterop;
 
 public sealed partial class SelectNamedPlaneHandle
@@ -8,7 +9,7 @@ public sealed partial class SelectNamedPlaneHandle
     /// </summary>
     public unsafe SelectNamedPlaneHandle(ISelectNamedPlane* target)
     {
-        pPtr = (std.PublicRecord16_19*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_19*)NativeRecords.Create(target);
     }
 
     ~SelectNamedPlaneHandle()
@@ -27,8 +28,8 @@ public sealed partial class SelectNamedPlaneHandle
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_19*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_19*)NativeRecords.Empty;
     }
 }
 
@@ -39,7 +40,7 @@ public sealed partial class NamedPlaneObserverHandle
     /// </summary>
     public unsafe NamedPlaneObserverHandle(ManagedUI.Interop.SelectNamedPlaneObserver* target)
     {
-        pPtr = (std.InternalRecord16_26*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_26*)NativeRecords.Create(target);
     }
 
     ~NamedPlaneObserverHandle()
@@ -58,7 +59,7 @@ public sealed partial class NamedPlaneObserverHandle
     /// </summary>
     private unsafe void OnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_26*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_26*)NativeRecords.Empty;
     }
 }

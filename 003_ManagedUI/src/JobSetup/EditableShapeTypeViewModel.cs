@@ -13,7 +13,7 @@ namespace JobSetup
             /// View model for one safety zone; each editable child is owned here and disposed when
             /// replaced or when this object is disposed.
             /// </summary>
-            public class SafetyZoneViewModel : ManagedUI.Interop.ObservableSafetyZoneBase
+            public partial class SafetyZoneViewModel : ManagedUI.Interop.ObservableSafetyZoneBase
             {
                 private bool m_IsDisposed;
 
@@ -46,7 +46,7 @@ namespace JobSetup
                 /// Shape choice wrapper; it adds no resources of its own and defers all release to
                 /// the base class.
                 /// </summary>
-                public class EditableShapeTypeViewModel : ManagedUI.Interop.ShapeTypeViewModel
+                public partial class EditableShapeTypeViewModel : ManagedUI.Interop.ShapeTypeViewModel
                 {
                     private bool m_IsDisposed = false;
 
@@ -89,7 +89,7 @@ namespace JobSetup
                 /// Rotation-axis choice wrapper with the same dispose pattern as
                 /// EditableShapeTypeViewModel.
                 /// </summary>
-                public class EditableRotationAxisViewModel : ManagedUI.Interop.RotationAxisViewModelBase
+                public partial class EditableRotationAxisViewModel : ManagedUI.Interop.RotationAxisViewModelBase
                 {
                     private bool m_IsDisposed = false;
 

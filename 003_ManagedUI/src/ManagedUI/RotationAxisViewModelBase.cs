@@ -10,7 +10,7 @@ namespace ManagedUI
         /// <summary>
         /// Rotation-axis editor that accepts values from the screen through AssignValueCommand.
         /// </summary>
-        public class RotationAxisViewModelBase : RotationAxisEditableBase
+        public partial class RotationAxisViewModelBase : RotationAxisEditableBase
         {
             private ICommand m_AssignValueCommand;
 

@@ -121,7 +121,7 @@ namespace ManagedUI
         /// <summary>
         /// Adds the enter-key command and value state for position editors.
         /// </summary>
-        public abstract class PositionEditorViewModelBase : PositionViewModelBase, IDisposable
+        public abstract partial class PositionEditorViewModelBase : PositionViewModelBase, IDisposable
         {
             private ICommand m_EnterKeyCommand;
             private SimulationViewModel.Position m_Value;
@@ -196,7 +196,7 @@ namespace ManagedUI
             }
         }
 
-        public class PositionAssignViewModel : PositionEditorViewModelBase
+        public partial class PositionAssignViewModel : PositionEditorViewModelBase
         {
             private ICommand m_AssignValueCommand;
 

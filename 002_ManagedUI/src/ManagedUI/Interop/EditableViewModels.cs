@@ -23,11 +23,31 @@ namespace ManagedUI.Interop
         }
     }
 
-    public class EditableBoolViewModel : EditableValueViewModel
+    /// <summary>
+    /// Edits a native flag; the host sets the value, and a change is notified.
+    /// </summary>
+    public class EditableBoolViewModel : EditableValueViewModel, INotifyPropertyChanged
     {
+        private bool value;
+
         public unsafe EditableBoolViewModel(NativeObject* value)
             : base(value)
         {
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public bool Value
+        {
+            get => value;
+            set
+            {
+                if (this.value != value)
+                {
+                    this.value = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+                }
+            }
         }
     }
 

@@ -1,4 +1,5 @@
 // The part's own lifetime halves of the holders in MiscellaneousIntegerHandle.mg.cs: constructors and the destroy/finalize pairs.
+using Microsoft.Win32;
 using NativeInterop;
 
 public sealed partial class MiscellaneousIntegerHandle
@@ -8,7 +9,7 @@ public sealed partial class MiscellaneousIntegerHandle
     /// </summary>
     public unsafe MiscellaneousIntegerHandle(IMiscellaneousInteger* target)
     {
-        pPtr = (std.PublicRecord16_12*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_12*)NativeRecords.Create(target);
     }
 
     ~MiscellaneousIntegerHandle()
@@ -27,7 +28,7 @@ public sealed partial class MiscellaneousIntegerHandle
     /// </summary>
     private unsafe void DisposeNative()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_12*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_12*)NativeRecords.Empty;
     }
 }

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe PlaneSelectionObserverHolder(ManagedUI.Interop.PlaneSelectionObserver* target)
         {
-            pPtr = (std.InternalRecord16_30*)NativeRecord.Create(target);
+            pPtr = (std.InternalRecord16_30*)NativeRecords.Create(target);
         }
 
         ~PlaneSelectionObserverHolder()
@@ -29,8 +29,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ClearNative()
         {
-            NativeRecord.Destroy(pPtr);
-            pPtr = (std.InternalRecord16_30*)NativeRecord.Empty;
+            NativeRecords.Destroy(pPtr);
+            pPtr = (std.InternalRecord16_30*)NativeRecords.Empty;
         }
     }
 }

@@ -1,4 +1,7 @@
 // The part's own lifetime halves of the holders in ZalvoBex.Interop.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
+using ZalvoBex.Interop.Chaining;
+using ZalvoBex.Interop.Color;
 using NativeInterop;
 
 public sealed partial class ChainReferenceHandle
@@ -8,7 +11,7 @@ public sealed partial class ChainReferenceHandle
     /// </summary>
     public unsafe ChainReferenceHandle(IChainReference* target)
     {
-        pPtr = (std.PublicRecord16_04*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_04*)NativeRecords.Create(target);
     }
 
     ~ChainReferenceHandle()
@@ -27,8 +30,8 @@ public sealed partial class ChainReferenceHandle
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_04*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_04*)NativeRecords.Empty;
     }
 }
 
@@ -39,7 +42,7 @@ public sealed partial class NativeModelObserver
     /// </summary>
     public unsafe NativeModelObserver(ManagedUI.Interop.ChainModelNative* target)
     {
-        pPtr = (std.InternalRecord16_17*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_17*)NativeRecords.Create(target);
     }
 
     ~NativeModelObserver()
@@ -58,8 +61,8 @@ public sealed partial class NativeModelObserver
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_17*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_17*)NativeRecords.Empty;
     }
 }
 
@@ -81,8 +84,8 @@ public sealed partial class ChainReferenceBox
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_34*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_34*)NativeRecords.Empty;
     }
 }
 
@@ -93,7 +96,7 @@ public sealed partial class CollectionObserverHandle
     /// </summary>
     public unsafe CollectionObserverHandle(ManagedUI.Interop.ChainCollectionNative* target)
     {
-        pPtr = (std.InternalRecord16_06*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_06*)NativeRecords.Create(target);
     }
 
     ~CollectionObserverHandle()
@@ -112,8 +115,8 @@ public sealed partial class CollectionObserverHandle
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_06*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_06*)NativeRecords.Empty;
     }
 }
 
@@ -124,7 +127,7 @@ public sealed partial class ColorReferenceHandle
     /// </summary>
     public unsafe ColorReferenceHandle(IColorReference* target)
     {
-        pPtr = (std.PublicRecord16_05*)NativeRecord.Create(target);
+        pPtr = (std.PublicRecord16_05*)NativeRecords.Create(target);
     }
 
     ~ColorReferenceHandle()
@@ -143,8 +146,8 @@ public sealed partial class ColorReferenceHandle
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_05*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.PublicRecord16_05*)NativeRecords.Empty;
     }
 }
 
@@ -155,7 +158,7 @@ public sealed partial class ColorModelObserver
     /// </summary>
     public unsafe ColorModelObserver(ManagedUI.Interop.ColorModelNative* target)
     {
-        pPtr = (std.InternalRecord16_18*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_18*)NativeRecords.Create(target);
     }
 
     ~ColorModelObserver()
@@ -174,8 +177,8 @@ public sealed partial class ColorModelObserver
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_18*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_18*)NativeRecords.Empty;
     }
 }
 
@@ -197,8 +200,8 @@ public sealed partial class ColorReferenceBox
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_35*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_35*)NativeRecords.Empty;
     }
 }
 
@@ -209,7 +212,7 @@ public sealed partial class ColorCollectionObserverHandle
     /// </summary>
     public unsafe ColorCollectionObserverHandle(ManagedUI.Interop.ColorCollectionNative* target)
     {
-        pPtr = (std.InternalRecord16_07*)NativeRecord.Create(target);
+        pPtr = (std.InternalRecord16_07*)NativeRecords.Create(target);
     }
 
     ~ColorCollectionObserverHandle()
@@ -228,7 +231,7 @@ public sealed partial class ColorCollectionObserverHandle
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        NativeRecord.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_07*)NativeRecord.Empty;
+        NativeRecords.Destroy(pPtr);
+        pPtr = (std.InternalRecord16_07*)NativeRecords.Empty;
     }
 }

@@ -8,7 +8,7 @@ namespace JobSetup.Interop
    /// <summary>
    /// Material reference view model; all native handling is in ModelViewModelBase.
    /// </summary>
-   public class MaterialReferenceViewModel : ModelViewModelBase
+   public partial class MaterialReferenceViewModel : ModelViewModelBase
    {
       private bool m_IsDisposed;
 

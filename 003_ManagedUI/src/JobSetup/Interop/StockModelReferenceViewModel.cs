@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using ManagedUI.Interop;
 namespace JobSetup.Interop
 {
-    public class StockModelReferenceViewModel : ModelViewModelBase2
+    public partial class StockModelReferenceViewModel : ModelViewModelBase2
     {
         private bool m_IsDisposed;
         [HandleProcessCorruptedStateExceptions]

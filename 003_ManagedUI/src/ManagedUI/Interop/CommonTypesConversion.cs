@@ -185,7 +185,7 @@ public sealed unsafe partial class CollectionObserverHandle : IDisposable
 namespace ManagedUI.Interop
 {
     [System.Reflection.DefaultMember("Item")]
-    public unsafe class WrappedStockReferenceCollection : ReadOnlyObservableCollection<JobSetup.Interop.MachineGroupSetup.StockReferenceViewModel>, IDisposable
+    public unsafe partial class WrappedStockReferenceCollection : ReadOnlyObservableCollection<JobSetup.Interop.MachineGroupSetup.StockReferenceViewModel>, IDisposable
     {
         private bool m_IsDisposed;
 
@@ -348,7 +348,7 @@ public sealed unsafe partial class ModelObserverHandle3 : IDisposable
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public unsafe class NativeModelViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public unsafe partial class NativeModelViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         private PropertyChangedEventHandler m_PropertyChanged;
         private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
@@ -551,7 +551,7 @@ namespace JobSetup.Interop.MachineGroupSetup
     /// Exposes the workholding setup to the UI. Every child view model and command is owned by this
     /// object and is disposed when it is replaced or cleared.
     /// </summary>
-    public class WorkholdingViewModel : NativeModelViewModelBase
+    public partial class WorkholdingViewModel : NativeModelViewModelBase
     {
         private bool m_IsDisposed;
 

@@ -161,7 +161,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Value and the flags raise no PropertyChanged; a binding will not refresh when they are set.
     /// </summary>
-    public abstract class CylindricalAnchorViewModel : CylindricalAnchorModelBase, IDisposable
+    public abstract partial class CylindricalAnchorViewModel : CylindricalAnchorModelBase, IDisposable
     {
         private System.Windows.Input.ICommand m_EnterKeyCommand;
         private JobSetup.Interop.MachineGroupSetup.StockSetupViewModel.CylindricalStockAnchorType m_Value;

@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Adds an assign command that turns an enum member name into the cylindrical anchor Value.
     /// </summary>
-    public class CylindricalAnchorEditor : CylindricalAnchorViewModel
+    public partial class CylindricalAnchorEditor : CylindricalAnchorViewModel
     {
         private ICommand m_AssignValueCommand;
 

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop {
     /// Edit model for the hardness unit; adds the AssignValue command that writes the parsed enum
     /// into Value.
     /// </summary>
-    public class HardnessUnitViewModel : HardnessUnitViewModelBase {
+    public partial class HardnessUnitViewModel : HardnessUnitViewModelBase {
         private ICommand m_AssignValueCommand;
         
         [DisplayName("AssignValue")]

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop {
     /// Holds the EnterKey command and the state flags for the hardness unit field; the native
     /// lifetime is owned by the base class.
     /// </summary>
-    public abstract class HardnessUnitViewModelBase : NativeModelViewModel2, IDisposable {
+    public abstract partial class HardnessUnitViewModelBase : NativeModelViewModel2, IDisposable {
         private ICommand m_EnterKeyCommand;
         
         [DisplayName("EnterKey")]

@@ -9,7 +9,7 @@ namespace ManagedUI.Interop {
     /// <summary>
     /// Edit model for the ISO group; adds the AssignValue command, which parses a name into Value.
     /// </summary>
-    public class IsoGroupValueViewModel : IsoGroupValueViewModelBase {
+    public partial class IsoGroupValueViewModel : IsoGroupValueViewModelBase {
         private ICommand m_AssignValueCommand;
         
         [DisplayName("AssignValue")]

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop {
     /// Holds the EnterKey command and the state flags for the ISO group field; the native lifetime
     /// is owned by the base class.
     /// </summary>
-    public abstract class IsoGroupValueViewModelBase : IsoGroupNativeViewModel, IDisposable {
+    public abstract partial class IsoGroupValueViewModelBase : IsoGroupNativeViewModel, IDisposable {
         private ICommand m_EnterKeyCommand;
         
         [DisplayName("EnterKey")]

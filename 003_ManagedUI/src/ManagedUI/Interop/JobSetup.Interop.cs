@@ -57,7 +57,7 @@ public void Dispose()
 namespace ManagedUI.Interop
 {
 [TypeConverter(typeof(ExpandableObjectConverter))]
-public class ReferenceViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+public partial class ReferenceViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
 {
 protected readonly NativeReferenceHandle m_spNativeModel;
 
@@ -216,7 +216,7 @@ public void RaiseErrorsChanged(string propertyName)
 }
 namespace JobSetup.Interop.MachineGroupSetup
 {
-public class MasterModelReferenceViewModel : ReferenceViewModelBase
+public partial class MasterModelReferenceViewModel : ReferenceViewModelBase
 {
     /// <summary>
     /// Where a new reference comes from, matching the AddFromLevel, AddFromFile and
@@ -347,7 +347,7 @@ public void Dispose()
 
 namespace ManagedUI.Interop {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class MasterModelViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
+    public partial class MasterModelViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
         protected readonly MasterModelHandle m_spNativeModel;
 
         private readonly MasterModelObserver m_spModelObserverImpl;
@@ -504,7 +504,7 @@ namespace ManagedUI.Interop {
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
-public class MasterModelViewModel : MasterModelViewModelBase
+public partial class MasterModelViewModel : MasterModelViewModelBase
 {
 private bool m_IsDisposed;
 

@@ -8,7 +8,7 @@ namespace ManagedUI.Interop
     /// Stores the chosen value, which a command supplies as the text name of a
     /// FeedCalculationSource member.
     /// </summary>
-    public class AssignValueViewModel : EditableValueViewModelBase
+    public partial class AssignValueViewModel : EditableValueViewModelBase
     {
         System.Windows.Input.ICommand m_AssignValueCommand;
         [System.ComponentModel.DisplayName("AssignValue")]

@@ -24,10 +24,14 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe NativeBackedCollection(NativeCollection* input, ProxyWrapping wrapping, int useless) : base(new ObservableCollection<MasterModelReferenceViewModel>())
         {
-            
+            var source = NativeInterop.NativeMemory.New<NativeInterop.NativeSource>();
+            *(NativeCollection**)source = input;
+            m_ProxyWrapping = wrapping;
+            m_spWrapping = new global::NativeSourceHandle(source);
+            m_spCollectionObserver = new global::NativeModelHandle2(NativeInterop.NativeMemory.New<NativeModel>());
         }
 
-        public NativeBackedCollection(NativeCollection* input) : base(new ObservableCollection<MasterModelReferenceViewModel>())
+        public NativeBackedCollection(NativeCollection* input) : this(input, null, 0)
         {
         }
 

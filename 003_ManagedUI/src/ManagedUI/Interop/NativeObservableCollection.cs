@@ -21,10 +21,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void internal_Dispose()
         {
-            m_spWrapping.op_Assign(0L);
+            m_spWrapping.op_Assign(null);
             m_ProxyWrapping = null;
             NativeMethods.ReleaseCollectionObserver(m_spCollectionObserver.op_MemberSelection());
-            m_spCollectionObserver.op_Assign(0L);
+            m_spCollectionObserver.op_Assign(null);
 
             // Each item is disposed here, so the items are owned by this collection and must not
             // be disposed again elsewhere. Null entries are skipped.

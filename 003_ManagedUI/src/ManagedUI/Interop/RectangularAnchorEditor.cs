@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Adds an assign command that sets Value by parsing an enum member name.
     /// </summary>
-    public class RectangularAnchorEditor : RectangularAnchorViewModel
+    public partial class RectangularAnchorEditor : RectangularAnchorViewModel
     {
         private ICommand m_AssignValueCommand;
 

@@ -5,7 +5,7 @@ using RotationAxis = JobSetup.Interop.MachineGroupSetup.SafetyZoneViewModel.Rota
 
 namespace ManagedUI.Interop
 {
-    public abstract class RotationAxisEditableBase : ObservableRotationAxisBase
+    public abstract partial class RotationAxisEditableBase : ObservableRotationAxisBase
     {
         private System.Windows.Input.ICommand m_EnterKeyCommand = null;
         

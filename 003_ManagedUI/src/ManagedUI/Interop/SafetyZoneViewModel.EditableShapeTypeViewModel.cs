@@ -5,7 +5,7 @@ using ShapeType = JobSetup.Interop.MachineGroupSetup.SafetyZoneViewModel.ShapeTy
 
 namespace ManagedUI.Interop
 {
-    public abstract class ShapeTypeEditableBase : ObservableShapeTypeBase
+    public abstract partial class ShapeTypeEditableBase : ObservableShapeTypeBase
     {
         private System.Windows.Input.ICommand m_EnterKeyCommand = null;
         
@@ -36,7 +36,7 @@ namespace ManagedUI.Interop
         }
     }
 
-    public class ShapeTypeViewModel : ShapeTypeEditableBase
+    public partial class ShapeTypeViewModel : ShapeTypeEditableBase
     {
         private System.Windows.Input.ICommand m_AssignValueCommand = null;
         

@@ -7,7 +7,7 @@ using ManagedUI.Shared;
 
 namespace ManagedUI.Interop
 {
-	public abstract class ValueEditorBase : CylinderAxisModelBase, IDisposable
+	public abstract partial class ValueEditorBase : CylinderAxisModelBase, IDisposable
 	{
 		private ICommand m_EnterKeyCommand;
 
@@ -126,7 +126,7 @@ namespace ManagedUI.Interop
 			}
 		}
 	}
-	public class AxisValueEditor : ValueEditorBase
+	public partial class AxisValueEditor : ValueEditorBase
 	{
 		private ICommand m_AssignValueCommand;
 

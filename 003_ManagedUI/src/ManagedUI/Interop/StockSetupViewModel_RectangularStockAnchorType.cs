@@ -197,7 +197,7 @@ namespace ManagedUI.Interop
         /// The state flags and Value are plain storage and raise no change notification; only
         /// EnterKeyCommand notifies.
         /// </summary>
-        public abstract class RectangularAnchorViewModel : RectangularAnchorModelBase, IDisposable
+        public abstract partial class RectangularAnchorViewModel : RectangularAnchorModelBase, IDisposable
         {
             private ICommand m_EnterKeyCommand;
             private JobSetup.Interop.MachineGroupSetup.StockSetupViewModel.RectangularStockAnchorType m_Value;

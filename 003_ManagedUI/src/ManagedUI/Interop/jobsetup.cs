@@ -162,7 +162,7 @@ namespace ManagedUI.Interop
 }
 namespace JobSetup.Interop.MachineGroupSetup
 {
-	public class StockReferenceViewModel : ManagedUI.Interop.NativeModelViewModel3
+	public partial class StockReferenceViewModel : ManagedUI.Interop.NativeModelViewModel3
 	{
 		/// <summary>
 		/// Undefined is the first member, so it is the value of a default Source.
@@ -729,7 +729,7 @@ namespace ManagedUI.Interop
 	/// Base for editors of a single direction value. It pairs the value with enable, lock,
 	/// syntax-error and has-value flags so one screen control can bind to all of them.
 	/// </summary>
-	public abstract class ArrowValueEditorViewModel : ArrowValueViewModelBase, IDisposable
+	public abstract partial class ArrowValueEditorViewModel : ArrowValueViewModelBase, IDisposable
 	{
 		private ICommand m_EnterKeyCommand;
 		private JobSetup.Interop.MachineGroupSetup.StockSetupViewModel.ArrowValueType m_Value;
@@ -822,7 +822,7 @@ namespace ManagedUI.Interop
 		}
 	}
 
-	public class AssignableArrowValueViewModel : ArrowValueEditorViewModel
+	public partial class AssignableArrowValueViewModel : ArrowValueEditorViewModel
 	{
 		private ICommand m_AssignValueCommand;
 

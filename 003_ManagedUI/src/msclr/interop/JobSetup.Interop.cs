@@ -409,7 +409,7 @@ namespace ManagedUI.Interop
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
-    public class PreviewSettingsViewModel : ManagedUI.Interop.NativeModelViewModel
+    public partial class PreviewSettingsViewModel : ManagedUI.Interop.NativeModelViewModel
     {
         private bool m_IsDisposed;
         private ManagedUI.Interop.EditableBoolViewModel m_Isolate;
@@ -851,7 +851,7 @@ namespace ManagedUI.Interop
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
-    public class FixturePreviewSettingsViewModel : ManagedUI.Interop.FixtureNativeViewModel
+    public partial class FixturePreviewSettingsViewModel : ManagedUI.Interop.FixtureNativeViewModel
     {
         private bool m_IsDisposed;
         private ManagedUI.Interop.EditableBoolViewModel m_ShowWireframe;

@@ -14,7 +14,7 @@ namespace JobSetup.Interop.MachineGroupSetup
 	/// <summary>
 	/// Represents the main view model for the engineering information of a job, such as its material.
 	/// </summary>
-	public class EngineeringInformationViewModel : EngineeringInformationModelBase
+	public partial class EngineeringInformationViewModel : EngineeringInformationModelBase
 	{
 		private bool m_IsDisposed;
 

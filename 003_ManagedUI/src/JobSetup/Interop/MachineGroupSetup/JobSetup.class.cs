@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
-    public class ToolSettingsViewModel : global::ManagedUI.Interop.ViewModelBase
+    public partial class ToolSettingsViewModel : global::ManagedUI.Interop.ViewModelBase
     {
         /// <summary>
         /// Editable field for where feeds are calculated from, bound through the AssignValue

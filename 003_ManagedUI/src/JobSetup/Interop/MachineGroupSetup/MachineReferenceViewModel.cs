@@ -12,7 +12,7 @@ namespace JobSetup.Interop.MachineGroupSetup
 	/// <summary>
 	/// Represents the main view model class for machine reference information. 
 	/// </summary>
-	public class MachineReferenceViewModel : MachineReferenceModelBase
+	public partial class MachineReferenceViewModel : MachineReferenceModelBase
 	{
 		private bool m_IsDisposed;
 

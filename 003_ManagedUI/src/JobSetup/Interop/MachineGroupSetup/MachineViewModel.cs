@@ -12,7 +12,7 @@ namespace JobSetup.Interop.MachineGroupSetup
   /// View model for one machine group's settings; each editable field and command is owned here and
   /// disposed when replaced.
   /// </summary>
-  public class MachineViewModel : MachineModelBase
+  public partial class MachineViewModel : MachineModelBase
   {
     private bool m_IsDisposed;
 

@@ -11,7 +11,7 @@ namespace JobSetup.Interop.MachineGroupSetup
    /// Wraps the native material-edit model and exposes each editable field as a child view model
    /// that this object owns and disposes when replaced.
    /// </summary>
-   public class MaterialModalViewModel : NativeMaterialModalViewModel
+   public partial class MaterialModalViewModel : NativeMaterialModalViewModel
    {
       /// <summary>
       /// Hardness scale the user picks for the Hardness value; the value itself carries no unit.
@@ -41,7 +41,7 @@ namespace JobSetup.Interop.MachineGroupSetup
       /// <summary>
       /// Adds only a disposal flag to the base unit view model; all state lives in the base.
       /// </summary>
-      public class EditableHardnessUnitViewModel : HardnessUnitViewModel
+      public partial class EditableHardnessUnitViewModel : HardnessUnitViewModel
       {
          private bool m_IsDisposed;
 
@@ -92,7 +92,7 @@ namespace JobSetup.Interop.MachineGroupSetup
       /// <summary>
       /// Adds only a disposal flag to the base ISO group view model; all state lives in the base.
       /// </summary>
-      public class EditableISOGroupValueViewModel : IsoGroupValueViewModel
+      public partial class EditableISOGroupValueViewModel : IsoGroupValueViewModel
       {
          private bool m_IsDisposed;
 

@@ -13,7 +13,7 @@ namespace JobSetup.Interop.MachineGroupSetup
     /// View model for the machine simulation settings; each setting is a separately owned editable
     /// view model that this class disposes when it is replaced.
     /// </summary>
-    public class SimulationViewModel : SimulationViewModelBase
+    public partial class SimulationViewModel : SimulationViewModelBase
     {
         /// <summary>
         /// Chooses whether the machine is placed automatically or at the X, Y and Z given by the
@@ -42,7 +42,7 @@ namespace JobSetup.Interop.MachineGroupSetup
         /// <summary>
         /// Position picker whose Dispose marks itself disposed before handing off to the base.
         /// </summary>
-        public class EditablePositionViewModel : PositionAssignViewModel
+        public partial class EditablePositionViewModel : PositionAssignViewModel
         {
             private Boolean m_IsDisposed;
 

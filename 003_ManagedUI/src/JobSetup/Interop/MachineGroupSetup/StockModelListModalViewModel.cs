@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using ManagedUI.Interop;
 namespace JobSetup.Interop.MachineGroupSetup
 {
-    public class StockModelListModalViewModel : StockModelListViewModelBase
+    public partial class StockModelListModalViewModel : StockModelListViewModelBase
     {
         private bool m_IsDisposed;
         /// <summary>

@@ -7,7 +7,7 @@ using ZalvoBex.Interop.Planes;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
-	public class StockSetupViewModel : StockSetupViewModelBase
+	public partial class StockSetupViewModel : StockSetupViewModelBase
 	{
 
 		/// <summary>
@@ -109,7 +109,7 @@ namespace JobSetup.Interop.MachineGroupSetup
 		/// Adds only an idempotent Dispose to RectangularAnchorEditor, so it can be held and
 		/// replaced through ReplaceValue like the other editors.
 		/// </summary>
-		public class EditableRectangularStockAnchorTypeViewModel : RectangularAnchorEditor
+		public partial class EditableRectangularStockAnchorTypeViewModel : RectangularAnchorEditor
 		{
 			private bool m_IsDisposed = false;
 
@@ -138,7 +138,7 @@ namespace JobSetup.Interop.MachineGroupSetup
 		/// Adds only an idempotent Dispose to CylindricalAnchorEditor, in the same way as the
 		/// rectangular anchor editor.
 		/// </summary>
-		public class EditableCylindricalStockAnchorTypeViewModel : CylindricalAnchorEditor
+		public partial class EditableCylindricalStockAnchorTypeViewModel : CylindricalAnchorEditor
 		{
 			private bool m_IsDisposed = false;
 
@@ -163,7 +163,7 @@ namespace JobSetup.Interop.MachineGroupSetup
 		/// Adds only an idempotent Dispose to AxisValueEditor, in the same way as the anchor
 		/// editors.
 		/// </summary>
-		public class EditableCylinderAxisViewModel : AxisValueEditor
+		public partial class EditableCylinderAxisViewModel : AxisValueEditor
 		{
 			private bool m_IsDisposed = false;
 
@@ -188,7 +188,7 @@ namespace JobSetup.Interop.MachineGroupSetup
 		/// Adds only an idempotent Dispose to AssignableArrowValueViewModel, in the same way as the
 		/// anchor editors.
 		/// </summary>
-		public class EditableArrowValueTypeViewModel : AssignableArrowValueViewModel
+		public partial class EditableArrowValueTypeViewModel : AssignableArrowValueViewModel
 		{
 			private bool m_IsDisposed = false;
 

@@ -1,0 +1,55 @@
+// The part's own constructors of the view models in EditableShapeTypeViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Shared;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class SafetyZoneViewModel
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        public unsafe SafetyZoneViewModel(ISafetyZone* model)
+            : base(model)
+        {
+        }
+    }
+}
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    partial class SafetyZoneViewModel
+    {
+        public partial class EditableRotationAxisViewModel
+        {
+            /// <summary>
+            /// Over the native model.
+            /// </summary>
+            public unsafe EditableRotationAxisViewModel(ISafetyZone.IEditableRotationAxis* model)
+                : base(model)
+            {
+            }
+        }
+    }
+}
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    partial class SafetyZoneViewModel
+    {
+        public partial class EditableShapeTypeViewModel
+        {
+            /// <summary>
+            /// Over the native model.
+            /// </summary>
+            public unsafe EditableShapeTypeViewModel(ISafetyZone.IEditableShapeType* model)
+                : base(model)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+// The part's own constructors of the view models in FixtureReferenceViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using ManagedUI.Shared;
+using System;
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class FixtureReferenceViewModel
+    {
+        /// <summary>
+        /// Over the native model; each command calls its handler.
+        /// </summary>
+        public unsafe FixtureReferenceViewModel(IFixtureReference* model)
+            : base(model)
+        {
+            RenameCommand = new DelegateCommand(OnRenameCommand, CanRenameCommand);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// The part's own member of FixtureReferenceViewModel that its rename command reads but that was
+// never declared.
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class FixtureReferenceViewModel
+    {
+        /// <summary>
+        /// Whether the fixture's name may be edited; the host sets it.
+        /// </summary>
+        public bool IsNameEditable { get; set; }
+    }
+}

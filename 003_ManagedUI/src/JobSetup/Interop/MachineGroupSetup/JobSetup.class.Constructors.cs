@@ -1,0 +1,27 @@
+// The part's own constructor of ToolSettingsViewModel: the sorted tools and their filtering
+// service, the sort command, and the handler that mirrors the tools once the host sets them.
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using CNCSoftware.Controls.Services.Filtering;
+using ManagedUI.Shared;
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class ToolSettingsViewModel
+    {
+        public ToolSettingsViewModel()
+        {
+            m_FilteringService = new CollectionFilteringService<ToolReferenceViewModel>();
+            sortedTools = new ObservableCollection<ToolReferenceViewModel>();
+            m_CollectionChangedHandler = OnToolsCollectionChanged;
+            SortCommand = new DelegateCommand<string>(OnSortCommand);
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(Tools) && Tools != null)
+                {
+                    ((INotifyCollectionChanged)Tools).CollectionChanged += m_CollectionChangedHandler;
+                }
+            };
+        }
+    }
+}

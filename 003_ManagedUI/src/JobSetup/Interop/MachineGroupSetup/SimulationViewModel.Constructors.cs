@@ -1,0 +1,39 @@
+// The part's own constructors of the view models in SimulationViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using ManagedUI.Shared;
+using System;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Input;
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class SimulationViewModel
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        public unsafe SimulationViewModel(ISimulation* model)
+            : base(model)
+        {
+        }
+    }
+}
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    partial class SimulationViewModel
+    {
+        public partial class EditablePositionViewModel
+        {
+            /// <summary>
+            /// Over the native model.
+            /// </summary>
+            public unsafe EditablePositionViewModel(ISimulation.IEditablePosition* model)
+                : base(model)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// The part's own constructors of the view models in StockModelListModalViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using ManagedUI.Shared;
+using System;
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class StockModelListModalViewModel
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        public unsafe StockModelListModalViewModel(IStockModelListModal* model)
+            : base(model)
+        {
+        }
+    }
+}

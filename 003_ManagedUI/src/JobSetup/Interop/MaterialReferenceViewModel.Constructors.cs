@@ -1,0 +1,19 @@
+// The part's own constructors of the view models in MaterialReferenceViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using JobSetup.Interop;
+using ManagedUI.Interop;
+using ManagedUI.Shared;
+
+namespace JobSetup.Interop
+{
+    public partial class MaterialReferenceViewModel
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        public unsafe MaterialReferenceViewModel(IMaterialReference* model)
+            : base(model)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+// The part's own constructors of the view models in StockModelReferenceViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using ManagedUI.Shared;
+
+namespace JobSetup.Interop
+{
+    public partial class StockModelReferenceViewModel
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        public unsafe StockModelReferenceViewModel(IStockModelReference* model)
+            : base(model)
+        {
+        }
+    }
+}

@@ -1,0 +1,40 @@
+// The part's own constructors of the view models in CommonTypesConversion.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using ManagedUI.Shared;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class WorkholdingViewModel
+    {
+        /// <summary>
+        /// Over the native model; each handler of changes is subscribed to what it observes once that
+        /// is set.
+        /// </summary>
+        public unsafe WorkholdingViewModel(IWorkholding* model)
+            : base(model)
+        {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "AreFixturesEnabled" && AreFixturesEnabled != null)
+                {
+                    ((INotifyPropertyChanged)AreFixturesEnabled).PropertyChanged += OnAreFixturesEnabledPropertyChanged;
+                }
+            };
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "FixtureReferences" && FixtureReferences != null)
+                {
+                    ((System.Collections.Specialized.INotifyCollectionChanged)FixtureReferences).CollectionChanged += OnFixtureReferencesCollectionChanged;
+                }
+            };
+        }
+    }
+}

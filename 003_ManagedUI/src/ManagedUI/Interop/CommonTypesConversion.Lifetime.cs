@@ -1,0 +1,181 @@
+// The part's own lifetime halves of the holders in CommonTypesConversion.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
+using NativeInterop;
+
+public sealed partial class NativeHandle
+{
+    ~NativeHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyCore()
+    {
+        FinalizeCore();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void FinalizeCore()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.NativeLease*)NativeRecords.Empty;
+    }
+}
+
+public sealed partial class CollectionObserverHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe CollectionObserverHandle(NativeCollection* target)
+    {
+        pPtr = (NativeInterop.Block16Record56*)NativeRecords.Create(target);
+    }
+
+    ~CollectionObserverHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyCore()
+    {
+        FinalizeCore();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void FinalizeCore()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.Block16Record56*)NativeRecords.Empty;
+    }
+}
+
+public sealed partial class WorkholdingHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe WorkholdingHandle(Cnc.JobSetup.MachineGroupSetup.Observable.IWorkholding* target)
+    {
+        pPtr = (NativeInterop.Block16Record38*)NativeRecords.Create(target);
+    }
+
+    ~WorkholdingHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyCore()
+    {
+        FinalizeCore();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void FinalizeCore()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.Block16Record38*)NativeRecords.Empty;
+    }
+}
+
+public sealed partial class ModelObserverHandle3
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe ModelObserverHandle3(NativeSettingsSource* target)
+    {
+        pPtr = (NativeInterop.NativeFrame*)NativeRecords.Create(target);
+    }
+
+    ~ModelObserverHandle3()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyCore()
+    {
+        FinalizeCore();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void FinalizeCore()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.NativeFrame*)NativeRecords.Empty;
+    }
+}
+
+public sealed partial class ToolReferenceHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe ToolReferenceHandle(Cnc.JobSetup.MachineGroupSetup.Observable.IToolReference* target)
+    {
+        pPtr = (NativeInterop.Block16Record35*)NativeRecords.Create(target);
+    }
+
+    ~ToolReferenceHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyCore()
+    {
+        FinalizeCore();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void FinalizeCore()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.Block16Record35*)NativeRecords.Empty;
+    }
+}
+
+public sealed partial class SetupObserverHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe SetupObserverHandle(NativeSetupSource* target)
+    {
+        pPtr = (NativeInterop.NativeCounter*)NativeRecords.Create(target);
+    }
+
+    ~SetupObserverHandle()
+    {
+        Dispose(false);
+    }
+
+    private void DestroyCore()
+    {
+        FinalizeCore();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void FinalizeCore()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.NativeCounter*)NativeRecords.Empty;
+    }
+}

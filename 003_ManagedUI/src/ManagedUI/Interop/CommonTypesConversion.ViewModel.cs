@@ -1,0 +1,37 @@
+// The part's own halves of the view-model bases in CommonTypesConversion.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using System.Collections.Concurrent;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Windows.Input;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class NativeModelViewModelBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe NativeModelViewModelBase(Cnc.JobSetup.MachineGroupSetup.Observable.IWorkholding* model)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new WorkholdingHandle(model);
+            m_spModelObserverImpl = new ModelObserverHandle3(NativeMemory.New<NativeSettingsSource>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// The part's own constructors of the view models in CylinderViewModelObserver_API.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Shared;
+using System;
+using System.ComponentModel;
+
+namespace ManagedUI.Interop
+{
+    public partial class CylindricalAnchorViewModel
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        protected unsafe CylindricalAnchorViewModel(IStockSetup.IEditableCylindricalStockAnchorType* model)
+            : base(model)
+        {
+        }
+    }
+}

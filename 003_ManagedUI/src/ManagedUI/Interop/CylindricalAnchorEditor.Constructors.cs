@@ -1,0 +1,21 @@
+// The part's own constructors of the view models in CylindricalAnchorEditor.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Shared;
+using System;
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+    public partial class CylindricalAnchorEditor
+    {
+        /// <summary>
+        /// Over the native model; each command calls its handler.
+        /// </summary>
+        public unsafe CylindricalAnchorEditor(IStockSetup.IEditableCylindricalStockAnchorType* model)
+            : base(model)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+// The part's own halves of the view-model bases in EngineeringInformationModelBase.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Input;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class EngineeringInformationModelBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe EngineeringInformationModelBase(IEngineeringInformation* model)
+        {
+            m_spNativeModel = new EngineeringInformationHandle(model);
+            m_spModelObserverImpl = new EngineeringObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeModelObserverArgs>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

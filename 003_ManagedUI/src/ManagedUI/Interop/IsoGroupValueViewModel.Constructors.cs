@@ -1,0 +1,21 @@
+// The part's own constructors of the view models in IsoGroupValueViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Shared;
+using System;
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+    public partial class IsoGroupValueViewModel
+    {
+        /// <summary>
+        /// Over the native model; each command calls its handler.
+        /// </summary>
+        public unsafe IsoGroupValueViewModel(IMaterialModal.IEditableISOGroupValue* model)
+            : base(model)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+    }
+}

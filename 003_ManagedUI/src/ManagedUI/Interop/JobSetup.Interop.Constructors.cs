@@ -1,0 +1,52 @@
+// The part's own constructors of the view models in JobSetup.Interop.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using ManagedUI.Shared;
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.IO;
+using System.Resources;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Markup;
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class MasterModelViewModel
+    {
+        /// <summary>
+        /// Over the native model; each handler of changes is subscribed to what it observes once that
+        /// is set.
+        /// </summary>
+        public unsafe MasterModelViewModel(IMasterModel* model)
+            : base(model)
+        {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "MasterModelReferences" && MasterModelReferences != null)
+                {
+                    ((System.Collections.Specialized.INotifyCollectionChanged)MasterModelReferences).CollectionChanged += OnMasterModelReferencesCollectionChanged;
+                }
+            };
+        }
+    }
+}
+
+namespace JobSetup.Interop.MachineGroupSetup
+{
+    public partial class MasterModelReferenceViewModel
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        public unsafe MasterModelReferenceViewModel(IMasterModelReference* model)
+            : base(model)
+        {
+        }
+    }
+}

@@ -1,0 +1,66 @@
+// The part's own halves of the view-model bases in JobSetup.Interop.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using ManagedUI.Interop;
+using System.CodeDom.Compiler;
+using System.Collections.Concurrent;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.IO;
+using System.Resources;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Markup;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class ReferenceViewModelBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe ReferenceViewModelBase(IMasterModelReference* model)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativeReferenceHandle(model);
+            m_spModelObserverImpl = new ReferenceModelObserver(NativeMemory.New<NativeReferenceObserver>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    public partial class MasterModelViewModelBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe MasterModelViewModelBase(Cnc.JobSetup.MachineGroupSetup.Observable.IMasterModel* model)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new MasterModelHandle(model);
+            m_spModelObserverImpl = new MasterModelObserver(NativeMemory.New<NativeMasterModelObserver>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

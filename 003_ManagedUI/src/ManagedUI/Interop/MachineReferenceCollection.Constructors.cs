@@ -1,0 +1,23 @@
+// The part's own constructors of MachineReferenceCollection, over its native collection.
+using System.Collections.ObjectModel;
+using JobSetup.Interop.MachineGroupSetup;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class MachineReferenceCollection
+    {
+        /// <summary>
+        /// Wraps the native collection: the wrapping holds its address, and a new observer
+        /// watches it; items come in through the observer.
+        /// </summary>
+        public unsafe MachineReferenceCollection(global::NativeMachineReference* input)
+            : base(new ObservableCollection<MachineReferenceViewModel>())
+        {
+            var wrapped = NativeMemory.New<NativeInterop.NativeHandleTarget>();
+            *(global::NativeMachineReference**)wrapped = input;
+            m_spWrapping = new NativeHandle2(wrapped);
+            m_spCollectionObserver = new NativeReference(NativeMemory.New<NativeInterop.NativeReferenceTarget>());
+        }
+    }
+}

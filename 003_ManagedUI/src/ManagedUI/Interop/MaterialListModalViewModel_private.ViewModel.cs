@@ -1,0 +1,37 @@
+// The part's own halves of the view-model bases in MaterialListModalViewModel_private.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using JobSetup.Interop;
+using JobSetup.Interop.MachineGroupSetup;
+using ManagedUI;
+using ManagedUI.Interop;
+using System.ComponentModel;
+using System.Windows.Input;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class ListModalViewModelBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe ListModalViewModelBase(IMaterialListModal* model)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new MaterialListModalHandle(model);
+            m_spModelObserverImpl = new ListModalObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeListObserverArgs>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

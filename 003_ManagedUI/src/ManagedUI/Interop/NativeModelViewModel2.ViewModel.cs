@@ -1,0 +1,32 @@
+// The part's own halves of the view-model bases in NativeModelViewModel2.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using System.ComponentModel;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class NativeModelViewModel2
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe NativeModelViewModel2(IMaterialModal.IEditableHardnessUnit* model)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeHardnessUnitHandle(model);
+            m_spModelObserverImpl = new global::NativeObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeHardnessUnitAdapter>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

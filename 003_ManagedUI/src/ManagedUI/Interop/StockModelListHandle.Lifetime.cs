@@ -1,0 +1,37 @@
+// The part's own lifetime halves of the holders in StockModelListHandle.cs: constructors and the destroy/finalize pairs.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public sealed partial class StockModelListHandle
+    {
+        /// <summary>
+        /// Holds the object in a new native record.
+        /// </summary>
+        public unsafe StockModelListHandle(IStockModelListModal* target)
+        {
+            pPtr = (NativeInterop.Block16Record27*)NativeRecords.Create(target);
+        }
+
+        ~StockModelListHandle()
+        {
+            Dispose(false);
+        }
+
+        private void lin()
+        {
+            lim();
+        }
+
+        /// <summary>
+        /// Lets the object go and frees the record; the holder is left on the empty record, so a
+        /// second disposal does nothing.
+        /// </summary>
+        private unsafe void lim()
+        {
+            NativeRecords.Destroy(pPtr);
+            pPtr = (NativeInterop.Block16Record27*)NativeRecords.Empty;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// The part's own lifetime halves of the holders in StockModelReferenceHandle.cs: constructors and the destroy/finalize pairs.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public sealed partial class StockModelReferenceHandle
+    {
+        /// <summary>
+        /// Holds the object in a new native record.
+        /// </summary>
+        public unsafe StockModelReferenceHandle(IStockModelReference* target)
+        {
+            pPtr = (NativeInterop.Block16Record28*)NativeRecords.Create(target);
+        }
+
+        ~StockModelReferenceHandle()
+        {
+            Dispose(false);
+        }
+
+        private void lid()
+        {
+            lic();
+        }
+
+        /// <summary>
+        /// Lets the object go and frees the record; the holder is left on the empty record, so a
+        /// second disposal does nothing.
+        /// </summary>
+        private unsafe void lic()
+        {
+            NativeRecords.Destroy(pPtr);
+            pPtr = (NativeInterop.Block16Record28*)NativeRecords.Empty;
+        }
+    }
+}

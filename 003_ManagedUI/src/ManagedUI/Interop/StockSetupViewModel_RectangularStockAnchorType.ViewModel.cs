@@ -1,0 +1,32 @@
+// The part's own halves of the view-model bases in StockSetupViewModel_RectangularStockAnchorType.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using System.ComponentModel;
+using System.Windows.Input;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class RectangularAnchorModelBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe RectangularAnchorModelBase(IStockSetup.IEditableRectangularStockAnchorType* model)
+        {
+            m_spNativeModel = new RectangularAnchorHandle(model);
+            m_spModelObserverImpl = new RectangularAnchorObserverHandle(NativeMemory.New<ManagedUI.Interop.RectangularAnchorNativeArgs>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

@@ -1,0 +1,32 @@
+// The part's own halves of the view-model bases in ViewModelBase.MachineGroupSetup.SafetyZoneViewModel.EditableShapeType.cs: their constructors and the
+// data-error members.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using System.ComponentModel;
+using System.Windows.Input;
+using NativeInterop;
+
+namespace ManagedUI.Interop
+{
+    public partial class ObservableShapeTypeBase
+    {
+        /// <summary>
+        /// Wraps the native model: a holder of the model and one of a new observer of it.
+        /// </summary>
+        protected unsafe ObservableShapeTypeBase(Cnc.JobSetup.MachineGroupSetup.Observable.ISafetyZone.IEditableShapeType* model)
+        {
+            m_spNativeModel = new ShapeTypeHandle(model);
+            m_spModelObserverImpl = new ShapeTypeObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeShapeTypeObserverTarget>());
+        }
+
+        /// <summary>
+        /// Errors are not kept on this side.
+        /// </summary>
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return Array.Empty<object>();
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// The part's own constructors of the view models in SimulationViewModel_EditablePositionViewModel.cs, over their native models.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using JobSetup.Interop.MachineGroupSetup;
+using ManagedUI.Shared;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+    public partial class PositionEditorViewModelBase
+    {
+        /// <summary>
+        /// Over the native model.
+        /// </summary>
+        protected unsafe PositionEditorViewModelBase(ISimulation.IEditablePosition* model)
+            : base(model)
+        {
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    public partial class PositionAssignViewModel
+    {
+        /// <summary>
+        /// Over the native model; each command calls its handler.
+        /// </summary>
+        public unsafe PositionAssignViewModel(ISimulation.IEditablePosition* model)
+            : base(model)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// The part's own lifetime halves of the holders in ManagerHandle.cs: constructors and the destroy/finalize pairs.
+using Cnc.JobSetup.MachineGroupSetup.Observable;
+using NativeInterop;
+
+public sealed partial class ManagerHandle
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe ManagerHandle(IManager* target)
+    {
+        pPtr = (NativeInterop.Block16Record11*)NativeRecords.Create(target);
+    }
+
+    ~ManagerHandle()
+    {
+        Dispose(false);
+    }
+
+    private void ljj()
+    {
+        lji();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void lji()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.Block16Record11*)NativeRecords.Empty;
+    }
+}

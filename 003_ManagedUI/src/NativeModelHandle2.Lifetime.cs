@@ -1,0 +1,34 @@
+// The part's own lifetime halves of the holders in NativeModelHandle2.cs: constructors and the destroy/finalize pairs.
+using ManagedUI.Interop;
+using NativeInterop;
+
+public sealed partial class NativeModelHandle2
+{
+    /// <summary>
+    /// Holds the object in a new native record.
+    /// </summary>
+    public unsafe NativeModelHandle2(NativeModel* target)
+    {
+        pPtr = (NativeInterop.Block16Record53*)NativeRecords.Create(target);
+    }
+
+    ~NativeModelHandle2()
+    {
+        Dispose(false);
+    }
+
+    private void ReleaseOnDispose()
+    {
+        ReleaseOnFinalize();
+    }
+
+    /// <summary>
+    /// Lets the object go and frees the record; the holder is left on the empty record, so a
+    /// second disposal does nothing.
+    /// </summary>
+    private unsafe void ReleaseOnFinalize()
+    {
+        NativeRecords.Destroy(pPtr);
+        pPtr = (NativeInterop.Block16Record53*)NativeRecords.Empty;
+    }
+}
