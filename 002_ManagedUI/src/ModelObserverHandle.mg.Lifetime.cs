@@ -1,5 +1,4 @@
 // The part's own lifetime halves of the holders in ModelObserverHandle.mg.cs: constructors and the destroy/finalize pairs.
-using ManagedUI.Interop;
 using NativeInterop;
 
 public sealed partial class ModelObserverHandle

@@ -27,6 +27,7 @@ public sealed unsafe partial class NativeModelHandle2 : IDisposable
                 Module1.delete(memory, 16UL);
             }
         }
+        ReleaseOnFinalize();
         pPtr = record;
         GC.KeepAlive(this);
         return this;

@@ -42,7 +42,7 @@ public sealed unsafe partial class NativeSourceHandle : IDisposable
     [SpecialName]
     public NativeSourceHandle op_Assign(NativeInterop.NativeSource* ptr)
     {
-        // Replaces pPtr with a new block; the previous block is not released by this method.
+        // Replaces pPtr with a new block; the previous block is released first.
         NativeInterop.NativeState* memory = (NativeInterop.NativeState*)Module1.NativeAllocate(16UL);
         NativeInterop.NativeState* state;
         bool constructed = false;
@@ -58,6 +58,7 @@ public sealed unsafe partial class NativeSourceHandle : IDisposable
                 Module1.delete(memory, 16UL);
             }
         }
+        ReleaseOnFinalize();
         pPtr = state;
         GC.KeepAlive(this);
         return this;

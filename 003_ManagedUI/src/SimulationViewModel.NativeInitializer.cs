@@ -58,7 +58,7 @@ public sealed unsafe partial class NativeHandle2 : IDisposable
     }
 
     /// <summary>
-    /// Builds a new guard for ptr and stores it in pPtr; the guard held before is not freed here.
+    /// Builds a new guard for ptr and stores it in pPtr; the guard held before is freed.
     /// </summary>
     public NativeHandle2 op_Assign(NativeHandleTarget* ptr)
     {
@@ -84,6 +84,7 @@ public sealed unsafe partial class NativeHandle2 : IDisposable
                 Module1.delete(guard, 16ul);
             }
         }
+        FinalizeNative();
         pPtr = result;
         return this;
     }
@@ -124,7 +125,7 @@ public sealed unsafe partial class NativeReference : IDisposable
     }
 
     /// <summary>
-    /// Builds a fresh record around ptr in place; the record held before is not freed here.
+    /// Builds a fresh record around ptr in place; the record held before is freed.
     /// </summary>
     public NativeReference op_Assign(NativeReferenceTarget* ptr)
     {
@@ -152,6 +153,7 @@ public sealed unsafe partial class NativeReference : IDisposable
                 Module1.delete(record, 16ul);
             }
         }
+        FinalizeNative();
         pPtr = result;
         return this;
     }

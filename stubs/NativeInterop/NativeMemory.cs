@@ -75,14 +75,6 @@ namespace NativeInterop
             return (T*)Allocate((ulong)sizeof(T));
         }
 
-        public static bool IsAllocated(void* block)
-        {
-            lock (References)
-            {
-                return References.ContainsKey((IntPtr)block);
-            }
-        }
-
         /// <summary>
         /// Counts one more record that holds the block; null and memory that is not allocated
         /// here are not counted.

@@ -187,7 +187,7 @@ namespace ManagedUI.Tests
         }
 
         [Fact]
-        public void JobSetupViewModelsReleaseTheirNativeRecordsOnDispose()
+        public void JobSetupViewModelsAndCollectionsReleaseTheirNativeRecordsOnDispose()
         {
             CheckReleased<IMachine>(model => new MachineViewModel((IMachine*)model));
             CheckReleased<IMachineReference>(model => new MachineReferenceViewModel((IMachineReference*)model));
@@ -195,6 +195,11 @@ namespace ManagedUI.Tests
             CheckReleased<ISimulation>(model => new SimulationViewModel((ISimulation*)model));
             CheckReleased<IMaterialModal>(model => new MaterialModalViewModel((IMaterialModal*)model));
             CheckReleased<IEngineeringInformation>(model => new EngineeringInformationViewModel((IEngineeringInformation*)model));
+            CheckReleased<NativeStockReferenceCollection>(model => new WrappedStockReferenceCollection((NativeStockReferenceCollection*)model));
+            CheckReleased<IFixtureReferenceCollection>(model => new FixtureReferenceViewModelCollection((IFixtureReferenceCollection*)model, null));
+            CheckReleased<NativeMachineReference>(model => new MachineReferenceCollection((NativeMachineReference*)model));
+            CheckReleased<ReferenceCollectionNative>(model => new StockModelReferenceCollection((ReferenceCollectionNative*)model));
+            CheckReleased<NativeCollection>(model => new NativeBackedCollection((NativeCollection*)model));
         }
     }
 }

@@ -1,10 +1,5 @@
 // The part's own constructors of the view models in EditableShapeTypeViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Shared;
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Input;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {

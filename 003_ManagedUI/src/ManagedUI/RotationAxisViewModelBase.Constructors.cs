@@ -1,10 +1,6 @@
 // The part's own constructors of the view models in RotationAxisViewModelBase.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using JobSetup.Interop.MachineGroupSetup;
 using ManagedUI.Shared;
-using System;
-using System.ComponentModel;
-using System.Windows.Input;
 
 namespace ManagedUI.Interop
 {

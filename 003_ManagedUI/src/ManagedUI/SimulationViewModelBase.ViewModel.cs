@@ -4,9 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using JobSetup.Interop.MachineGroupSetup;
-using System.ComponentModel;
-using System.Windows.Input;
 using NativeInterop;
 
 namespace ManagedUI.Interop

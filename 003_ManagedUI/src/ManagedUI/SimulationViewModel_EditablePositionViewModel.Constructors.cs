@@ -1,11 +1,6 @@
 // The part's own constructors of the view models in SimulationViewModel_EditablePositionViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using JobSetup.Interop.MachineGroupSetup;
 using ManagedUI.Shared;
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Input;
 
 namespace ManagedUI.Interop
 {

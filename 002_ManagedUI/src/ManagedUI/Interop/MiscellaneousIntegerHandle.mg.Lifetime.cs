@@ -1,5 +1,4 @@
 // The part's own lifetime halves of the holders in MiscellaneousIntegerHandle.mg.cs: constructors and the destroy/finalize pairs.
-using Microsoft.Win32;
 using NativeInterop;
 
 public sealed partial class MiscellaneousIntegerHandle

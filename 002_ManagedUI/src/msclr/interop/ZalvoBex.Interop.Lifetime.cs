@@ -1,7 +1,4 @@
 // The part's own lifetime halves of the holders in ZalvoBex.Interop.cs: constructors and the destroy/finalize pairs.
-using ManagedUI.Interop;
-using ZalvoBex.Interop.Chaining;
-using ZalvoBex.Interop.Color;
 using NativeInterop;
 
 public sealed partial class ChainReferenceHandle

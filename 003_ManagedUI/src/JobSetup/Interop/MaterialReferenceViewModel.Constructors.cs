@@ -1,8 +1,5 @@
 // The part's own constructors of the view models in MaterialReferenceViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using JobSetup.Interop;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
 
 namespace JobSetup.Interop
 {

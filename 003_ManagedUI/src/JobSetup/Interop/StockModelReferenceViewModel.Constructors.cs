@@ -1,7 +1,5 @@
 // The part's own constructors of the view models in StockModelReferenceViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
 
 namespace JobSetup.Interop
 {

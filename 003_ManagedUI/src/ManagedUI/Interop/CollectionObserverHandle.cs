@@ -54,7 +54,8 @@ namespace ManagedUI.Interop
                     Module1.delete((void*)ptr2, 16uL);
                 }
             }
-            // The earlier holder is replaced without being freed here.
+            // The earlier holder is freed before the new one is kept.
+            this.lja();
             this.pPtr = ptr3;
             GC.KeepAlive(this);
             return this;

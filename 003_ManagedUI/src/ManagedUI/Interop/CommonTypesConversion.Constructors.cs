@@ -1,14 +1,6 @@
 // The part's own constructors of the view models in CommonTypesConversion.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
-using System;
-using System.Collections.Concurrent;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.ComponentModel;
-using System.Windows.Input;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {

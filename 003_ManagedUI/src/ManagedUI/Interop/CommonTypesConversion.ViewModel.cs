@@ -3,13 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using System.Collections.Concurrent;
-using System.Collections.ObjectModel;
-using System.Collections.Specialized;
-using System.ComponentModel;
-using System.Windows.Input;
 using NativeInterop;
 
 namespace ManagedUI.Interop

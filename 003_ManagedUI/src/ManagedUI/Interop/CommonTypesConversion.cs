@@ -26,7 +26,7 @@ public sealed unsafe partial class NativeHandle : IDisposable
 
     /// <summary>
     /// Builds a fresh lease around the given pointer and returns this handle so assignments can be
-    /// chained. The previous lease is not released here, and passing null still allocates a lease
+    /// chained. The previous lease is released first, and passing null still allocates a lease
     /// that wraps null.
     /// </summary>
     public NativeHandle op_Assign(NativeInterop.NativeSourceHandle* ptr)
@@ -34,6 +34,7 @@ public sealed unsafe partial class NativeHandle : IDisposable
         // The lease takes 16 bytes of native memory; the same size is passed to delete on the
         // failure path, so the two numbers must stay in step.
         NativeInterop.NativeLease* tempptr_cast = (NativeInterop.NativeLease*)Interop_CommonTypesConversion.NativeAllocate(16UL);
+        FinalizeCore();
         try
         {
             // If native allocation returns null, the handle ends up holding null rather than
@@ -121,6 +122,7 @@ public sealed unsafe partial class CollectionObserverHandle : IDisposable
     public CollectionObserverHandle op_Assign(NativeCollection* ptr)
     {
         NativeInterop.Block16Record56* tempptr_cast = (NativeInterop.Block16Record56*)Interop_CommonTypesConversion.NativeAllocate(16UL);
+        FinalizeCore();
         try
         {
             if (tempptr_cast != null)

@@ -1,8 +1,5 @@
 // The part's own constructors of the view models in CylinderViewModelObserver_API.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Shared;
-using System;
-using System.ComponentModel;
 
 namespace ManagedUI.Interop
 {

@@ -2,9 +2,6 @@
 // data-error members.
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using Cnc.JobSetup.MachineGroupSetup.Observable;
-using System.ComponentModel;
 using NativeInterop;
 
 namespace ManagedUI.Interop

@@ -1,9 +1,6 @@
 // The part's own constructors of the view models in IsoGroupValueViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using ManagedUI.Shared;
-using System;
-using System.ComponentModel;
-using System.Windows.Input;
 
 namespace ManagedUI.Interop
 {

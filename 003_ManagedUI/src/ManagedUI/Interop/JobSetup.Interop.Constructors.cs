@@ -1,19 +1,5 @@
 // The part's own constructors of the view models in JobSetup.Interop.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
-using System;
-using System.CodeDom.Compiler;
-using System.Collections.Concurrent;
-using System.Collections.Generic;
-using System.Collections.Specialized;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
-using System.IO;
-using System.Resources;
-using System.Windows;
-using System.Windows.Input;
-using System.Windows.Markup;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {

@@ -1,5 +1,4 @@
 // The part's own lifetime halves of the holders in JobSetup.Interop.cs: constructors and the destroy/finalize pairs.
-using Cnc.JobSetup.MachineGroupSetup.Observable;
 using ManagedUI.Interop;
 using NativeInterop;
 

@@ -4,17 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using System.CodeDom.Compiler;
-using System.Collections.Concurrent;
-using System.Collections.Specialized;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
-using System.IO;
-using System.Resources;
-using System.Windows;
-using System.Windows.Input;
-using System.Windows.Markup;
 using NativeInterop;
 
 namespace ManagedUI.Interop

@@ -1,9 +1,5 @@
 // The part's own lifetime halves of the holders in MaterialListModalViewModel_private.cs: constructors and the destroy/finalize pairs.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using JobSetup.Interop;
-using JobSetup.Interop.MachineGroupSetup;
-using ManagedUI;
-using ManagedUI.Interop;
 using NativeInterop;
 
 public sealed partial class MaterialListModalHandle

@@ -4,12 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using JobSetup.Interop;
-using JobSetup.Interop.MachineGroupSetup;
-using ManagedUI;
-using ManagedUI.Interop;
-using System.ComponentModel;
-using System.Windows.Input;
 using NativeInterop;
 
 namespace ManagedUI.Interop

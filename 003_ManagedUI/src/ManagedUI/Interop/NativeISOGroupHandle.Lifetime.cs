@@ -1,6 +1,4 @@
 // The part's own lifetime halves of the holders in NativeISOGroupHandle.cs: constructors and the destroy/finalize pairs.
-using ManagedUI.Interop;
-using Microsoft.CSharp;
 using NativeInterop;
 
 namespace ManagedUI.Interop

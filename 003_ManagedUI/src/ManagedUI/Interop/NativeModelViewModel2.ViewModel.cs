@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using System.ComponentModel;
 using NativeInterop;
 
 namespace ManagedUI.Interop

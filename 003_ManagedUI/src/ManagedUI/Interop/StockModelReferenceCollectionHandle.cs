@@ -62,7 +62,8 @@ namespace ManagedUI.Interop
                     Module1.delete((void*)ptr2, 16uL);
                 }
             }
-            // The earlier holder in pPtr is overwritten and not freed here.
+            // The earlier holder in pPtr is freed before the new one is kept.
+            this.liy();
             this.pPtr = ptr3;
             GC.KeepAlive(this);
             return this;

@@ -2,10 +2,7 @@
 // data-error members.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using System.ComponentModel;
-using System.Windows.Input;
 using NativeInterop;
 
 namespace ManagedUI.Interop

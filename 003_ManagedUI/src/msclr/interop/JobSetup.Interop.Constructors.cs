@@ -1,6 +1,5 @@
 // The part's own constructors of the view models in JobSetup.Interop.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Shared;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {

@@ -1011,7 +1011,7 @@ public sealed partial class NativeObjectHandle : System.IDisposable
 
     /// <summary>
     /// The assignment builds a fresh holder with the same allocate, construct and free-on-failure
-    /// pattern as the constructor, and then overwrites pPtr.
+    /// pattern as the constructor, frees the holder it replaces and then overwrites pPtr.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe NativeObjectHandle op_Assign(NativeInterop.NativeStorageBlock* ptr)
@@ -1031,6 +1031,7 @@ public sealed partial class NativeObjectHandle : System.IDisposable
                 Module1.delete((void*)_Val, 16ul);
             }
         }
+        kha();
         pPtr = result;
         System.GC.KeepAlive(this);
         return this;
@@ -1080,6 +1081,7 @@ public sealed partial class NativeModelHandle : System.IDisposable
                 Module1.delete((void*)_Val, 16ul);
             }
         }
+        khc();
         pPtr = result;
         System.GC.KeepAlive(this);
         return this;

@@ -21,8 +21,6 @@ namespace JobSetup.Interop.MachineGroupSetup
             this.tool = new ToolReferenceHandle(tool);
         }
 
-        public unsafe IToolReference* RawNativeModel => tool.GetPointer();
-
         public void Dispose() => tool.Dispose();
     }
 

@@ -1,10 +1,5 @@
 // The part's own constructors of the view models in MachineReferenceViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
-using System;
-using System.Security;
-using System.Security.Permissions;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {

@@ -1,10 +1,5 @@
 // The part's own constructors of the view models in MaterialModalViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using JobSetup.Interop;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
-using System;
-using System.Collections.Generic;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {

@@ -1,8 +1,5 @@
 // The part's own constructors of the view models in StockModelListModalViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
-using System;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {

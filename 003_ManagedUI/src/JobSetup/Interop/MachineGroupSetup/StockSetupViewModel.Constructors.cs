@@ -1,12 +1,5 @@
 // The part's own constructors of the view models in StockSetupViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
-using ManagedUI.Interop;
-using ManagedUI.Shared;
-using System;
-using System.Collections.Specialized;
-using System.ComponentModel;
-using System.Windows.Input;
-using ZalvoBex.Interop.Planes;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
