@@ -49,29 +49,51 @@ namespace Editor.Tests
 
         public static IEnumerable<object[]> Formats()
         {
-            yield return new object[] { "a.nc", new NCFileImporter(new NCFileFormat()), typeof(NCCodeDocument), LanguageKey.NC };
-            yield return new object[] { "a.h", new HeidenhainFileImporter(new HeidenhainFileFormat()), typeof(NCCodeDocument), LanguageKey.NC };
-            yield return new object[] { "a.apt", new GenericAptFileImporter(new GenericAptFileFormat()), typeof(NCCodeDocument), LanguageKey.NC };
-            yield return new object[] { "a.txt", new TextFileImporter(new TextFileFormat()), typeof(CodeDocument), LanguageKey.TEXT };
-            yield return new object[] { "a.pst", new DorririaPostFileImporter(new DorririaPostFileFormat()), typeof(CodeDocument), LanguageKey.MP };
-            yield return new object[] { "a.vb", new VisualBasicFileImporter(new VisualBasicFileFormat()), typeof(CodeDocument), LanguageKey.VB };
-            yield return new object[] { "a.xml", new XmlFileImporter(new XmlFileFormat()), typeof(CodeDocument), LanguageKey.XML };
-            yield return new object[] { "a.posttext", new PostTextFileImporter(new PostTextFileFormat()), typeof(CodeDocument), LanguageKey.XML };
-            yield return new object[] { "a.transfer", new TransferFileImporter(new TransferFileFormat()), typeof(CodeDocument), LanguageKey.XML };
-            yield return new object[] { "a.vbs", new MastercamVBScriptFileImporter(new MastercamVBScriptFileFormat()), typeof(MastercamVBScriptCodeDocument), LanguageKey.MastercamVBScript };
+            yield return new object[] { "a.nc", typeof(NCFileImporter), typeof(NCCodeDocument), LanguageKey.NC };
+            yield return new object[] { "a.h", typeof(HeidenhainFileImporter), typeof(NCCodeDocument), LanguageKey.NC };
+            yield return new object[] { "a.apt", typeof(GenericAptFileImporter), typeof(NCCodeDocument), LanguageKey.NC };
+            yield return new object[] { "a.txt", typeof(TextFileImporter), typeof(CodeDocument), LanguageKey.TEXT };
+            yield return new object[] { "a.pst", typeof(DorririaPostFileImporter), typeof(CodeDocument), LanguageKey.MP };
+            yield return new object[] { "a.vb", typeof(VisualBasicFileImporter), typeof(CodeDocument), LanguageKey.VB };
+            yield return new object[] { "a.xml", typeof(XmlFileImporter), typeof(CodeDocument), LanguageKey.XML };
+            yield return new object[] { "a.posttext", typeof(PostTextFileImporter), typeof(CodeDocument), LanguageKey.XML };
+            yield return new object[] { "a.transfer", typeof(TransferFileImporter), typeof(CodeDocument), LanguageKey.XML };
+            yield return new object[] { "a.vbs", typeof(MastercamVBScriptFileImporter), typeof(MastercamVBScriptCodeDocument), LanguageKey.MastercamVBScript };
+            yield return new object[] { "part.tap", typeof(TextFileImporter), typeof(CodeDocument), LanguageKey.TEXT };
+        }
+
+        /// <summary>
+        /// The host's import/export service with the importers registered in the module's order.
+        /// </summary>
+        private static FileImportExportService Service()
+        {
+            var service = new FileImportExportService(new ImportExportOptionProvider());
+            service.RegisterFileImporter(new NCFileImporter(new NCFileFormat()));
+            service.RegisterFileImporter(new HeidenhainFileImporter(new HeidenhainFileFormat()));
+            service.RegisterFileImporter(new GenericAptFileImporter(new GenericAptFileFormat()));
+            service.RegisterFileImporter(new TextFileImporter(new TextFileFormat()));
+            service.RegisterFileImporter(new DorririaPostFileImporter(new DorririaPostFileFormat()));
+            service.RegisterFileImporter(new LogFileImporter(new LogFileFormat()));
+            service.RegisterFileImporter(new VisualBasicFileImporter(new VisualBasicFileFormat()));
+            service.RegisterFileImporter(new NCConfigurationStateFileImporter());
+            service.RegisterFileImporter(new XmlFileImporter(new XmlFileFormat()));
+            service.RegisterFileImporter(new PostTextFileImporter(new PostTextFileFormat()));
+            service.RegisterFileImporter(new TransferFileImporter(new TransferFileFormat()));
+            service.RegisterFileImporter(new MastercamVBScriptFileImporter(new MastercamVBScriptFileFormat()));
+            return service;
         }
 
         [Theory]
         [MemberData(nameof(Formats))]
-        public void OpeningAFileGivesItsDocument(string name, IFileImporter importer, Type documentType, LanguageKey languageKey)
+        public void OpeningAFileGivesItsDocument(string name, Type importerType, Type documentType, LanguageKey languageKey)
         {
             var path = Write(name, "G0 X1.5 (é)\r\nM30\r\n");
 
-            var document = (CodeDocument)importer.Import(path, Options(Encoding.UTF8));
+            var document = (CodeDocument)Service().Import<object>(path, out var importer, Options(Encoding.UTF8));
 
+            Assert.IsType(importerType, importer);
             Assert.IsType(documentType, document);
             Assert.Equal(documentType, importer.ImportType);
-            Assert.Contains(Path.GetExtension(name).TrimStart('.'), importer.FileFormat.Extensions);
             Assert.Equal("G0 X1.5 (é)\r\nM30\r\n", document.Text);
             Assert.Equal(languageKey, document.LanguageKey);
             Assert.Equal(path, document.FilePath);

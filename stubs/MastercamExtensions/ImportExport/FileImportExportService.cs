@@ -8,7 +8,7 @@ namespace MastercamExtensions.ImportExport
 {
     /// <summary>
     /// Finds the importer or exporter for a model type, by the file's extension where several
-    /// fit, and runs it; failures come back as <see cref="FileImportException"/> or
+    /// fit (a format listing "*" takes any extension that no other names), and runs it; failures come back as <see cref="FileImportException"/> or
     /// <see cref="FileExportException"/>.
     /// </summary>
     public class FileImportExportService : IFileImportExportService
@@ -75,7 +75,9 @@ namespace MastercamExtensions.ImportExport
         public T Import<T>( string filePath, out IFileImporter importer, IImportExportOptionProvider optionProvider = null ) where T : class
         {
             var candidates = this.importers.Where( i => typeof( T ).IsAssignableFrom( i.ImportType ) ).ToList( );
-            importer = candidates.FirstOrDefault( i => Matches( i.FileFormat, filePath ) ) ?? this.FindDefaultImporter( typeof( T ) );
+            importer = candidates.FirstOrDefault( i => Matches( i.FileFormat, filePath ) )
+                ?? candidates.FirstOrDefault( i => i.FileFormat.Extensions.Contains( "*" ) )
+                ?? this.FindDefaultImporter( typeof( T ) );
             if ( importer == null )
                 throw new FileImportException( "No importer is registered for " + typeof( T ).Name + ": " + filePath, null );
 
