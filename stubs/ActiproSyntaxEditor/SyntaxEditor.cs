@@ -25,6 +25,13 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         public event RoutedEventHandler DocumentParseDataChanged;
 
         public IEditorDocument Document => document;
+
+        /// <summary>
+        /// The view that has the focus; this stand-in lays out no views, so there is none.
+        /// </summary>
+        public IEditorView ActiveView { get; }
+
+        public IntelliPrompt.IntelliPromptManager IntelliPrompt { get; } = new IntelliPrompt.IntelliPromptManager();
     }
 
     /// <summary>
@@ -46,6 +53,10 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     /// </summary>
     public class EditorSnapshotChangedEventArgs : EventArgs
     {
+        /// <summary>
+        /// Whether the change typed the first character of a word.
+        /// </summary>
+        public bool IsTypedWordStart { get; set; }
     }
 
     /// <summary>

@@ -30,6 +30,10 @@ namespace ActiproSoftware.Text
 
         ITextSnapshotReader GetReader(TextPosition position);
 
+        ITextSnapshotReader GetReader(int offset);
+
+        string GetSubstring(TextRange range);
+
         /// <summary>
         /// Starts a change of this snapshot; nothing happens until it is applied.
         /// </summary>
@@ -131,6 +135,16 @@ namespace ActiproSoftware.Text
         public ITextSnapshotReader GetReader(TextPosition position)
         {
             return new TextSnapshotReader(this, PositionToOffset(position));
+        }
+
+        public ITextSnapshotReader GetReader(int offset)
+        {
+            return new TextSnapshotReader(this, offset);
+        }
+
+        public string GetSubstring(TextRange range)
+        {
+            return Text.Substring(range.StartOffset, range.EndOffset - range.StartOffset);
         }
 
         public ITextChange CreateTextChange(ITextChangeType type, ITextChangeOptions options = null)

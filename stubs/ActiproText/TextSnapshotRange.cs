@@ -37,6 +37,10 @@ namespace ActiproSoftware.Text
 
         public string Text => Snapshot.Text.Substring(StartOffset, Length);
 
+        public TextPosition StartPosition => Snapshot.OffsetToPosition(StartOffset);
+
+        public TextPosition EndPosition => Snapshot.OffsetToPosition(EndOffset);
+
         public ITextSnapshotLine StartLine => Snapshot.Lines[Snapshot.OffsetToPosition(StartOffset).Line];
 
         public ITextSnapshotLine EndLine => Snapshot.Lines[Snapshot.OffsetToPosition(EndOffset).Line];
@@ -82,6 +86,38 @@ namespace ActiproSoftware.Text
 
 namespace ActiproSoftware.Text
 {
+    /// <summary>
+    /// A range of offsets, apart from any snapshot.
+    /// </summary>
+    public struct TextRange
+    {
+        public TextRange(int startOffset, int endOffset)
+        {
+            StartOffset = startOffset;
+            EndOffset = endOffset;
+        }
+
+        public int StartOffset { get; }
+
+        public int EndOffset { get; }
+    }
+
+    /// <summary>
+    /// An offset in a snapshot.
+    /// </summary>
+    public struct TextSnapshotOffset
+    {
+        public TextSnapshotOffset(ITextSnapshot snapshot, int offset)
+        {
+            Snapshot = snapshot;
+            Offset = offset;
+        }
+
+        public ITextSnapshot Snapshot { get; }
+
+        public int Offset { get; }
+    }
+
     /// <summary>
     /// How a tracked range follows text inserted at its edges.
     /// </summary>

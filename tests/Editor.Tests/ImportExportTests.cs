@@ -175,6 +175,9 @@ namespace Editor.Tests
                 Assert.Contains("Editor.Resources.Strings." + strings + ".resources", names);
             }
 
+            Assert.Contains("Editor.Common.SyntaxLanguages.NC.Lexer.NCClassificationTypeProviderStrings.resources", names);
+            Assert.Contains("Editor.Common.SyntaxLanguages.MP.Lexer.MPClassificationTypeProviderStrings.resources", names);
+
             var nc = new NCFileFormat();
             Assert.Equal("NC;NC1;NC2", nc.Name);
             Assert.Equal("NC File", nc.Description);

@@ -103,6 +103,13 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementat
             this.bold = bold;
         }
 
+        public HighlightingStyle(Color? foreground, Color? background, bool? bold, bool? italic, LineKind underlineKind)
+            : this(foreground, background, bold)
+        {
+            this.italic = italic;
+            this.underlineKind = underlineKind;
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public Color? Background { get => background; set => Set(ref background, value); }

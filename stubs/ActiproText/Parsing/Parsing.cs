@@ -9,6 +9,21 @@ namespace ActiproSoftware.Text.Parsing
     }
 
     /// <summary>
+    /// An error that a parser found.
+    /// </summary>
+    public interface IParseError
+    {
+    }
+
+    /// <summary>
+    /// Parse data that lists the errors found.
+    /// </summary>
+    public interface IParseErrorProvider
+    {
+        System.Collections.Generic.IEnumerable<IParseError> Errors { get; }
+    }
+
+    /// <summary>
     /// What a parse request is made for, such as a document.
     /// </summary>
     public interface IParseTarget

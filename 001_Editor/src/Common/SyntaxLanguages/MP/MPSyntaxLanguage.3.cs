@@ -1,6 +1,5 @@
 using ActiproSoftware.Text.Lexing;
 using ActiproSoftware.Text.Parsing;
-using ActiproSoftware.Text.Parsing.LLParser;
 using CodeExpert.Shared.Debugger;
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Implementation;
@@ -8,9 +7,6 @@ using System;
 using System.IO;
 using System.Linq;
 using CodeExpert.Shared;
-using Editor.Common.Extensions;
-using Editor.Common.Helpers;
-using Editor.Common.SyntaxLanguages.Helpers;
 using Editor.Models;
 
 namespace Editor.Common.SyntaxLanguages.MP

@@ -1,6 +1,5 @@
 using CodeExpert.Shared;
 using CodeExpert.Shared.Debugger;
-using MastercamExtensions.Core.Common;
 using System;
 using System.Xml.Serialization;
 

@@ -1,5 +1,4 @@
 using System;
-using ActiproSoftware.Shared;
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Lexing;
 using ActiproSoftware.Text.Parsing;
@@ -8,12 +7,9 @@ using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
 using CodeExpert.Shared.Debugger;
-using CodeExpert.Shared.Utilities;
-using Editor.Common.SyntaxLanguages.MP.Highlighting;
 using Editor.Common.SyntaxLanguages.MP.Lexer;
 using Editor.Common.SyntaxLanguages.MP.Matcher;
 using Editor.Common.SyntaxLanguages.MP.Parser;
-using Editor.Common.SyntaxLanguages.MP.QuickInfoProvider;
 using em = Editor.Common.SyntaxLanguages.MP.Token.MPTokenId;
 using env = Editor.Common.SyntaxLanguages.MP.Token.MPTokenId;
 

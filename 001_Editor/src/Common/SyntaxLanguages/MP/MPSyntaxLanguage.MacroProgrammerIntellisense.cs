@@ -2,7 +2,6 @@ using CodeExpert.Shared.Debugger;
 
 #region
 
-using Editor.Common.Enums;
 
 #endregion
 

@@ -9,6 +9,18 @@ using System.Collections.Generic;
 using System.Linq;
 using ActiproSoftware.Text.Lexing.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.EditActions;
+using ActiproSoftware.Text;
+using ActiproSoftware.Text.Analysis;
+using ActiproSoftware.Text.Lexing;
+using ActiproSoftware.Text.Parsing;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation;
+using Editor.Common.SyntaxLanguages.MP.CodeOutlining;
+using Editor.Common.SyntaxLanguages.MP.CompletionProvider;
+using Editor.Common.SyntaxLanguages.MP.Matcher;
+using Editor.Common.SyntaxLanguages.MP.Parser;
+using Editor.Common.SyntaxLanguages.MP.Token;
 
 namespace Editor.Common.SyntaxLanguages.MP
 {
@@ -16,6 +28,29 @@ namespace Editor.Common.SyntaxLanguages.MP
   {
     private readonly MPClassificationTypeProvider classificationTypeProvider;
     private readonly MPLexer mplexer;
+
+    /// <summary>
+    /// Fills the shared intellisense lists with the MP items, makes the lexer's keywords of them,
+    /// and registers the MP lexer, token tagger, parser, completion, outlining and brace matching,
+    /// with classification styles of the language's own.
+    /// </summary>
+    public MPSyntaxLanguage(IntellisenseManager intellisenseManager)
+      : base("MP")
+    {
+      this.IntellisenseManager = intellisenseManager;
+      this.classificationTypeProvider = new MPClassificationTypeProvider(new HighlightingStyleRegistry());
+      this.classificationTypeProvider.RegisterAll();
+      this.mplexer = new MPLexer(this.classificationTypeProvider);
+      this.BuildIntellisense();
+      this.BuildLexicalPatternGroups();
+
+      this.RegisterService<ILexer>(this.mplexer);
+      this.RegisterService(typeof(MPTokenTaggerProvider), new MPTokenTaggerProvider(this.classificationTypeProvider));
+      this.RegisterService<IParser>(new MPParser(intellisenseManager));
+      this.RegisterService<ICompletionProvider>(new MPCompletionProvider());
+      this.RegisterService<IOutliner>(new TokenOutliner<MPOutliningSource>(snapshot => new MPOutliningSource(snapshot)));
+      this.RegisterService<IStructureMatcher>(new MPStructureMatcher());
+    }
 
     /// <summary>Gets or sets whether to show completion list for new words.</summary>
     public bool CanShowCompletionListForNewWords { get; set; }
@@ -141,6 +176,27 @@ namespace Editor.Common.SyntaxLanguages.MP
       this.BuildRouterVariables();
       this.BuildLatheVariables();
       this.BuildWireVariables();
+    }
+
+    /// <summary>
+    /// No mill-turn variables are listed yet.
+    /// </summary>
+    private void BuildMillTurnVariables()
+    {
+    }
+
+    /// <summary>
+    /// No router variables are listed yet.
+    /// </summary>
+    private void BuildRouterVariables()
+    {
+    }
+
+    /// <summary>
+    /// No lathe variables are listed yet.
+    /// </summary>
+    private void BuildLatheVariables()
+    {
     }
   }
 }

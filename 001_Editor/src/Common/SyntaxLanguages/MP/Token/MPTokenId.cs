@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Controls.Primitives;
 using ActiproSoftware.Text.Lexing.Implementation;
-using ActiproSoftware.Windows.Media;
 using em = Editor.Common.SyntaxLanguages.MP.Token.MPTokenId;
 
 namespace Editor.Common.SyntaxLanguages.MP.Token
