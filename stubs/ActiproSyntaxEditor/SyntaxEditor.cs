@@ -32,6 +32,14 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         public IEditorView ActiveView { get; }
 
         public IntelliPrompt.IntelliPromptManager IntelliPrompt { get; } = new IntelliPrompt.IntelliPromptManager();
+
+        /// <summary>
+        /// What is at the point; this stand-in lays out no views, so nothing is.
+        /// </summary>
+        public IHitTestResult HitTest(Point point)
+        {
+            return new NoHitTestResult();
+        }
     }
 
     /// <summary>
@@ -39,6 +47,7 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     /// </summary>
     public interface IEditorDocument : ICodeDocument
     {
+        Indicators.IndicatorManager IndicatorManager { get; }
     }
 
     /// <summary>
@@ -46,6 +55,7 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     /// </summary>
     public class EditorDocument : CodeDocument, IEditorDocument
     {
+        public Indicators.IndicatorManager IndicatorManager { get; } = new Indicators.IndicatorManager();
     }
 
     /// <summary>
@@ -57,6 +67,15 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         /// Whether the change typed the first character of a word.
         /// </summary>
         public bool IsTypedWordStart { get; set; }
+
+        /// <summary>
+        /// The text that was typed; null when the change typed none.
+        /// </summary>
+        public string TypedText { get; set; }
+
+        public TextSnapshotRange ChangedSnapshotRange { get; set; }
+
+        public ITextChange TextChange { get; set; }
     }
 
     /// <summary>

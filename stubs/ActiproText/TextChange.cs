@@ -23,6 +23,7 @@ namespace ActiproSoftware.Text
         public static readonly ITextChangeType CommentLines = new TextChangeType("CommentLines");
         public static readonly ITextChangeType UncommentLines = new TextChangeType("UncommentLines");
         public static readonly ITextChangeType Custom = new TextChangeType("Custom");
+        public static readonly ITextChangeType Backspace = new TextChangeType("Backspace");
 
         private sealed class TextChangeType : ITextChangeType
         {
@@ -71,6 +72,8 @@ namespace ActiproSoftware.Text
     {
         ITextSnapshot Snapshot { get; }
 
+        ITextChangeType Type { get; }
+
         void InsertText(int offset, string text);
 
         void DeleteText(int offset, int length);
@@ -92,10 +95,13 @@ namespace ActiproSoftware.Text
         public TextChange(ITextSnapshot snapshot, ITextChangeType type, ITextChangeOptions options)
         {
             Snapshot = snapshot;
+            Type = type;
             this.options = options ?? new TextChangeOptions();
         }
 
         public ITextSnapshot Snapshot { get; }
+
+        public ITextChangeType Type { get; }
 
         public void InsertText(int offset, string text)
         {

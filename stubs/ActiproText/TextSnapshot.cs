@@ -64,6 +64,8 @@ namespace ActiproSoftware.Text
 
         string Text { get; }
 
+        TextRange TextRange { get; }
+
         bool IsLastLine { get; }
 
         /// <summary>
@@ -188,6 +190,8 @@ namespace ActiproSoftware.Text
             public int Length => EndOffset - StartOffset;
 
             public string Text => snapshot.Text.Substring(StartOffset, Length);
+
+            public TextRange TextRange => new TextRange(StartOffset, EndOffset);
 
             public bool IsLastLine => Index == snapshot.Count - 1;
 

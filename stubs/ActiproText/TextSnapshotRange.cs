@@ -6,20 +6,20 @@ using System.Linq;
 namespace ActiproSoftware.Text
 {
     /// <summary>
-    /// A range of a snapshot's text.
+    /// A range of a snapshot's text; offsets given in reverse order are kept in order.
     /// </summary>
     public struct TextSnapshotRange
     {
         public TextSnapshotRange(ITextSnapshot snapshot, int startOffset, int endOffset)
         {
             Snapshot = snapshot ?? throw new ArgumentNullException(nameof(snapshot));
-            if (startOffset < 0 || endOffset > snapshot.Length || startOffset > endOffset)
+            if (Math.Min(startOffset, endOffset) < 0 || Math.Max(startOffset, endOffset) > snapshot.Length)
             {
                 throw new ArgumentOutOfRangeException(nameof(startOffset));
             }
 
-            StartOffset = startOffset;
-            EndOffset = endOffset;
+            StartOffset = Math.Min(startOffset, endOffset);
+            EndOffset = Math.Max(startOffset, endOffset);
         }
 
         public static TextSnapshotRange FromSpan(ITextSnapshot snapshot, int offset, int length)
@@ -116,6 +116,11 @@ namespace ActiproSoftware.Text
         public ITextSnapshot Snapshot { get; }
 
         public int Offset { get; }
+
+        /// <summary>
+        /// An offset with no snapshot, as a default value has.
+        /// </summary>
+        public bool IsDeleted => Snapshot == null;
     }
 
     /// <summary>

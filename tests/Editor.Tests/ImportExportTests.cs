@@ -177,6 +177,7 @@ namespace Editor.Tests
 
             Assert.Contains("Editor.Common.SyntaxLanguages.NC.Lexer.NCClassificationTypeProviderStrings.resources", names);
             Assert.Contains("Editor.Common.SyntaxLanguages.MP.Lexer.MPClassificationTypeProviderStrings.resources", names);
+            Assert.Contains("Editor.Common.SyntaxLanguages.MPNET.Lexer.PostClassificationTypeProviderStrings.resources", names);
 
             var nc = new NCFileFormat();
             Assert.Equal("NC;NC1;NC2", nc.Name);

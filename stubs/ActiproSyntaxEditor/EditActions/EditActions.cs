@@ -8,6 +8,11 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.EditActions
     /// </summary>
     public class RequestIntelliPromptCompletionSessionAction : IEditAction
     {
+        public bool CanExecute(IEditorView view)
+        {
+            return view.SyntaxEditor.Document.Language?.GetService<ICompletionProvider>() != null;
+        }
+
         public void Execute(IEditorView view)
         {
             view.SyntaxEditor.Document.Language?.GetService<ICompletionProvider>()?.RequestSession(view, false);

@@ -41,6 +41,11 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
     public class IntelliPromptManager
     {
         public IntelliPromptSessionCollection Sessions { get; } = new IntelliPromptSessionCollection();
+
+        public void CloseAllSessions()
+        {
+            Sessions.Clear();
+        }
     }
 
     /// <summary>
@@ -75,6 +80,41 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
         string Text { get; }
 
         object Tag { get; }
+    }
+
+    /// <summary>
+    /// How typed text is matched with the items.
+    /// </summary>
+    [Flags]
+    public enum CompletionMatchOptions
+    {
+        None = 0,
+        IsCaseInsensitive = 1,
+    }
+
+    /// <summary>
+    /// How fully the selected item matches the typed text.
+    /// </summary>
+    public enum CompletionSelectionState
+    {
+        Partial,
+        Full,
+    }
+
+    /// <summary>
+    /// The selected item of a completion list.
+    /// </summary>
+    public class CompletionSelection
+    {
+        public CompletionSelection(ICompletionItem item, CompletionSelectionState state)
+        {
+            Item = item;
+            State = state;
+        }
+
+        public ICompletionItem Item { get; }
+
+        public CompletionSelectionState State { get; }
     }
 
     /// <summary>
@@ -119,6 +159,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
         Math,
         O,
         Paste,
+        StaticMethod,
+        Text,
     }
 
     /// <summary>
@@ -136,6 +178,24 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
         public ImageSource GetImageSource()
         {
             return null;
+        }
+    }
+
+    /// <summary>
+    /// Gives the image it was made with.
+    /// </summary>
+    public class DirectImageSourceProvider : IImageSourceProvider
+    {
+        public DirectImageSourceProvider(ImageSource imageSource)
+        {
+            ImageSource = imageSource;
+        }
+
+        public ImageSource ImageSource { get; }
+
+        public ImageSource GetImageSource()
+        {
+            return ImageSource;
         }
     }
 
@@ -170,6 +230,11 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
     /// </summary>
     public class CompletionItem : ICompletionItem
     {
+        public CompletionItem(string text, IImageSourceProvider imageSourceProvider)
+            : this(text, imageSourceProvider, null)
+        {
+        }
+
         public CompletionItem(string text, IImageSourceProvider imageSourceProvider, IContentProvider descriptionProvider)
         {
             Text = text;
@@ -221,6 +286,10 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
 
         public bool CanHighlightMatchedText { get; set; }
 
+        public CompletionMatchOptions MatchOptions { get; set; }
+
+        public CompletionSelection Selection { get; set; }
+
         public IList<ICompletionItem> Items { get; } = new List<ICompletionItem>();
 
         public IList<CompletionFilter> Filters { get; } = new List<CompletionFilter>();
@@ -228,6 +297,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
         public IEditorView View { get; private set; }
 
         public event CancelEventHandler Committing;
+
+        public event EventHandler Opened;
 
         /// <summary>
         /// Sorts the items by their text, ignoring case.
@@ -246,6 +317,7 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
         {
             View = view;
             view.SyntaxEditor.IntelliPrompt.Sessions.Add(this);
+            Opened?.Invoke(this, EventArgs.Empty);
         }
     }
 

@@ -55,6 +55,11 @@ namespace ActiproSoftware.Text.Analysis.Implementation
         public TextSnapshotRange SnapshotRange { get; }
 
         public bool IsSource { get; set; }
+
+        /// <summary>
+        /// Where the caret goes to reach this piece.
+        /// </summary>
+        public TextSnapshotOffset NavigationSnapshotOffset { get; set; }
     }
 
     public class StructureMatchResultCollection : List<IStructureMatchResult>

@@ -61,3 +61,27 @@ namespace ActiproSoftware.Text.Implementation
         public string Description { get; }
     }
 }
+
+namespace ActiproSoftware.Text
+{
+    /// <summary>
+    /// The keys of the common classification types.
+    /// </summary>
+    public static class ClassificationTypeNames
+    {
+        public const string Comment = "Comment";
+        public const string Delimiter = "Delimiter";
+        public const string Identifier = "Identifier";
+    }
+
+    /// <summary>
+    /// Common classification types.
+    /// </summary>
+    public static class ClassificationTypes
+    {
+        /// <summary>
+        /// Text that is in error for a reason other than its syntax.
+        /// </summary>
+        public static IClassificationType OtherError { get; } = new Implementation.ClassificationType("OtherError");
+    }
+}

@@ -17,6 +17,18 @@ namespace ActiproSoftware.Text.Lexing.Implementation
 
         /// <summary>A regular expression in which white space is ignored and {Name} is a macro.</summary>
         Regex,
+
+        /// <summary>Another spelling of <see cref="Explicit"/>.</summary>
+        Simple = Explicit,
+    }
+
+    /// <summary>
+    /// Whether patterns match letters of either case.
+    /// </summary>
+    public enum CaseSensitivity
+    {
+        Sensitive,
+        Insensitive,
     }
 
     /// <summary>
@@ -36,7 +48,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
     }
 
     /// <summary>
-    /// One pattern of a pattern group.
+    /// One pattern of a pattern group; patterns of the same text are equal.
     /// </summary>
     public class DynamicLexicalPattern
     {
@@ -46,6 +58,16 @@ namespace ActiproSoftware.Text.Lexing.Implementation
         }
 
         public string Pattern { get; }
+
+        public override bool Equals(object obj)
+        {
+            return obj is DynamicLexicalPattern other && other.Pattern == Pattern;
+        }
+
+        public override int GetHashCode()
+        {
+            return Pattern?.GetHashCode() ?? 0;
+        }
     }
 
     /// <summary>
@@ -74,6 +96,17 @@ namespace ActiproSoftware.Text.Lexing.Implementation
         /// A regular expression that must follow a match; none when null.
         /// </summary>
         public string LookAheadPattern { get; set; }
+
+        /// <summary>
+        /// A regular expression that must come before a match, in which \z stands for the start
+        /// of the text; none when null.
+        /// </summary>
+        public string LookBehindPattern { get; set; }
+
+        /// <summary>
+        /// The case sensitivity of the patterns; the state's default when not set.
+        /// </summary>
+        public CaseSensitivity? CaseSensitivity { get; set; }
     }
 
     /// <summary>
@@ -115,6 +148,11 @@ namespace ActiproSoftware.Text.Lexing.Implementation
         public int DefaultTokenId { get; set; }
 
         public string DefaultTokenKey { get; set; }
+
+        /// <summary>
+        /// The case sensitivity of the groups that set none.
+        /// </summary>
+        public CaseSensitivity DefaultCaseSensitivity { get; set; }
     }
 
     /// <summary>
@@ -159,7 +197,11 @@ namespace ActiproSoftware.Text.Lexing.Implementation
     {
         private static readonly Dictionary<string, string> BuiltInMacros = new Dictionary<string, string>
         {
+            { "Alpha", "[a-zA-Z]" },
             { "Digit", "[0-9]" },
+            { "HexDigit", "[0-9a-fA-F]" },
+            { "Word", "[a-zA-Z_0-9]" },
+            { "NonWord", "[^a-zA-Z_0-9]" },
             { "Whitespace", "[ \\t]" },
             { "LineTerminator", "\\n" },
         };
@@ -208,7 +250,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
                 DynamicLexicalPatternGroup group = null;
                 DynamicLexicalState entered = null;
 
-                if (scope?.EndLexicalPatternGroup != null && (length = Match(scope.EndLexicalPatternGroup, text, offset, matchers)) > 0)
+                if (scope?.EndLexicalPatternGroup != null && (length = Match(scope.EndLexicalPatternGroup, state, text, offset, matchers)) > 0)
                 {
                     group = scope.EndLexicalPatternGroup;
                 }
@@ -217,7 +259,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
                 {
                     foreach (var child in state.ChildLexicalStates)
                     {
-                        scope = child.LexicalScopes.FirstOrDefault(s => s.StartLexicalPatternGroup != null && (length = Match(s.StartLexicalPatternGroup, text, offset, matchers)) > 0);
+                        scope = child.LexicalScopes.FirstOrDefault(s => s.StartLexicalPatternGroup != null && (length = Match(s.StartLexicalPatternGroup, child, text, offset, matchers)) > 0);
                         if (scope != null)
                         {
                             group = scope.StartLexicalPatternGroup;
@@ -229,7 +271,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
 
                 if (group == null)
                 {
-                    group = state.LexicalPatternGroups.FirstOrDefault(g => (length = Match(g, text, offset, matchers)) > 0);
+                    group = state.LexicalPatternGroups.FirstOrDefault(g => (length = Match(g, state, text, offset, matchers)) > 0);
                 }
 
                 if (group == null)
@@ -267,18 +309,18 @@ namespace ActiproSoftware.Text.Lexing.Implementation
             }
         }
 
-        private int Match(DynamicLexicalPatternGroup group, string text, int offset, Dictionary<DynamicLexicalPatternGroup, Regex> matchers)
+        private int Match(DynamicLexicalPatternGroup group, DynamicLexicalState state, string text, int offset, Dictionary<DynamicLexicalPatternGroup, Regex> matchers)
         {
             if (!matchers.TryGetValue(group, out var regex))
             {
-                regex = matchers[group] = BuildRegex(group);
+                regex = matchers[group] = BuildRegex(group, (group.CaseSensitivity ?? state.DefaultCaseSensitivity) == CaseSensitivity.Insensitive);
             }
 
             var match = regex?.Match(text, offset);
             return match != null && match.Success ? match.Length : 0;
         }
 
-        private Regex BuildRegex(DynamicLexicalPatternGroup group)
+        private Regex BuildRegex(DynamicLexicalPatternGroup group, bool ignoreCase)
         {
             var patterns = group.Patterns.Where(p => !string.IsNullOrEmpty(p.Pattern)).Select(p => group.PatternType == DynamicLexicalPatternType.Regex
                 ? ExpandMacros(RemoveWhitespace(p.Pattern))
@@ -289,7 +331,8 @@ namespace ActiproSoftware.Text.Lexing.Implementation
             }
 
             var lookAhead = string.IsNullOrEmpty(group.LookAheadPattern) ? string.Empty : "(?=(?:" + ExpandMacros(RemoveWhitespace(group.LookAheadPattern)) + "))";
-            return new Regex("\\G(?:" + string.Join("|", patterns.Select(p => "(?:" + p + ")")) + ")" + lookAhead, RegexOptions.CultureInvariant);
+            var lookBehind = string.IsNullOrEmpty(group.LookBehindPattern) ? string.Empty : "(?<=(?:" + ExpandMacros(RemoveWhitespace(group.LookBehindPattern)).Replace("\\z", "\\A") + "))";
+            return new Regex("\\G" + lookBehind + "(?:" + string.Join("|", patterns.Select(p => "(?:" + p + ")")) + ")" + lookAhead, RegexOptions.CultureInvariant | (ignoreCase ? RegexOptions.IgnoreCase : RegexOptions.None));
         }
 
         private string ExpandMacros(string pattern)

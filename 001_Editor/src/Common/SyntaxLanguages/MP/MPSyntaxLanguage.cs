@@ -31,8 +31,8 @@ namespace Editor.Common.SyntaxLanguages.MP
 
     /// <summary>
     /// Fills the shared intellisense lists with the MP items, makes the lexer's keywords of them,
-    /// and registers the MP lexer, token tagger, parser, completion, outlining and brace matching,
-    /// with classification styles of the language's own.
+    /// and registers the MP lexer, token tagger, parser, completion, outlining, brace matching and
+    /// itself as the sink of text changes, with classification styles of the language's own.
     /// </summary>
     public MPSyntaxLanguage(IntellisenseManager intellisenseManager)
       : base("MP")
@@ -50,6 +50,7 @@ namespace Editor.Common.SyntaxLanguages.MP
       this.RegisterService<ICompletionProvider>(new MPCompletionProvider());
       this.RegisterService<IOutliner>(new TokenOutliner<MPOutliningSource>(snapshot => new MPOutliningSource(snapshot)));
       this.RegisterService<IStructureMatcher>(new MPStructureMatcher());
+      this.RegisterService<IEditorDocumentTextChangeEventSink>(this);
     }
 
     /// <summary>Gets or sets whether to show completion list for new words.</summary>

@@ -8,21 +8,30 @@ namespace Editor.Common.SyntaxLanguages.MPNET
     using System.Linq;
     using System.Windows.Media.Imaging;
     using ActiproSoftware.Text;
+    using ActiproSoftware.Text.Analysis;
+    using ActiproSoftware.Text.Implementation;
     using ActiproSoftware.Text.Lexing;
     using ActiproSoftware.Text.Lexing.Implementation;
     using ActiproSoftware.Text.Parsing;
+    using ActiproSoftware.Text.Parsing.Implementation;
     using ActiproSoftware.Text.Tagging.Implementation;
     using ActiproSoftware.Windows.Controls.SyntaxEditor;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.EditActions;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
+    using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.Indicators;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
+    using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
+    using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation;
     using ActiproSoftware.Windows.Input;
     using CodeExpert.Shared.Debugger;
     using CodeExpert.Shared.Events;
+    using Editor.Common.SyntaxLanguages.MPNET.CodeOutlining;
     using Editor.Common.SyntaxLanguages.MPNET.Lexer;
+    using Editor.Common.SyntaxLanguages.MPNET.Matcher;
     using Editor.Common.SyntaxLanguages.MPNET.Parser;
+    using Editor.Common.SyntaxLanguages.MPNET.Token;
     using Prism.Events;
 
     /// <summary>
@@ -33,6 +42,31 @@ namespace Editor.Common.SyntaxLanguages.MPNET
         private readonly PostClassificationTypeProvider classificationTypeProvider;
         private readonly PostLexer postLexer;
         private readonly IEventAggregator eventAggregator;
+
+        /// <summary>
+        /// Registers the post lexer, token tagger, parser, outlining, block matching and the
+        /// language's own text change and pointer sinks, with classification styles of the
+        /// language's own; the keyword groups are filled each time the host's debugger reports
+        /// that it has analysed the post.
+        /// </summary>
+        public PostSyntaxLanguage(IEventAggregator eventAggregator, DebuggerManager debuggerManager)
+            : base("PostText")
+        {
+            this.eventAggregator = eventAggregator;
+            this.DebuggerManager = debuggerManager;
+            this.classificationTypeProvider = new PostClassificationTypeProvider(new HighlightingStyleRegistry());
+            this.classificationTypeProvider.RegisterAll();
+            this.postLexer = new PostLexer(this.classificationTypeProvider);
+
+            this.RegisterService<ILexer>(this.postLexer);
+            this.RegisterService(typeof(PostTokenTaggerProvider), new PostTokenTaggerProvider(this.classificationTypeProvider));
+            this.RegisterService<IParser>(new PostParser(debuggerManager));
+            this.RegisterService<IOutliner>(new TokenOutliner<PostOutliningSource>(snapshot => new PostOutliningSource(snapshot)));
+            this.RegisterService<IStructureMatcher>(new ControlLayerStructureMatcher());
+            this.RegisterService<IEditorDocumentTextChangeEventSink>(this);
+            this.RegisterService<IEditorViewPointerInputEventSink>(this);
+            this.eventAggregator.GetEvent<PostEvent>().Subscribe(this.OnPostEvent);
+        }
 
         /// <summary>
         /// Gets the Debugger Manager.
@@ -665,6 +699,17 @@ namespace Editor.Common.SyntaxLanguages.MPNET
             {
                 session.Open(editor.ActiveView);
             }
+        }
+
+        /// <summary>
+        /// Runs the language's parser on the text; the post parser takes its keyword lists from
+        /// the debugger, not from the text.
+        /// </summary>
+        private IParseData Parse(string text)
+        {
+            var document = new CodeDocument { Language = this };
+            document.SetText(text);
+            return this.GetService<IParser>()?.Parse(new ParseRequest(this, document.CurrentSnapshot, document));
         }
 
         #region Event Aggregator Handlers
