@@ -91,6 +91,14 @@ namespace ActiproSoftware.Text
     /// </summary>
     public struct TextRange
     {
+        /// <summary>
+        /// An empty range at the offset.
+        /// </summary>
+        public TextRange(int offset)
+            : this(offset, offset)
+        {
+        }
+
         public TextRange(int startOffset, int endOffset)
         {
             StartOffset = startOffset;

@@ -170,7 +170,7 @@ namespace Editor.Tests
         public void FormatsTakeTheirTextsFromTheResourceStrings()
         {
             var names = typeof(FileFormatStrings).Assembly.GetManifestResourceNames();
-            foreach (var strings in new[] { "FileFormatStrings", "ModuleStrings", "MultiStreamViewerStrings", "NCConfigurationManagerStrings", "VBScriptAPI", "VBScriptCodeSnippetStrings" })
+            foreach (var strings in new[] { "FileFormatStrings", "ModuleStrings", "MultiStreamViewerStrings", "NCConfigurationManagerStrings", "VBScriptAPI", "VBScriptCodeSnippetStrings", "VBScriptErrorMessages" })
             {
                 Assert.Contains("Editor.Resources.Strings." + strings + ".resources", names);
             }
@@ -178,6 +178,7 @@ namespace Editor.Tests
             Assert.Contains("Editor.Common.SyntaxLanguages.NC.Lexer.NCClassificationTypeProviderStrings.resources", names);
             Assert.Contains("Editor.Common.SyntaxLanguages.MP.Lexer.MPClassificationTypeProviderStrings.resources", names);
             Assert.Contains("Editor.Common.SyntaxLanguages.MPNET.Lexer.PostClassificationTypeProviderStrings.resources", names);
+            Assert.Contains("Editor.Common.SyntaxLanguages.MastercamVBScript.Lexer.MastercamVBScriptClassificationTypeProviderStrings.resources", names);
 
             var nc = new NCFileFormat();
             Assert.Equal("NC;NC1;NC2", nc.Name);

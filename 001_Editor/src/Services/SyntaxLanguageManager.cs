@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -9,6 +9,7 @@ using DefaultText = Editor.Common.SyntaxLanguages.DefaultText;
 using FindResults = Editor.Common.SyntaxLanguages.FindResults;
 using MP = Editor.Common.SyntaxLanguages.MP;
 using MPNET = Editor.Common.SyntaxLanguages.MPNET;
+using MastercamVBScript = Editor.Common.SyntaxLanguages.MastercamVBScript;
 using NC = Editor.Common.SyntaxLanguages.NC;
 
 using Editor.Common.SyntaxLanguages;
@@ -51,6 +52,7 @@ namespace Editor.Services
             this.mapFactories[LanguageKey.NC] = () => this.container.Resolve<NC.NCSyntaxLanguage>();
             this.mapFactories[LanguageKey.FindResults] = () => this.container.Resolve<FindResults.FindResultsLanguage>();
             this.mapFactories[LanguageKey.DefaultText] = () => this.container.Resolve<DefaultText.DefaultTextSyntaxLanguage>();
+            this.mapFactories[LanguageKey.MastercamVBScriptDocument] = () => this.container.Resolve<MastercamVBScript.MastercamVBScriptSyntaxLanguage>();
 
             // The remaining languages are loaded from resource definitions and then given the
             // comment markers used to comment or uncomment lines.

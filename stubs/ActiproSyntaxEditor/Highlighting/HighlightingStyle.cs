@@ -103,10 +103,15 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementat
             this.bold = bold;
         }
 
-        public HighlightingStyle(Color? foreground, Color? background, bool? bold, bool? italic, LineKind underlineKind)
+        public HighlightingStyle(Color? foreground, Color? background, bool? bold, bool? italic)
             : this(foreground, background, bold)
         {
             this.italic = italic;
+        }
+
+        public HighlightingStyle(Color? foreground, Color? background, bool? bold, bool? italic, LineKind underlineKind)
+            : this(foreground, background, bold, italic)
+        {
             this.underlineKind = underlineKind;
         }
 

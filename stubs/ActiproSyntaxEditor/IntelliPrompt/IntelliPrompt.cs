@@ -14,6 +14,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
     public static class IntelliPromptSessionTypes
     {
         public static readonly object Completion = "Completion";
+
+        public static readonly object QuickInfo = "QuickInfo";
     }
 
     /// <summary>
@@ -318,6 +320,28 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
             View = view;
             view.SyntaxEditor.IntelliPrompt.Sessions.Add(this);
             Opened?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// A popup that shows information on the text of a range; opening it adds it to the editor's
+    /// open sessions.
+    /// </summary>
+    public class QuickInfoSession : IIntelliPromptSession
+    {
+        public object SessionType => IntelliPromptSessionTypes.QuickInfo;
+
+        public object Content { get; set; }
+
+        public IEditorView View { get; private set; }
+
+        public ActiproSoftware.Text.TextRange Range { get; private set; }
+
+        public void Open(IEditorView view, ActiproSoftware.Text.TextRange range)
+        {
+            View = view;
+            Range = range;
+            view.SyntaxEditor.IntelliPrompt.Sessions.Add(this);
         }
     }
 

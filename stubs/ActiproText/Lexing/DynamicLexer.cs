@@ -20,6 +20,9 @@ namespace ActiproSoftware.Text.Lexing.Implementation
 
         /// <summary>Another spelling of <see cref="Explicit"/>.</summary>
         Simple = Explicit,
+
+        /// <summary>Another spelling of <see cref="Regex"/>.</summary>
+        Regular = Regex,
     }
 
     /// <summary>
@@ -204,6 +207,7 @@ namespace ActiproSoftware.Text.Lexing.Implementation
             { "NonWord", "[^a-zA-Z_0-9]" },
             { "Whitespace", "[ \\t]" },
             { "LineTerminator", "\\n" },
+            { "NonLineTerminator", "[^\\n]" },
         };
 
         public DynamicLexer()

@@ -79,7 +79,7 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation
 
         public bool IsImplementation { get; set; }
 
-        public object DefaultCollapsedContent => "...";
+        public object DefaultCollapsedContent { get; set; } = "...";
 
         public virtual object GetCollapsedContent(IOutliningNode node)
         {

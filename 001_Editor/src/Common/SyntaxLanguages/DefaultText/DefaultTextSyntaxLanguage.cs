@@ -10,6 +10,10 @@ namespace Editor.Common.SyntaxLanguages.DefaultText {
     /// </summary>
     readonly IHighlightingStyleRegistry registry;
 
+    public DefaultTextSyntaxLanguage()
+      : base(nameof(Models.LanguageKey.DefaultText)) {
+    }
+
     public override IHighlightingStyleRegistry GetHighlightingStyleRegistry() {
       return this.registry;
     }

@@ -1,12 +1,20 @@
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Lexing;
+using ActiproSoftware.Text.Parsing;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.EditActions;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation;
 using CodeExpert.Shared.Debugger;
+using Editor.Common.SyntaxLanguages.MastercamVBScript.CodeOutlining;
 using Editor.Common.SyntaxLanguages.MastercamVBScript.Lexer;
+using Editor.Common.SyntaxLanguages.MastercamVBScript.Parser;
+using Editor.Common.SyntaxLanguages.MastercamVBScript.Token;
+using Editor.Models;
 using Editor.Resources.Strings;
 
 namespace Editor.Common.SyntaxLanguages.MastercamVBScript
@@ -25,6 +33,27 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript
         public bool CanShowCompletionListForNewWords { get; set; }
         public IntellisenseManager IntellisenseManager { get; }
         public MastercamVBScriptClassificationTypeProvider MastercamVBScriptClassificationTypeProvider { get; }
+
+        /// <summary>
+        /// Fills the shared intellisense lists with the VBScript functions, constants, classes,
+        /// operators and words, and registers the VBScript lexer, token tagger, parser, outlining
+        /// and itself as the sink of text changes, with classification styles of the language's
+        /// own.
+        /// </summary>
+        public MastercamVBScriptSyntaxLanguage(IntellisenseManager intellisenseManager)
+            : base(nameof(LanguageKey.MastercamVBScriptDocument))
+        {
+            IntellisenseManager = intellisenseManager;
+            MastercamVBScriptClassificationTypeProvider = new MastercamVBScriptClassificationTypeProvider(new HighlightingStyleRegistry());
+            MastercamVBScriptClassificationTypeProvider.RegisterAll();
+            BuildIntellisense();
+
+            this.RegisterService<ILexer>(new MastercamVBScriptLexer(MastercamVBScriptClassificationTypeProvider));
+            this.RegisterService(typeof(MastercamVBScriptTokenTaggerProvider), new MastercamVBScriptTokenTaggerProvider(MastercamVBScriptClassificationTypeProvider));
+            this.RegisterService<IParser>(new XVBScriptParser(intellisenseManager));
+            this.RegisterService<IOutliner>(new TokenOutliner<VBScriptOutliningSource>(snapshot => new VBScriptOutliningSource(snapshot)));
+            this.RegisterService<IEditorDocumentTextChangeEventSink>(this);
+        }
 
         /// <summary>
         /// Highlighting styles come from the classification provider's registry, so token colours

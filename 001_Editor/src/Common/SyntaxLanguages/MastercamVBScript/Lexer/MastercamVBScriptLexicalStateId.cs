@@ -1,6 +1,5 @@
 using System;
 using ActiproSoftware.Text.Lexing.Implementation;
-using ActiproSoftware.Text.Scopes;
 using System.ComponentModel;
 using Editor.Common.SyntaxLanguages.MastercamVBScript.Lexer;
 using ActiproSoftware.Text.Implementation;
