@@ -43,6 +43,16 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     }
 
     /// <summary>
+    /// How long lines are wrapped in a view.
+    /// </summary>
+    public enum WordWrapMode
+    {
+        None,
+        Word,
+        Character,
+    }
+
+    /// <summary>
     /// The document of an editor.
     /// </summary>
     public interface IEditorDocument : ICodeDocument

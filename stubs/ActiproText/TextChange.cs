@@ -37,6 +37,16 @@ namespace ActiproSoftware.Text
     }
 
     /// <summary>
+    /// Which white space is trimmed from lines as they are edited.
+    /// </summary>
+    [Flags]
+    public enum WhitespaceTrimModes
+    {
+        None = 0,
+        Trailing = 1,
+    }
+
+    /// <summary>
     /// How the offsets of a change's operations are read.
     /// </summary>
     public enum TextChangeOffsetDelta

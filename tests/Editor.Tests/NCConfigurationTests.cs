@@ -91,6 +91,21 @@ namespace Editor.Tests
         }
 
         /// <summary>
+        /// The NC Configuration options page starts at the first configuration when none is set.
+        /// </summary>
+        [Fact]
+        public void TheConfigurationPageDefaultsToTheFirstConfiguration()
+        {
+            manager.LoadState();
+
+            var page = new Editor.Options.NCConfigViewModel(manager) { ModelObject = new Editor.Options.NCConfig() };
+            Assert.Equal("Fanuc Mill", page.Name);
+
+            page.ModelObject = new Editor.Options.NCConfig { Name = "Haas Lathe" };
+            Assert.Equal("Haas Lathe", page.Name);
+        }
+
+        /// <summary>
         /// The configuration editor refuses the pattern before it reaches the model.
         /// </summary>
         [Fact]

@@ -33,6 +33,9 @@ namespace Editor.Models
         /// <summary>Alias of <see cref="MP"/>: the post file format's key.</summary>
         POST = MP,
 
+        /// <summary>Alias of <see cref="MP"/>: the MP fonts-and-colours page's key.</summary>
+        MPProcessorLanguage = MP,
+
         /// <summary>MP.NET post code.</summary>
         MPNET,
 
@@ -47,6 +50,9 @@ namespace Editor.Models
 
         /// <summary>Alias of <see cref="MPNET"/>: the post parser's key.</summary>
         PostParser = MPNET,
+
+        /// <summary>Alias of <see cref="MPNET"/>: the MP.NET fonts-and-colours page's key.</summary>
+        MPNETProcessorLanguage = MPNET,
 
         /// <summary>VBScript files.</summary>
         MastercamVBScriptDocument,

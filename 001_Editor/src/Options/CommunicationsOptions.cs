@@ -1,4 +1,3 @@
-using Editor.Common.Configuration;
 using MastercamExtensions.Infrastructure;
 using MastercamExtensions.Infrastructure.Services.ApplicationOptions;
 

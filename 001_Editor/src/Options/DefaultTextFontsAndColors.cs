@@ -1,6 +1,4 @@
-using Editor.Common.StylePacks;
 using Editor.Common.SyntaxLanguages.Classification;
-using Editor.Infrastructure.Language;
 using Editor.Models;
 using MastercamExtensions.Infrastructure.Services;
 using MastercamExtensions.Infrastructure.Services.ApplicationOptions;

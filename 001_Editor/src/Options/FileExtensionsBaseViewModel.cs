@@ -1,4 +1,3 @@
-using Editor.Common.Controls.SettingsDialog;
 using Editor.Models;
 
 namespace Editor.Options

@@ -4,7 +4,6 @@ using Editor.Models;
 using Editor.Resources.Strings;
 using MastercamExtensions.Infrastructure.PropertyGrid.TypeConverters;
 using MastercamExtensions.Infrastructure.Services.ApplicationOptions;
-using Editor.Common.Format;
 
 namespace Editor.Options
 {

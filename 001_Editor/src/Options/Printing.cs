@@ -1,4 +1,3 @@
-using ActiproSoftware.Windows.Media;
 using MastercamExtensions.Infrastructure;
 using MastercamExtensions.Infrastructure.PropertyGrid.TypeConverters;
 using MastercamExtensions.Infrastructure.Services.ApplicationOptions;

@@ -15,5 +15,16 @@ namespace MastercamExtensions.Infrastructure
         /// </summary>
         public static string RunningExtensionsConfigFolder { get; set; } =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".extensions", "config");
+
+        /// <summary>
+        /// The user's own folder of the host; by default the user's documents folder.
+        /// </summary>
+        public static string UserFolder { get; set; } = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+
+        /// <summary>
+        /// The DNC program that the host installs for machine communication; none until the host
+        /// sets it.
+        /// </summary>
+        public static string DefaultCommunicationsExecutable { get; set; } = string.Empty;
     }
 }
