@@ -2,13 +2,16 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Implementation;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
 
 namespace ActiproSoftware.Windows.Controls.SyntaxEditor
 {
     /// <summary>
-    /// The code editor control; a plain control over its document here.
+    /// The code editor control; a plain control over its document here, with one view that lays
+    /// out nothing. Its appearance settings are kept and not drawn.
     /// </summary>
     public class SyntaxEditor : Control
     {
@@ -16,7 +19,19 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
 
         public SyntaxEditor()
         {
+            ActiveView = new EditorView(this);
             document.ParseDataChanged += (sender, e) => DocumentParseDataChanged?.Invoke(this, new RoutedEventArgs());
+            document.TextChanged += (sender, e) =>
+            {
+                // Setting the whole text loads it; any other change is an edit.
+                var wasModified = document.IsModified;
+                document.IsModified |= e.Change.Type != TextChangeTypes.SetText;
+                DocumentTextChanged?.Invoke(this, new EditorSnapshotChangedEventArgs { NewSnapshot = document.CurrentSnapshot, TextChange = e.Change });
+                if (document.IsModified != wasModified)
+                {
+                    DocumentIsModifiedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            };
         }
 
         /// <summary>
@@ -24,14 +39,89 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         /// </summary>
         public event RoutedEventHandler DocumentParseDataChanged;
 
+        public event EventHandler<EditorSnapshotChangedEventArgs> DocumentTextChanged;
+
+        public event EventHandler DocumentIsModifiedChanged;
+
+        /// <summary>
+        /// Raised when a view is opened by splitting; the stand-in has only its one view.
+        /// </summary>
+        public event EventHandler<TextViewEventArgs> ViewOpened
+        {
+            add { }
+            remove { }
+        }
+
         public IEditorDocument Document => document;
 
         /// <summary>
-        /// The view that has the focus; this stand-in lays out no views, so there is none.
+        /// The view that has the focus.
         /// </summary>
         public IEditorView ActiveView { get; }
 
         public IntelliPrompt.IntelliPromptManager IntelliPrompt { get; } = new IntelliPrompt.IntelliPromptManager();
+
+        public string Text
+        {
+            get => document.CurrentSnapshot.Text;
+            set => document.SetText(value);
+        }
+
+        public IHighlightingStyleRegistry HighlightingStyleRegistry { get; set; }
+
+        public bool IsDocumentReadOnly => document.IsReadOnly;
+
+        public EditorPrintSettings PrintSettings { get; } = new EditorPrintSettings();
+
+        public bool HasHorizontalSplit { get; set; }
+
+        public bool AreLineModificationMarksVisible { get; set; }
+
+        public bool AreWordWrapGlyphsVisible { get; set; }
+
+        public bool CanCutCopyBlankLineWhenNoSelection { get; set; }
+
+        public bool CanCutCopyDragWithHtml { get; set; }
+
+        public bool CanCutCopyDragWithRtf { get; set; }
+
+        public bool CanScrollPastDocumentEnd { get; set; }
+
+        public bool IsWhitespaceVisible { get; set; }
+
+        public bool ScrollToCaretOnSelectAll { get; set; }
+
+        public WordWrapMode WordWrapMode { get; set; }
+
+        public bool IsIndicatorMarginVisible { get; set; }
+
+        public bool IsLineNumberMarginVisible { get; set; }
+
+        public bool IsRulerMarginVisible { get; set; }
+
+        public bool IsSelectionMarginVisible { get; set; }
+
+        public bool IsCurrentLineHighlightingEnabled { get; set; }
+
+        public bool IsDelimiterHighlightingEnabled { get; set; }
+
+        public Brush SelectedTextBackground { get; set; }
+
+        public Brush InactiveSelectedTextBackground { get; set; }
+
+        public Brush CaretBrush { get; set; }
+
+        public Brush OutliningMarginBackground { get; set; }
+
+        public Brush SelectionMarginBackground { get; set; }
+
+        public FontFamily LineNumberMarginFontFamily { get; set; }
+
+        public double LineNumberMarginFontSize { get; set; }
+
+        public Brush LineNumberMarginBackground { get; set; }
+
+        public Brush LineNumberMarginForeground { get; set; }
 
         /// <summary>
         /// What is at the point; this stand-in lays out no views, so nothing is.
@@ -39,6 +129,13 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         public IHitTestResult HitTest(Point point)
         {
             return new NoHitTestResult();
+        }
+
+        /// <summary>
+        /// Redraws the views; there is nothing to draw in the stand-in.
+        /// </summary>
+        public void InvalidateViews()
+        {
         }
     }
 
@@ -53,11 +150,43 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     }
 
     /// <summary>
+    /// How a document's text is outlined.
+    /// </summary>
+    public enum OutliningMode
+    {
+        None,
+        Automatic,
+        AutomaticAndIndicators,
+    }
+
+    /// <summary>
+    /// How a new line is indented.
+    /// </summary>
+    public enum IndentMode
+    {
+        None,
+        Block,
+        Smart,
+    }
+
+    /// <summary>
     /// The document of an editor.
     /// </summary>
     public interface IEditorDocument : ICodeDocument
     {
         Indicators.IndicatorManager IndicatorManager { get; }
+
+        string FileName { get; set; }
+
+        bool IsModified { get; set; }
+
+        OutliningMode OutliningMode { get; set; }
+
+        bool AutoConvertTabsToSpaces { get; set; }
+
+        WhitespaceTrimModes WhitespaceTrimModes { get; set; }
+
+        int TabSize { get; set; }
     }
 
     /// <summary>
@@ -65,7 +194,24 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     /// </summary>
     public class EditorDocument : CodeDocument, IEditorDocument
     {
-        public Indicators.IndicatorManager IndicatorManager { get; } = new Indicators.IndicatorManager();
+        public EditorDocument()
+        {
+            IndicatorManager = new Indicators.IndicatorManager(this);
+        }
+
+        public Indicators.IndicatorManager IndicatorManager { get; }
+
+        public string FileName { get; set; }
+
+        public bool IsModified { get; set; }
+
+        public OutliningMode OutliningMode { get; set; }
+
+        public bool AutoConvertTabsToSpaces { get; set; }
+
+        public WhitespaceTrimModes WhitespaceTrimModes { get; set; }
+
+        public int TabSize { get; set; } = 4;
     }
 
     /// <summary>
@@ -86,6 +232,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         public TextSnapshotRange ChangedSnapshotRange { get; set; }
 
         public ITextChange TextChange { get; set; }
+
+        public ITextSnapshot NewSnapshot { get; set; }
     }
 
     /// <summary>

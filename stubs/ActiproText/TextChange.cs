@@ -24,6 +24,9 @@ namespace ActiproSoftware.Text
         public static readonly ITextChangeType UncommentLines = new TextChangeType("UncommentLines");
         public static readonly ITextChangeType Custom = new TextChangeType("Custom");
         public static readonly ITextChangeType Backspace = new TextChangeType("Backspace");
+        public static readonly ITextChangeType Typing = new TextChangeType("Typing");
+        public static readonly ITextChangeType SetText = new TextChangeType("SetText");
+        public static readonly ITextChangeType ReplaceAll = new TextChangeType("ReplaceAll");
 
         private sealed class TextChangeType : ITextChangeType
         {
@@ -68,11 +71,29 @@ namespace ActiproSoftware.Text
     }
 
     /// <summary>
-    /// Options of a text change.
+    /// Options of a text change; a change that checks read-only is not made to a read-only
+    /// document, and the selection is kept by the views as their own.
     /// </summary>
     public class TextChangeOptions : ITextChangeOptions
     {
         public TextChangeOffsetDelta OffsetDelta { get; set; }
+
+        public bool CheckReadOnly { get; set; }
+
+        public bool RetainSelection { get; set; }
+    }
+
+    /// <summary>
+    /// Data of an applied text change.
+    /// </summary>
+    public class TextSnapshotChangedEventArgs : EventArgs
+    {
+        public TextSnapshotChangedEventArgs(ITextChange change)
+        {
+            Change = change;
+        }
+
+        public ITextChange Change { get; }
     }
 
     /// <summary>
@@ -87,6 +108,8 @@ namespace ActiproSoftware.Text
         void InsertText(int offset, string text);
 
         void DeleteText(int offset, int length);
+
+        void DeleteText(TextRange range);
 
         void ReplaceText(int offset, int length, string text);
 
@@ -123,9 +146,14 @@ namespace ActiproSoftware.Text
             ReplaceText(offset, length, string.Empty);
         }
 
+        public void DeleteText(TextRange range)
+        {
+            DeleteText(range.FirstOffset, Math.Abs(range.EndOffset - range.StartOffset));
+        }
+
         public void ReplaceText(int offset, int length, string text)
         {
-            operations.Add(Tuple.Create(offset, length, text ?? string.Empty));
+            operations.Add(Tuple.Create(offset, length, (text ?? string.Empty).Replace("\r\n", "\n").Replace('\r', '\n')));
         }
 
         public bool Apply()
@@ -142,6 +170,7 @@ namespace ActiproSoftware.Text
             }
 
             string text;
+            IEnumerable<Tuple<int, int, string>> applied;
             if (options.OffsetDelta == TextChangeOffsetDelta.SequentialOnly)
             {
                 // One pass in order of offset; a stable sort keeps operations at one offset in
@@ -150,12 +179,19 @@ namespace ActiproSoftware.Text
                 var original = Snapshot.Text;
                 var result = new StringBuilder(original.Length);
                 var position = 0;
+                var shift = 0;
+                var shifted = new List<Tuple<int, int, string>>();
                 foreach (var operation in operations.OrderBy(o => o.Item1))
                 {
                     var start = Math.Max(operation.Item1, position);
+                    var end = Math.Max(position, operation.Item1 + operation.Item2);
                     result.Append(original, position, start - position).Append(operation.Item3);
-                    position = Math.Max(position, operation.Item1 + operation.Item2);
+                    shifted.Add(Tuple.Create(start + shift, end - start, operation.Item3));
+                    shift += operation.Item3.Length - (end - start);
+                    position = end;
                 }
+
+                applied = shifted;
 
                 text = result.Append(original, position, original.Length - position).ToString();
             }
@@ -168,9 +204,10 @@ namespace ActiproSoftware.Text
                 }
 
                 text = result.ToString();
+                applied = operations;
             }
 
-            document.SetCurrentText(text);
+            document.SetCurrentText(this, text, applied.ToList());
             return true;
         }
     }

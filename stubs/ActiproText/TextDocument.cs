@@ -1,5 +1,6 @@
 // Stand-in for the ActiproSoftware text framework (ActiproSoftware.Text); names no WPF type.
 using System;
+using System.Collections.Generic;
 using ActiproSoftware.Text.Parsing;
 using ActiproSoftware.Text.Parsing.Implementation;
 using ActiproSoftware.Text.Utility;
@@ -17,6 +18,18 @@ namespace ActiproSoftware.Text
 
         void SetText(string text);
 
+        void SetText(ITextChangeType type, string text);
+
+        bool IsReadOnly { get; set; }
+
+        /// <summary>
+        /// Inserts the text at the offset; a read-only document is left as it is when the options
+        /// check read-only.
+        /// </summary>
+        bool InsertText(ITextChangeType type, int offset, string text, ITextChangeOptions options = null);
+
+        bool AppendText(ITextChangeType type, string text);
+
         ITextChange CreateTextChange(ITextChangeType type, ITextChangeOptions options = null);
     }
 
@@ -33,6 +46,11 @@ namespace ActiproSoftware.Text
         /// Has the language's parser parse the current snapshot.
         /// </summary>
         void QueueParseRequest();
+
+        /// <summary>
+        /// Raised when new parse data has been stored.
+        /// </summary>
+        event EventHandler<ParseDataPropertyChangedEventArgs> ParseDataChanged;
     }
 }
 
@@ -52,11 +70,40 @@ namespace ActiproSoftware.Text.Implementation
 
         public IPropertyDictionary Properties { get; } = new PropertyDictionary();
 
+        /// <summary>
+        /// Replaces all the text, as a load rather than an edit.
+        /// </summary>
         public void SetText(string text)
         {
-            var change = CreateTextChange(TextChangeTypes.Custom);
+            SetText(TextChangeTypes.SetText, text);
+        }
+
+        public void SetText(ITextChangeType type, string text)
+        {
+            var change = CreateTextChange(type);
             change.ReplaceText(0, CurrentSnapshot.Length, text ?? string.Empty);
             change.Apply();
+        }
+
+        public event EventHandler<TextSnapshotChangedEventArgs> TextChanged;
+
+        public bool IsReadOnly { get; set; }
+
+        public bool InsertText(ITextChangeType type, int offset, string text, ITextChangeOptions options = null)
+        {
+            if ((options as TextChangeOptions)?.CheckReadOnly == true && IsReadOnly)
+            {
+                return false;
+            }
+
+            var change = CreateTextChange(type, options);
+            change.InsertText(offset, text);
+            return change.Apply();
+        }
+
+        public bool AppendText(ITextChangeType type, string text)
+        {
+            return InsertText(type, CurrentSnapshot.Length, text);
         }
 
         public ITextChange CreateTextChange(ITextChangeType type, ITextChangeOptions options = null)
@@ -65,11 +112,16 @@ namespace ActiproSoftware.Text.Implementation
         }
 
         /// <summary>
-        /// Makes the text the current snapshot; called by an applied change.
+        /// Makes the text the current snapshot; called by an applied change with its
+        /// replacements (offset, removed length, inserted text), each in the text the ones before
+        /// it left.
         /// </summary>
-        internal void SetCurrentText(string text)
+        internal void SetCurrentText(ITextChange change, string text, IList<Tuple<int, int, string>> replacements)
         {
-            CurrentSnapshot = new TextSnapshot(this, text.Replace("\r\n", "\n").Replace('\r', '\n'));
+            var snapshot = new TextSnapshot(this, text.Replace("\r\n", "\n").Replace('\r', '\n'));
+            ((TextSnapshot)CurrentSnapshot).Version.Link(snapshot.Version, replacements);
+            CurrentSnapshot = snapshot;
+            TextChanged?.Invoke(this, new TextSnapshotChangedEventArgs(change));
         }
     }
 
@@ -86,7 +138,7 @@ namespace ActiproSoftware.Text.Implementation
         /// <summary>
         /// Raised when new parse data has been stored.
         /// </summary>
-        public event EventHandler ParseDataChanged;
+        public event EventHandler<ParseDataPropertyChangedEventArgs> ParseDataChanged;
 
         /// <summary>
         /// This stand-in parses at once, on the caller's thread.
@@ -96,8 +148,9 @@ namespace ActiproSoftware.Text.Implementation
             var parser = Language?.GetService<IParser>();
             if (parser != null)
             {
+                var oldValue = ParseData;
                 ParseData = parser.Parse(new ParseRequest(Language, CurrentSnapshot, this));
-                ParseDataChanged?.Invoke(this, EventArgs.Empty);
+                ParseDataChanged?.Invoke(this, new ParseDataPropertyChangedEventArgs(oldValue, ParseData));
             }
         }
     }

@@ -23,6 +23,8 @@ namespace ActiproSoftware.Text
         {
         }
 
+        public static TextPosition Zero => new TextPosition(0, 0);
+
         public int Line { get; }
 
         public int Character { get; }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using ActiproSoftware.Text.Implementation;
 
 namespace ActiproSoftware.Text
@@ -35,6 +36,17 @@ namespace ActiproSoftware.Text
         string GetSubstring(TextRange range);
 
         /// <summary>
+        /// The range of the word of letters, digits and underscores at the offset, or just before
+        /// it; empty where there is none.
+        /// </summary>
+        TextRange GetWordTextRange(int offset);
+
+        /// <summary>
+        /// Every match of the options in the snapshot.
+        /// </summary>
+        Searching.ISearchResultSet FindAll(Searching.SearchOptions options);
+
+        /// <summary>
         /// Starts a change of this snapshot; nothing happens until it is applied.
         /// </summary>
         ITextChange CreateTextChange(ITextChangeType type, ITextChangeOptions options = null);
@@ -65,6 +77,8 @@ namespace ActiproSoftware.Text
         string Text { get; }
 
         TextRange TextRange { get; }
+
+        TextSnapshotRange SnapshotRange { get; }
 
         bool IsLastLine { get; }
 
@@ -134,6 +148,11 @@ namespace ActiproSoftware.Text
             return Math.Min(line.StartOffset + Math.Max(position.Character, 0), line.EndOffset);
         }
 
+        /// <summary>
+        /// The version of the document's text that this snapshot holds.
+        /// </summary>
+        internal TextVersion Version { get; } = new TextVersion();
+
         public ITextSnapshotReader GetReader(TextPosition position)
         {
             return new TextSnapshotReader(this, PositionToOffset(position));
@@ -147,6 +166,34 @@ namespace ActiproSoftware.Text
         public string GetSubstring(TextRange range)
         {
             return Text.Substring(range.StartOffset, range.EndOffset - range.StartOffset);
+        }
+
+        public TextRange GetWordTextRange(int offset)
+        {
+            offset = Math.Min(Math.Max(offset, 0), Length);
+            var start = offset;
+            var end = offset;
+            while (start > 0 && IsWordCharacter(Text[start - 1]))
+            {
+                start--;
+            }
+
+            while (end < Length && IsWordCharacter(Text[end]))
+            {
+                end++;
+            }
+
+            return new TextRange(start, end);
+        }
+
+        private static bool IsWordCharacter(char character)
+        {
+            return char.IsLetterOrDigit(character) || character == '_';
+        }
+
+        public Searching.ISearchResultSet FindAll(Searching.SearchOptions options)
+        {
+            return new Searching.SearchResultSet(options.Matches(Text).Select(match => new TextSnapshotRange(this, match.Index, match.Index + match.Length)));
         }
 
         public ITextChange CreateTextChange(ITextChangeType type, ITextChangeOptions options = null)
@@ -193,6 +240,8 @@ namespace ActiproSoftware.Text
 
             public TextRange TextRange => new TextRange(StartOffset, EndOffset);
 
+            public TextSnapshotRange SnapshotRange => new TextSnapshotRange(snapshot, StartOffset, EndOffset);
+
             public bool IsLastLine => Index == snapshot.Count - 1;
 
             public int FirstNonWhitespaceCharacterOffset
@@ -208,6 +257,85 @@ namespace ActiproSoftware.Text
                     return offset;
                 }
             }
+        }
+    }
+}
+
+namespace ActiproSoftware.Text
+{
+    /// <summary>
+    /// A version of a document's text, linked to the next one by the replacements (offset,
+    /// removed length, inserted text) that made it, each in the text the ones before it left.
+    /// Versions link forward only, so old snapshots are not kept alive by them.
+    /// </summary>
+    internal sealed class TextVersion
+    {
+        public TextVersion Next { get; private set; }
+
+        public IList<Tuple<int, int, string>> Replacements { get; private set; }
+
+        public void Link(TextVersion next, IList<Tuple<int, int, string>> replacements)
+        {
+            Next = next;
+            Replacements = replacements;
+        }
+
+        /// <summary>
+        /// Where an offset of this version is in a later one: text inserted at it goes before it,
+        /// and an offset in removed text moves to the replacement's start.
+        /// </summary>
+        public int Translate(int offset, TextVersion target)
+        {
+            for (var version = this; version != target && version.Next != null; version = version.Next)
+            {
+                foreach (var replacement in version.Replacements)
+                {
+                    if (offset >= replacement.Item1 + replacement.Item2)
+                    {
+                        offset += replacement.Item3.Length - replacement.Item2;
+                    }
+                    else if (offset > replacement.Item1)
+                    {
+                        offset = replacement.Item1;
+                    }
+                }
+            }
+
+            return offset;
+        }
+    }
+
+    /// <summary>
+    /// A range that follows the edits of its document.
+    /// </summary>
+    public interface ITextVersionRange
+    {
+        /// <summary>
+        /// The range in a later snapshot of the document.
+        /// </summary>
+        TextSnapshotRange Translate(ITextSnapshot snapshot);
+    }
+
+    /// <summary>
+    /// A range kept across the edits of its document.
+    /// </summary>
+    public class TextVersionRange : ITextVersionRange
+    {
+        private readonly TextVersion version;
+        private readonly int startOffset;
+        private readonly int endOffset;
+
+        public TextVersionRange(TextSnapshotRange range)
+        {
+            version = ((TextSnapshot)range.Snapshot).Version;
+            startOffset = range.StartOffset;
+            endOffset = range.EndOffset;
+        }
+
+        public TextSnapshotRange Translate(ITextSnapshot snapshot)
+        {
+            var target = ((TextSnapshot)snapshot).Version;
+            return new TextSnapshotRange(snapshot, Math.Min(version.Translate(startOffset, target), snapshot.Length), Math.Min(version.Translate(endOffset, target), snapshot.Length));
         }
     }
 }

@@ -46,6 +46,14 @@ namespace ActiproSoftware.Text
         public ITextSnapshotLine EndLine => Snapshot.Lines[Snapshot.OffsetToPosition(EndOffset).Line];
 
         /// <summary>
+        /// Whether the offset is in the range, its end included.
+        /// </summary>
+        public bool IntersectsWith(int offset)
+        {
+            return offset >= StartOffset && offset <= EndOffset;
+        }
+
+        /// <summary>
         /// Whether the ranges share text; an empty range counts where it touches the other.
         /// </summary>
         public bool IntersectsWith(TextSnapshotRange other)
@@ -108,6 +116,18 @@ namespace ActiproSoftware.Text
         public int StartOffset { get; }
 
         public int EndOffset { get; }
+
+        public int FirstOffset => System.Math.Min(StartOffset, EndOffset);
+
+        public int LastOffset => System.Math.Max(StartOffset, EndOffset);
+
+        /// <summary>
+        /// Whether the other range lies wholly within this one.
+        /// </summary>
+        public bool Contains(TextRange range)
+        {
+            return range.FirstOffset >= FirstOffset && range.LastOffset <= LastOffset;
+        }
     }
 
     /// <summary>
@@ -124,6 +144,8 @@ namespace ActiproSoftware.Text
         public ITextSnapshot Snapshot { get; }
 
         public int Offset { get; }
+
+        public ITextSnapshotLine Line => Snapshot.Lines[Snapshot.OffsetToPosition(Offset).Line];
 
         /// <summary>
         /// An offset with no snapshot, as a default value has.

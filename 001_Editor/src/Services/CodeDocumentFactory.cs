@@ -1,5 +1,5 @@
 using Editor.ViewModels;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Editor.Services
 {

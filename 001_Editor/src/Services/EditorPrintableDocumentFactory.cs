@@ -7,7 +7,6 @@ using ActiproSoftware.Text;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
-using Editor.Common.Print;
 using Editor.ViewModels;
 using MastercamExtensions.Infrastructure.Services;
 using MastercamExtensions.Infrastructure.Services.PageSetup;

@@ -13,7 +13,6 @@ namespace Editor.ViewModels
     using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.Implementation;
-    using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
     using CodeExpert.Shared.Debugger;
     using MastercamProduct = CodeExpert.Shared.Debugger.MastercamProduct;
@@ -25,6 +24,7 @@ namespace Editor.ViewModels
     using Editor.Options;
     using Editor.Services;
     using Editor.Services.GoToNavigation;
+    using MastercamExtensions.ImportExport;
     using MastercamExtensions.Infrastructure.Commands;
     using MastercamExtensions.Infrastructure.Services;
     using MastercamExtensions.Infrastructure.Services.ApplicationOptions;
@@ -47,6 +47,7 @@ namespace Editor.ViewModels
     using System.Windows.Input;
     using System.Windows.Media;
     using System.Windows.Threading; 
+    using CodeDocument = Editor.Models.CodeDocument;
     #endregion
 
     [DebuggerDisplay("FileName {FileName}")]

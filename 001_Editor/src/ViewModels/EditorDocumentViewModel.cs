@@ -167,7 +167,7 @@ namespace Editor.ViewModels
 
         // *** (ICanReloadWithEncoding) Defines a method that returns an action that can reload content with a specified encoding.
 
-        Action<Encoding> ICanReloadWithEncoding.CreateReloadAction()
+        Action<System.Text.Encoding> ICanReloadWithEncoding.CreateReloadAction()
         {
             return encoding =>
             {

@@ -19,7 +19,6 @@ using System.Linq;
 using System.Windows.Input;
 using Prism.Regions;
 using MastercamExtensions.Infrastructure.Services.ImportExport;
-using ImportExportDialog = MastercamExtensions.ImportExport.ImportExportDialog;
 
 namespace Editor.ViewModels
 {

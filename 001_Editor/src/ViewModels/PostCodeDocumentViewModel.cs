@@ -3,7 +3,6 @@ using ActiproSoftware.Text;
 using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.Shortcuts;
 using CodeExpert.Shared;
 using CodeExpert.Shared.Debugger;
 using CodeExpert.Shared.Services;

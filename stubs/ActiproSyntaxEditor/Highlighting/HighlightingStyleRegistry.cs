@@ -20,12 +20,25 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting
         /// <summary>
         /// The registered classification type of the key, or null.
         /// </summary>
+        IClassificationType this[string key] { get; }
+
+        IEnumerable<IHighlightingStyle> HighlightingStyles { get; }
+
+        /// <summary>
+        /// The registered classification type of the key, or null.
+        /// </summary>
         IClassificationType GetClassificationType(string key);
 
         /// <summary>
         /// Registers the style for the type, replacing one registered before.
         /// </summary>
         void Register(IClassificationType classificationType, IHighlightingStyle style);
+
+        /// <summary>
+        /// Registers the style for the type; a style registered before is kept unless the last
+        /// argument says to overwrite it.
+        /// </summary>
+        void Register(IClassificationType classificationType, IHighlightingStyle style, bool overwrite);
     }
 }
 
@@ -47,10 +60,19 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementat
         {
             get
             {
-                styles.TryGetValue(classificationType, out var style);
+                IHighlightingStyle style = null;
+                if (classificationType != null)
+                {
+                    styles.TryGetValue(classificationType, out style);
+                }
+
                 return style;
             }
         }
+
+        public IClassificationType this[string key] => GetClassificationType(key);
+
+        public IEnumerable<IHighlightingStyle> HighlightingStyles => styles.Values;
 
         public IClassificationType GetClassificationType(string key)
         {
@@ -60,6 +82,44 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementat
         public void Register(IClassificationType classificationType, IHighlightingStyle style)
         {
             styles[classificationType] = style;
+        }
+
+        public void Register(IClassificationType classificationType, IHighlightingStyle style, bool overwrite)
+        {
+            if (overwrite || !styles.ContainsKey(classificationType))
+            {
+                styles[classificationType] = style;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The classification types of what an editor draws apart from the text, such as the line
+    /// the caret is on.
+    /// </summary>
+    public class DisplayItemClassificationTypeProvider
+    {
+        private readonly IHighlightingStyleRegistry registry;
+
+        public DisplayItemClassificationTypeProvider(IHighlightingStyleRegistry registry)
+        {
+            this.registry = registry;
+        }
+
+        public IClassificationType CurrentLine => registry.GetClassificationType("CurrentLine") ?? new ClassificationType("CurrentLine");
+
+        /// <summary>
+        /// Registers each type with a plain style where the registry has none for it.
+        /// </summary>
+        public IEnumerable<IClassificationType> RegisterAll()
+        {
+            var types = new[] { CurrentLine };
+            foreach (var type in types)
+            {
+                registry.Register(type, new HighlightingStyle(), false);
+            }
+
+            return types;
         }
     }
 

@@ -87,33 +87,39 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     }
 
     /// <summary>
-    /// What is at a point of an editor.
+    /// What is at a point of an editor; the code spells the text area and the margins two ways,
+    /// and both spellings are one value.
     /// </summary>
     public enum HitTestResultType
     {
         None,
         TextArea,
+        Text = TextArea,
+        Character = TextArea,
         ViewMargin,
+        Margin = ViewMargin,
+        LineNumberMargin,
     }
 
     /// <summary>
-    /// A margin beside a view's text, such as the line numbers or the indicators.
-    /// </summary>
-    public interface IEditorViewMargin
-    {
-        string Key { get; }
-    }
-
-    /// <summary>
-    /// What is at a point of an editor: its kind, and the margin and line there.
+    /// What is at a point of an editor: its kind, the view, margin and line there, and the
+    /// offset and position of the text.
     /// </summary>
     public interface IHitTestResult
     {
         HitTestResultType Type { get; }
 
+        IEditorView View { get; }
+
         IEditorViewMargin ViewMargin { get; }
 
         ITextViewLine ViewLine { get; }
+
+        int Offset { get; }
+
+        ActiproSoftware.Text.TextPosition Position { get; }
+
+        ActiproSoftware.Text.ITextSnapshotReader GetReader();
     }
 
     /// <summary>
@@ -123,8 +129,19 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     {
         public HitTestResultType Type => HitTestResultType.None;
 
+        public IEditorView View => null;
+
         public IEditorViewMargin ViewMargin => null;
 
         public ITextViewLine ViewLine => null;
+
+        public int Offset => 0;
+
+        public ActiproSoftware.Text.TextPosition Position => ActiproSoftware.Text.TextPosition.Zero;
+
+        public ActiproSoftware.Text.ITextSnapshotReader GetReader()
+        {
+            return null;
+        }
     }
 }

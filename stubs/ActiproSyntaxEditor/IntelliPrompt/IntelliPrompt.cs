@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Net;
+using System.Windows;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 
 namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
@@ -24,6 +26,11 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
     public interface IIntelliPromptSession
     {
         object SessionType { get; }
+
+        /// <summary>
+        /// The view the session is open in; null until it is opened.
+        /// </summary>
+        IEditorView View { get; }
     }
 
     /// <summary>
@@ -56,6 +63,16 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
     public interface ICompletionProvider
     {
         bool RequestSession(IEditorView view, bool canCommitWithoutPopup);
+    }
+
+    /// <summary>
+    /// A language's service that shows information on what the pointer is over.
+    /// </summary>
+    public interface IQuickInfoProvider
+    {
+        object GetContext(IHitTestResult hitTestResult);
+
+        object GetContext(IEditorView view, int offset);
     }
 
     /// <summary>
@@ -120,12 +137,16 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
     }
 
     /// <summary>
-    /// What a filter does with an item.
+    /// What a filter does with an item; the code spells both values several ways.
     /// </summary>
     public enum CompletionFilterResult
     {
         ShowAndSelect,
+        Include = ShowAndSelect,
+        Included = ShowAndSelect,
         Hide,
+        Exclude = Hide,
+        Excluded = Hide,
     }
 
     /// <summary>
@@ -134,6 +155,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
     public enum CompletionFilterDisplayMode
     {
         SelectOnly,
+        ToolBarToggleButton,
+        DropDown,
     }
 
     /// <summary>
@@ -145,7 +168,9 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt
 
         IList<Implementation.CompletionFilter> Filters { get; }
 
-        event CancelEventHandler Committing;
+        CompletionSelection Selection { get; set; }
+
+        event EventHandler<CancelEventArgs> Committing;
     }
 }
 
@@ -163,6 +188,11 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
         Paste,
         StaticMethod,
         Text,
+        Snippet,
+        Method,
+        Class,
+        Constant,
+        Keyword,
     }
 
     /// <summary>
@@ -296,9 +326,15 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
 
         public IList<CompletionFilter> Filters { get; } = new List<CompletionFilter>();
 
+        /// <summary>
+        /// The characters besides letters and digits that are typed into the list's text rather
+        /// than committing it.
+        /// </summary>
+        public ICollection<char> AllowedCharacters { get; } = new List<char>();
+
         public IEditorView View { get; private set; }
 
-        public event CancelEventHandler Committing;
+        public event EventHandler<CancelEventArgs> Committing;
 
         public event EventHandler Opened;
 
@@ -331,6 +367,11 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
     {
         public object SessionType => IntelliPromptSessionTypes.QuickInfo;
 
+        /// <summary>
+        /// What the session is about, as its provider gave it.
+        /// </summary>
+        public object Context { get; set; }
+
         public object Content { get; set; }
 
         public IEditorView View { get; private set; }
@@ -343,6 +384,37 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementa
             Range = range;
             view.SyntaxEditor.IntelliPrompt.Sessions.Add(this);
         }
+
+        /// <summary>
+        /// Opens the session placed against the bounds of the element.
+        /// </summary>
+        public void Open(IEditorView view, PlacementMode placementMode, UIElement placementTarget, Rect placementRectangle)
+        {
+            View = view;
+            view.SyntaxEditor.IntelliPrompt.Sessions.Add(this);
+        }
+    }
+
+    /// <summary>
+    /// Base of a language's quick info provider: the contexts it shows information for, found
+    /// at a hit or an offset, and the session it opens for one.
+    /// </summary>
+    public abstract class QuickInfoProviderBase : IQuickInfoProvider
+    {
+        protected QuickInfoProviderBase(string key)
+        {
+            Key = key;
+        }
+
+        public string Key { get; }
+
+        protected abstract IEnumerable<Type> ContextTypes { get; }
+
+        public abstract object GetContext(IHitTestResult hitTestResult);
+
+        public abstract object GetContext(IEditorView view, int offset);
+
+        protected abstract bool RequestSession(IEditorView view, object context);
     }
 
     /// <summary>

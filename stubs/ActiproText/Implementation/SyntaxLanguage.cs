@@ -39,7 +39,10 @@ namespace ActiproSoftware.Text.Implementation
             services.Add(new KeyValuePair<object, object>(key, service));
         }
     }
+}
 
+namespace ActiproSoftware.Text
+{
     /// <summary>
     /// A classification type with its key and description.
     /// </summary>
@@ -60,10 +63,7 @@ namespace ActiproSoftware.Text.Implementation
 
         public string Description { get; }
     }
-}
 
-namespace ActiproSoftware.Text
-{
     /// <summary>
     /// The keys of the common classification types.
     /// </summary>
@@ -82,6 +82,6 @@ namespace ActiproSoftware.Text
         /// <summary>
         /// Text that is in error for a reason other than its syntax.
         /// </summary>
-        public static IClassificationType OtherError { get; } = new Implementation.ClassificationType("OtherError");
+        public static IClassificationType OtherError { get; } = new ClassificationType("OtherError");
     }
 }

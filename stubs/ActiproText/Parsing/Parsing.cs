@@ -89,3 +89,24 @@ namespace ActiproSoftware.Text.Parsing.Implementation
         public abstract IParseData Parse(IParseRequest request);
     }
 }
+
+namespace ActiproSoftware.Text
+{
+    using ActiproSoftware.Text.Parsing;
+
+    /// <summary>
+    /// Data of a change of a document's parse data.
+    /// </summary>
+    public class ParseDataPropertyChangedEventArgs : System.EventArgs
+    {
+        public ParseDataPropertyChangedEventArgs(IParseData oldValue, IParseData newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public IParseData OldValue { get; }
+
+        public IParseData NewValue { get; }
+    }
+}

@@ -43,18 +43,83 @@ namespace ActiproSoftware.Text.Tagging.Implementation
     }
 
     /// <summary>
-    /// A tagger over a collection of tags that others add; none are added in this stand-in.
+    /// A tag on a range that follows the edits of its document.
+    /// </summary>
+    public class TagVersionRange<T> where T : ITag
+    {
+        public TagVersionRange(ITextVersionRange versionRange, T tag)
+        {
+            VersionRange = versionRange;
+            Tag = tag;
+        }
+
+        public ITextVersionRange VersionRange { get; }
+
+        public T Tag { get; }
+    }
+
+    /// <summary>
+    /// A tagger over the tags added to it, each kept on its range as the document is edited.
     /// </summary>
     public class CollectionTagger<T> : TaggerBase<T> where T : ITag
     {
+        private readonly List<TagVersionRange<T>> tags = new List<TagVersionRange<T>>();
+
         public CollectionTagger(string key, IEnumerable<Ordering> orderings, ICodeDocument document, bool isForLanguage)
             : base(key, orderings, document, isForLanguage)
         {
         }
 
+        public TagVersionRange<T> Add(TextSnapshotRange snapshotRange, T tag)
+        {
+            var tagRange = new TagVersionRange<T>(new TextVersionRange(snapshotRange), tag);
+            tags.Add(tagRange);
+            OnTagsChanged(new TagsChangedEventArgs(snapshotRange));
+            return tagRange;
+        }
+
+        public int RemoveAll(Predicate<TagVersionRange<T>> match)
+        {
+            var removed = tags.RemoveAll(match);
+            if (removed > 0)
+            {
+                OnTagsChanged(new TagsChangedEventArgs(Document.CurrentSnapshot.SnapshotRange));
+            }
+
+            return removed;
+        }
+
+        public void Clear()
+        {
+            RemoveAll(tag => true);
+        }
+
+        /// <summary>
+        /// The tags, in the order added.
+        /// </summary>
+        public IEnumerable<TagVersionRange<T>> GetInstances()
+        {
+            return tags.ToList();
+        }
+
+        /// <summary>
+        /// The tags whose ranges, in the current snapshot, meet the range.
+        /// </summary>
+        public IEnumerable<TagVersionRange<T>> GetInstances(TextSnapshotRange snapshotRange)
+        {
+            return tags.Where(tag => tag.VersionRange.Translate(snapshotRange.Snapshot).IntersectsWith(snapshotRange)).ToList();
+        }
+
         public override IEnumerable<TagSnapshotRange<T>> GetTags(NormalizedTextSnapshotRangeCollection snapshotRanges, object parameter)
         {
-            return Enumerable.Empty<TagSnapshotRange<T>>();
+            if (snapshotRanges == null || snapshotRanges.Count == 0)
+            {
+                return Enumerable.Empty<TagSnapshotRange<T>>();
+            }
+
+            return tags.Select(tag => new TagSnapshotRange<T>(tag.VersionRange.Translate(snapshotRanges[0].Snapshot), tag.Tag))
+                .Where(tag => snapshotRanges.Any(range => range.IntersectsWith(tag.SnapshotRange)))
+                .ToList();
         }
     }
 
@@ -155,5 +220,40 @@ namespace ActiproSoftware.Text.Tagging.Implementation
 
             return (ITagger<T>)document.Properties.GetOrCreateSingleton(typeof(TTagger), () => factory(document));
         }
+    }
+}
+
+namespace ActiproSoftware.Text.Tagging.Implementation
+{
+    /// <summary>
+    /// A breakpoint shown in the indicator margin.
+    /// </summary>
+    public class BreakpointIndicatorTag : IIndicatorTag
+    {
+        public bool IsEnabled { get; set; }
+    }
+
+    /// <summary>
+    /// A bookmark shown in the indicator margin.
+    /// </summary>
+    public class BookmarkIndicatorTag : IIndicatorTag
+    {
+    }
+
+    /// <summary>
+    /// The statement a debugger is stopped at.
+    /// </summary>
+    public class CurrentStatementIndicatorTag : IIndicatorTag
+    {
+    }
+
+    /// <summary>
+    /// How a search for the next indicator goes from a line.
+    /// </summary>
+    public class TagSearchOptions<T> where T : ITag
+    {
+        public bool CanWrap { get; set; }
+
+        public bool SearchUp { get; set; }
     }
 }

@@ -13,6 +13,14 @@ namespace ActiproSoftware.Text.Utility
     }
 
     /// <summary>
+    /// An object known by a key.
+    /// </summary>
+    public interface IKeyedObject
+    {
+        string Key { get; }
+    }
+
+    /// <summary>
     /// Where an item goes relative to the item named by an ordering.
     /// </summary>
     public enum OrderPlacement

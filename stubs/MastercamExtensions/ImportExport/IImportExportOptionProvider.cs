@@ -13,6 +13,12 @@ namespace MastercamExtensions.ImportExport
     /// An option provider whose options can be set; a child sees its parent's options until it
     /// sets its own.
     /// </summary>
+}
+
+namespace MastercamExtensions.Infrastructure.Services.ImportExport
+{
+    using MastercamExtensions.ImportExport;
+
     public interface IConfigurableImportExportOptionProvider : IImportExportOptionProvider
     {
         void SetOptions<T>( T options ) where T : class;

@@ -1,6 +1,7 @@
 // Stand-in for the host application's import/export API (MastercamExtensions.ImportExport).
 using System;
 using System.Collections.Generic;
+using MastercamExtensions.Infrastructure.Services.ImportExport;
 
 namespace MastercamExtensions.ImportExport
 {

@@ -27,9 +27,20 @@ namespace MastercamExtensions.Infrastructure
 
         public PropertyObserver<TSource> RegisterHandler(Expression<Func<TSource, object>> expression, Action<TSource> handler)
         {
-            var body = expression.Body is UnaryExpression unary ? unary.Operand : expression.Body;
-            handlers[((MemberExpression)body).Member.Name] = handler;
+            handlers[PropertyName(expression)] = handler;
             return this;
+        }
+
+        public PropertyObserver<TSource> UnregisterHandler(Expression<Func<TSource, object>> expression)
+        {
+            handlers.Remove(PropertyName(expression));
+            return this;
+        }
+
+        private static string PropertyName(Expression<Func<TSource, object>> expression)
+        {
+            var body = expression.Body is UnaryExpression unary ? unary.Operand : expression.Body;
+            return ((MemberExpression)body).Member.Name;
         }
 
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)

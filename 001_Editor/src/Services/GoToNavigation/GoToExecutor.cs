@@ -1,5 +1,4 @@
 using ActiproSoftware.Text;
-using Editor.Common.Validation;
 using Editor.ViewModels;
 using MastercamExtensions.Infrastructure.Services;
 using System;

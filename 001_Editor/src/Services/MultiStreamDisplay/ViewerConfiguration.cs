@@ -7,6 +7,8 @@ using System.Text;
 
 namespace Editor.Services.MultiStreamDisplay
 {
+    using Encoding = System.Text.Encoding;
+
     /// <summary>
     /// Defines the settings required to configure and open a new multi-stream viewer document.
     /// </summary>

@@ -2,6 +2,7 @@
 // host fills when it analyses a post, and looks names up in them.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 
 namespace CodeExpert.Shared.Debugger
@@ -90,6 +91,14 @@ namespace CodeExpert.Shared.Debugger
         }
 
         /// <summary>
+        /// The post block of the name, or null.
+        /// </summary>
+        public IIntellisensePostItem FindTextBlock(string name)
+        {
+            return PostBlocks.FirstOrDefault(block => string.Equals(block.Name, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
         /// The states of the token of the name, or null when it has none.
         /// </summary>
         public IList<IIntellisensePostItem> FindTextTokenStates(string name)
@@ -107,10 +116,91 @@ namespace CodeExpert.Shared.Debugger
     }
 
     /// <summary>
-    /// The host's post debugger; the host makes one and shares it.
+    /// What the debugger watches while a post runs.
+    /// </summary>
+    public class WatchBehavior
+    {
+        private readonly EditTimeBehavior editTimeBehavior;
+
+        internal WatchBehavior(EditTimeBehavior editTimeBehavior)
+        {
+            this.editTimeBehavior = editTimeBehavior;
+        }
+
+        /// <summary>
+        /// The post token of the name, which a watch can be set on, or null.
+        /// </summary>
+        public IIntellisensePostItem FindWatchablePostToken(string name)
+        {
+            return editTimeBehavior.FindTextToken(name);
+        }
+    }
+
+    /// <summary>
+    /// A breakpoint of a post module: its line and whether it stops the run.
+    /// </summary>
+    public class DebuggerBreakPoint
+    {
+        public int LineNumber { get; set; }
+
+        public bool IsEnabled { get; set; }
+    }
+
+    /// <summary>
+    /// The breakpoints of a post module.
+    /// </summary>
+    public class DebuggerBreakpointCollection : Collection<DebuggerBreakPoint>
+    {
+    }
+
+    /// <summary>
+    /// The host's post debugger; the host makes one and shares it. It keeps the breakpoints of
+    /// each module; running the post is the host's.
     /// </summary>
     public class DebuggerManager
     {
+        private readonly Dictionary<string, DebuggerBreakpointCollection> breakpoints = new Dictionary<string, DebuggerBreakpointCollection>(StringComparer.OrdinalIgnoreCase);
+
+        public DebuggerManager()
+        {
+            WatchBehavior = new WatchBehavior(EditTimeBehavior);
+        }
+
         public EditTimeBehavior EditTimeBehavior { get; } = new EditTimeBehavior();
+
+        public WatchBehavior WatchBehavior { get; }
+
+        /// <summary>
+        /// The name whose value the debugger is asked to show in a tooltip.
+        /// </summary>
+        public string WatchToolTip { get; set; }
+
+        /// <summary>
+        /// The value the debugger answers for <see cref="WatchToolTip"/>.
+        /// </summary>
+        public string WatchToolTipResult { get; set; }
+
+        /// <summary>
+        /// The line the run stops at once, by module; none until one is set.
+        /// </summary>
+        public KeyValuePair<string, int>? TemporaryBreakPoint { get; private set; }
+
+        /// <summary>
+        /// The breakpoints of the module, kept from one call to the next.
+        /// </summary>
+        public DebuggerBreakpointCollection GetBreakPoints(string moduleName)
+        {
+            if (!breakpoints.TryGetValue(moduleName, out var collection))
+            {
+                collection = breakpoints[moduleName] = new DebuggerBreakpointCollection();
+            }
+
+            return collection;
+        }
+
+        public void SetTemporaryBreakPoint(string moduleName, int lineNumber)
+        {
+            TemporaryBreakPoint = new KeyValuePair<string, int>(moduleName, lineNumber);
+        }
     }
 }

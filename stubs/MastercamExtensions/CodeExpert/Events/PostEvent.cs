@@ -10,6 +10,9 @@ namespace CodeExpert.Shared.Events
     {
         /// <summary>The debugger has analysed the post and filled its edit-time lists.</summary>
         PostAnalyzed,
+
+        /// <summary>The module asks the debugger to run the post to a line.</summary>
+        DebugAttached,
     }
 
     /// <summary>
@@ -18,6 +21,10 @@ namespace CodeExpert.Shared.Events
     public class PostEventArgs
     {
         public PostEventType Type { get; set; }
+
+        public int LineNumber { get; set; }
+
+        public string FilePath { get; set; }
     }
 
     /// <summary>

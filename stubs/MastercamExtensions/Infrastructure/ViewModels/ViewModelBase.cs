@@ -8,6 +8,18 @@ namespace MastercamExtensions.Infrastructure.ViewModels
     {
         private object modelObject;
 
+        public ViewModelBase()
+        {
+        }
+
+        /// <summary>
+        /// A view model over the model; the view it is shown in is the host's, kept by the view.
+        /// </summary>
+        public ViewModelBase(object modelObject, object view)
+        {
+            this.modelObject = modelObject;
+        }
+
         /// <summary>
         /// Setting another model calls <see cref="OnModelObjectChanged"/>.
         /// </summary>

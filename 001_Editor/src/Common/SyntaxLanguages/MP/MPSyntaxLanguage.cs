@@ -20,6 +20,7 @@ using Editor.Common.SyntaxLanguages.MP.CodeOutlining;
 using Editor.Common.SyntaxLanguages.MP.CompletionProvider;
 using Editor.Common.SyntaxLanguages.MP.Matcher;
 using Editor.Common.SyntaxLanguages.MP.Parser;
+using Editor.Common.SyntaxLanguages.MP.QuickInfoProvider;
 using Editor.Common.SyntaxLanguages.MP.Token;
 
 namespace Editor.Common.SyntaxLanguages.MP
@@ -31,8 +32,9 @@ namespace Editor.Common.SyntaxLanguages.MP
 
     /// <summary>
     /// Fills the shared intellisense lists with the MP items, makes the lexer's keywords of them,
-    /// and registers the MP lexer, token tagger, parser, completion, outlining, brace matching and
-    /// itself as the sink of text changes, with classification styles of the language's own.
+    /// and registers the MP lexer, token tagger, parser, completion, quick info, outlining, brace
+    /// matching and itself as the sink of text changes, with classification styles of the
+    /// language's own.
     /// </summary>
     public MPSyntaxLanguage(IntellisenseManager intellisenseManager)
       : base("MP")
@@ -48,6 +50,7 @@ namespace Editor.Common.SyntaxLanguages.MP
       this.RegisterService(typeof(MPTokenTaggerProvider), new MPTokenTaggerProvider(this.classificationTypeProvider));
       this.RegisterService<IParser>(new MPParser(intellisenseManager));
       this.RegisterService<ICompletionProvider>(new MPCompletionProvider());
+      this.RegisterService<IQuickInfoProvider>(new MPQuickInfoProvider());
       this.RegisterService<IOutliner>(new TokenOutliner<MPOutliningSource>(snapshot => new MPOutliningSource(snapshot)));
       this.RegisterService<IStructureMatcher>(new MPStructureMatcher());
       this.RegisterService<IEditorDocumentTextChangeEventSink>(this);

@@ -28,9 +28,11 @@ namespace Editor.Common.SyntaxLanguages.MPNET
     using CodeExpert.Shared.Debugger;
     using CodeExpert.Shared.Events;
     using Editor.Common.SyntaxLanguages.MPNET.CodeOutlining;
+    using Editor.Common.SyntaxLanguages.MPNET.CompletionProvider;
     using Editor.Common.SyntaxLanguages.MPNET.Lexer;
     using Editor.Common.SyntaxLanguages.MPNET.Matcher;
     using Editor.Common.SyntaxLanguages.MPNET.Parser;
+    using Editor.Common.SyntaxLanguages.MPNET.QuickInfoProviders;
     using Editor.Common.SyntaxLanguages.MPNET.Token;
     using Prism.Events;
 
@@ -44,10 +46,10 @@ namespace Editor.Common.SyntaxLanguages.MPNET
         private readonly IEventAggregator eventAggregator;
 
         /// <summary>
-        /// Registers the post lexer, token tagger, parser, outlining, block matching and the
-        /// language's own text change and pointer sinks, with classification styles of the
-        /// language's own; the keyword groups are filled each time the host's debugger reports
-        /// that it has analysed the post.
+        /// Registers the post lexer, token tagger, parser, completion, quick info, outlining, block
+        /// matching and the language's own text change and pointer sinks, with classification
+        /// styles of the language's own; the keyword groups are filled each time the host's
+        /// debugger reports that it has analysed the post.
         /// </summary>
         public PostSyntaxLanguage(IEventAggregator eventAggregator, DebuggerManager debuggerManager)
             : base("PostText")
@@ -61,6 +63,8 @@ namespace Editor.Common.SyntaxLanguages.MPNET
             this.RegisterService<ILexer>(this.postLexer);
             this.RegisterService(typeof(PostTokenTaggerProvider), new PostTokenTaggerProvider(this.classificationTypeProvider));
             this.RegisterService<IParser>(new PostParser(debuggerManager));
+            this.RegisterService<ICompletionProvider>(new PostCompletionProvider(debuggerManager));
+            this.RegisterService<IQuickInfoProvider>(new PostQuickInfoProvider());
             this.RegisterService<IOutliner>(new TokenOutliner<PostOutliningSource>(snapshot => new PostOutliningSource(snapshot)));
             this.RegisterService<IStructureMatcher>(new ControlLayerStructureMatcher());
             this.RegisterService<IEditorDocumentTextChangeEventSink>(this);

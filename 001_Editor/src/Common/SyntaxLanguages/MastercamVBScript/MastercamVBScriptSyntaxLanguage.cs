@@ -11,6 +11,8 @@ using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation;
 using CodeExpert.Shared.Debugger;
 using Editor.Common.SyntaxLanguages.MastercamVBScript.CodeOutlining;
+using Editor.Common.SyntaxLanguages.MastercamVBScript.CompletionProvider;
+using Editor.Common.SyntaxLanguages.MastercamVBScript.QuickInfoproviders;
 using Editor.Common.SyntaxLanguages.MastercamVBScript.Lexer;
 using Editor.Common.SyntaxLanguages.MastercamVBScript.Parser;
 using Editor.Common.SyntaxLanguages.MastercamVBScript.Token;
@@ -36,9 +38,9 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript
 
         /// <summary>
         /// Fills the shared intellisense lists with the VBScript functions, constants, classes,
-        /// operators and words, and registers the VBScript lexer, token tagger, parser, outlining
-        /// and itself as the sink of text changes, with classification styles of the language's
-        /// own.
+        /// operators and words, and registers the VBScript lexer, token tagger, parser, completion,
+        /// quick info, outlining and itself as the sink of text changes, with classification
+        /// styles of the language's own.
         /// </summary>
         public MastercamVBScriptSyntaxLanguage(IntellisenseManager intellisenseManager)
             : base(nameof(LanguageKey.MastercamVBScriptDocument))
@@ -51,6 +53,8 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript
             this.RegisterService<ILexer>(new MastercamVBScriptLexer(MastercamVBScriptClassificationTypeProvider));
             this.RegisterService(typeof(MastercamVBScriptTokenTaggerProvider), new MastercamVBScriptTokenTaggerProvider(MastercamVBScriptClassificationTypeProvider));
             this.RegisterService<IParser>(new XVBScriptParser(intellisenseManager));
+            this.RegisterService<ICompletionProvider>(new MastercamVBScriptCompletionProvider());
+            this.RegisterService<IQuickInfoProvider>(new MastercamVBScriptQuickInfoProvider());
             this.RegisterService<IOutliner>(new TokenOutliner<VBScriptOutliningSource>(snapshot => new VBScriptOutliningSource(snapshot)));
             this.RegisterService<IEditorDocumentTextChangeEventSink>(this);
         }

@@ -7,7 +7,6 @@ using System.Windows.Controls.Primitives;
 using ActiproSoftware.Text;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins;
 using CodeExpert.Shared.Debugger;
 using Editor.ViewModels;
 using Editor.Models;

@@ -9,6 +9,7 @@ using Editor.Common.SyntaxLanguages.MPNET.QuickCodeProvider;
 using Editor.ViewModels;
 using Editor.Models;
 using Editor.Resources.Strings;
+using Strings = Editor.Resources.Strings;
 using CodeExpert.Shared.Debugger;
 using ActiproSoftware.Text;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;

@@ -9,9 +9,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickInfoproviders
     using ActiproSoftware.Text.Utility;
     using ActiproSoftware.Windows.Controls.SyntaxEditor;
     using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
-    using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins;
     using CodeExpert.Shared.Debugger;
-    using Extensions;
 
     /// <summary>
     /// Presents quick info tips on Mastercam VBScript elements.

@@ -1,0 +1,234 @@
+// Stand-in for the host application's document framework (MastercamExtensions.Infrastructure):
+// the workspace and the document base keep what they are given and save through the
+// import/export service; showing them is the host's.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using MastercamExtensions.ImportExport;
+using MastercamExtensions.Infrastructure.Events;
+using MastercamExtensions.Infrastructure.Services.DocumentManagement;
+using MastercamExtensions.Infrastructure.ViewModels.Document;
+using Prism.Events;
+
+namespace MastercamExtensions.Infrastructure.Services.DocumentManagement
+{
+    /// <summary>
+    /// What a document shows: its model, and whether it has unsaved changes.
+    /// </summary>
+    public interface IDocumentContent
+    {
+        object Content { get; }
+
+        void ClearIsModified();
+    }
+
+    /// <summary>
+    /// Document content kept in a file, with the format and exporter it is saved with.
+    /// </summary>
+    public interface IDocumentFileContent : IDocumentContent
+    {
+        string FilePath { get; set; }
+
+        IFileFormat FileFormat { get; set; }
+
+        IFileExporter DefaultExporter { get; set; }
+
+        DateTime LastSerialized { get; set; }
+    }
+
+    /// <summary>
+    /// Writes a document's content to its file.
+    /// </summary>
+    public interface IDocumentFileSerializer
+    {
+        void Serialize(IDocumentFileContent content, string filePath);
+    }
+
+    /// <summary>
+    /// Hands the content's model to the import/export service, which writes it with the exporter
+    /// for its type and the file's extension.
+    /// </summary>
+    public class DocumentFileSerializer : IDocumentFileSerializer
+    {
+        private readonly IFileImportExportService importExportService;
+
+        public DocumentFileSerializer(IFileImportExportService importExportService)
+        {
+            this.importExportService = importExportService;
+        }
+
+        public void Serialize(IDocumentFileContent content, string filePath)
+        {
+            importExportService.Export(content.Content, filePath);
+            content.FilePath = filePath;
+            content.LastSerialized = DateTime.Now;
+            content.ClearIsModified();
+        }
+    }
+}
+
+namespace MastercamExtensions.Infrastructure.Services
+{
+    /// <summary>
+    /// The open documents and the one that is active.
+    /// </summary>
+    public interface IDocumentWorkspaceManager : INotifyPropertyChanged
+    {
+        IDocumentViewModel ActiveDocument { get; set; }
+
+        IEnumerable<IDocumentViewModel> OpenDocuments { get; }
+
+        /// <summary>
+        /// Closes the document; false when it is not open.
+        /// </summary>
+        bool Close(IDocumentViewModel document);
+    }
+
+    /// <summary>
+    /// Keeps the documents it is given; the last one opened, or the one set, is active. The
+    /// documents are told when they become active and when they are closed.
+    /// </summary>
+    public class DocumentWorkspaceManager : IDocumentWorkspaceManager
+    {
+        private readonly List<IDocumentViewModel> documents = new List<IDocumentViewModel>();
+        private IDocumentViewModel activeDocument;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public IDocumentViewModel ActiveDocument
+        {
+            get => activeDocument;
+            set
+            {
+                if (!ReferenceEquals(activeDocument, value))
+                {
+                    activeDocument = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ActiveDocument)));
+                    activeDocument?.OnActivated();
+                }
+            }
+        }
+
+        public IEnumerable<IDocumentViewModel> OpenDocuments => documents;
+
+        public void Open(IDocumentViewModel document)
+        {
+            documents.Add(document);
+            ActiveDocument = document;
+        }
+
+        public bool Close(IDocumentViewModel document)
+        {
+            if (!documents.Remove(document))
+            {
+                return false;
+            }
+
+            document.OnClosed();
+            if (ReferenceEquals(ActiveDocument, document))
+            {
+                ActiveDocument = documents.LastOrDefault();
+            }
+
+            return true;
+        }
+    }
+}
+
+namespace MastercamExtensions.Infrastructure.ViewModels.Document
+{
+    /// <summary>
+    /// A document in the workspace.
+    /// </summary>
+    public interface IDocumentViewModel : INotifyPropertyChanged
+    {
+        string FilePath { get; }
+
+        void OnActivated();
+
+        void OnClosed();
+    }
+
+    /// <summary>
+    /// A document over the content of one file: it keeps the content and saves it to the
+    /// content's file through the serializer.
+    /// </summary>
+    public abstract class SingleFileDocumentViewModel<T> : ViewModelBase, IDocumentViewModel where T : class, IDocumentFileContent
+    {
+        private readonly IEventAggregator eventAggregator;
+        private readonly IDocumentFileSerializer documentFileSerializer;
+        private T content;
+
+        protected SingleFileDocumentViewModel(IEventAggregator eventAggregator, IDocumentFileSerializer documentFileSerializer)
+        {
+            this.eventAggregator = eventAggregator;
+            this.documentFileSerializer = documentFileSerializer;
+        }
+
+        public T Content
+        {
+            get => content;
+            set
+            {
+                if (!ReferenceEquals(content, value))
+                {
+                    content = value;
+                    OnContentChanged();
+                    RaisePropertyChanged(nameof(Content));
+                }
+            }
+        }
+
+        public string FilePath => content?.FilePath;
+
+        public object PrintableDocumentFactory { get; protected set; }
+
+        public int HelpTopicId { get; protected set; }
+
+        public bool HasSelectableContent { get; protected set; }
+
+        /// <summary>
+        /// Writes the content to the file, or to its own file when none is given.
+        /// </summary>
+        public void Save(string filePath = null)
+        {
+            documentFileSerializer.Serialize(content, filePath ?? content.FilePath);
+            OnSaved(content);
+            RaisePropertyChanged(nameof(FilePath));
+            eventAggregator.GetEvent<DocumentSavedEvent>().Publish(this);
+        }
+
+        public virtual void SelectAll()
+        {
+        }
+
+        public virtual void OnActivated()
+        {
+        }
+
+        public virtual void OnClosed()
+        {
+        }
+
+        protected virtual void OnContentChanged()
+        {
+        }
+
+        protected virtual void OnSaved(T content)
+        {
+        }
+    }
+}
+
+namespace MastercamExtensions.Infrastructure.Events
+{
+    using MastercamExtensions.Infrastructure.ViewModels.Document;
+
+    /// <summary>
+    /// Published when a document has been saved.
+    /// </summary>
+    public class DocumentSavedEvent : PubSubEvent<IDocumentViewModel>
+    {
+    }
+}
