@@ -75,6 +75,15 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
 
         public bool HasHorizontalSplit { get; set; }
 
+        public bool CanSplitHorizontally { get; set; } = true;
+
+        public ScrollBarVisibility VerticalScrollBarVisibility { get; set; } = ScrollBarVisibility.Visible;
+
+        /// <summary>
+        /// The text's scale; the stand-in does not zoom.
+        /// </summary>
+        public double ZoomLevel => 1.0;
+
         public bool AreLineModificationMarksVisible { get; set; }
 
         public bool AreWordWrapGlyphsVisible { get; set; }
@@ -136,6 +145,14 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         /// </summary>
         public void InvalidateViews()
         {
+        }
+
+        /// <summary>
+        /// Scrolls the caret's line to the middle of the active view.
+        /// </summary>
+        public void CenterRegion()
+        {
+            ActiveView.Scroller.ScrollLineToVisibleMiddle();
         }
     }
 

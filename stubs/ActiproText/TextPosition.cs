@@ -29,6 +29,11 @@ namespace ActiproSoftware.Text
 
         public int Character { get; }
 
+        /// <summary>
+        /// The line as it is shown, counted from 1.
+        /// </summary>
+        public int DisplayLine => Line + 1;
+
         public static TextPosition First(TextPosition a, TextPosition b)
         {
             return a.CompareTo(b) <= 0 ? a : b;

@@ -35,6 +35,13 @@ namespace ActiproSoftware.Text
 
         public int Length => EndOffset - StartOffset;
 
+        /// <summary>
+        /// Whether the range belongs to no snapshot, as a default range does.
+        /// </summary>
+        public bool IsDeleted => Snapshot == null;
+
+        public bool IsZeroLength => Length == 0;
+
         public string Text => Snapshot.Text.Substring(StartOffset, Length);
 
         public TextPosition StartPosition => Snapshot.OffsetToPosition(StartOffset);

@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Text;
 using ActiproSoftware.Text;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using Editor.Services.Encoding;
 using Editor.Services.GoToNavigation;
 using MastercamExtensions.Infrastructure.Services;
+using MastercamExtensions.Infrastructure.Services.DocumentManagement;
 using MastercamExtensions.Infrastructure.ViewModels.Document;
 using Xunit;
 
@@ -33,7 +36,7 @@ namespace Editor.Tests
         /// <summary>
         /// A document of the workspace that can be reloaded in an encoding.
         /// </summary>
-        private class Document : IDocumentViewModel, ICanReloadWithEncoding
+        internal class Document : IDocumentViewModel, ICanReloadWithEncoding
         {
             private string filePath;
 
@@ -48,6 +51,8 @@ namespace Editor.Tests
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(FilePath)));
                 }
             }
+
+            public IEnumerable<IDocumentContent> Contents => Enumerable.Empty<IDocumentContent>();
 
             public Encoding ReloadedWith { get; private set; }
 

@@ -37,6 +37,10 @@ namespace Editor.Tests
                 Asked.Add(options);
                 return files.Length == 0 ? null : new BrowseFileOpenResult(files);
             }
+
+            public bool FileExists(string filePath) => File.Exists(filePath);
+
+            public DateTime GetLastWriteTimeUtc(string filePath) => File.GetLastWriteTimeUtc(filePath);
         }
 
         [Fact]

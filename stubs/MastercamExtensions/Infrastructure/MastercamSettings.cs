@@ -26,5 +26,11 @@ namespace MastercamExtensions.Infrastructure
         /// sets it.
         /// </summary>
         public static string DefaultCommunicationsExecutable { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The folder the host is installed in; by default the folder of the running program. The
+        /// host, a test or the example may point it elsewhere.
+        /// </summary>
+        public static string MastercamInstallationFolder { get; set; } = AppDomain.CurrentDomain.BaseDirectory;
     }
 }

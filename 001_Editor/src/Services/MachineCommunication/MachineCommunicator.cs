@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using Editor.Resources;
+using Strings = Editor.Resources.Strings;
 using Editor.Options;
 using Editor.ViewModels.DalrivoDNCEditor;
 using Editor.Views.DalrivoDNCEditor;

@@ -20,9 +20,14 @@ namespace MastercamExtensions.Infrastructure.Commands
 
         public event EventHandler CanExecuteChanged;
 
-        public bool CanExecute(object parameter)
+        public bool CanExecute()
         {
             return canExecute == null || canExecute();
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return CanExecute();
         }
 
         public void Execute(object parameter)
@@ -69,12 +74,15 @@ namespace MastercamExtensions.Infrastructure.Commands
     }
 
     /// <summary>
-    /// Whether a dialog's OK closes it.
+    /// Whether a dialog's OK closes it: accepted (Ok, Valid), cancelled (Cancel), or kept open for
+    /// the user to go on (ValidAndCancel).
     /// </summary>
     public enum DialogOkResult
     {
         Ok,
         Cancel,
+        Valid,
+        ValidAndCancel,
     }
 
     /// <summary>

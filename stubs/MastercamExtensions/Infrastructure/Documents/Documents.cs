@@ -9,7 +9,9 @@ using MastercamExtensions.ImportExport;
 using MastercamExtensions.Infrastructure.Events;
 using MastercamExtensions.Infrastructure.Services.DocumentManagement;
 using MastercamExtensions.Infrastructure.ViewModels.Document;
+using MastercamExtensions.Infrastructure.Views;
 using Prism.Events;
+using Prism.Regions;
 
 namespace MastercamExtensions.Infrastructure.Services.DocumentManagement
 {
@@ -68,6 +70,41 @@ namespace MastercamExtensions.Infrastructure.Services.DocumentManagement
     }
 }
 
+namespace MastercamExtensions.Infrastructure.Services.DocumentManagement
+{
+    /// <summary>
+    /// Makes the view of a document and opens the document in the workspace.
+    /// </summary>
+    public interface IDocumentViewFactory
+    {
+        TView CreateAndOpen<TView>(IDocumentViewModel document) where TView : DocumentViewBase;
+    }
+
+    /// <summary>
+    /// Makes the view over the document with the shell's ribbon region and opens the document in
+    /// the workspace; laying the view out in a window is the host's.
+    /// </summary>
+    public class DocumentViewFactory : IDocumentViewFactory
+    {
+        private readonly IRegionManager regionManager;
+        private readonly DocumentWorkspaceManager workspace;
+
+        public DocumentViewFactory(IRegionManager regionManager, DocumentWorkspaceManager workspace)
+        {
+            this.regionManager = regionManager;
+            this.workspace = workspace;
+        }
+
+        public TView CreateAndOpen<TView>(IDocumentViewModel document) where TView : DocumentViewBase
+        {
+            var view = (TView)Activator.CreateInstance(typeof(TView), regionManager.Regions["RibbonRegion"]);
+            view.DataContext = document;
+            workspace.Open(document);
+            return view;
+        }
+    }
+}
+
 namespace MastercamExtensions.Infrastructure.Services
 {
     /// <summary>
@@ -83,16 +120,34 @@ namespace MastercamExtensions.Infrastructure.Services
         /// Closes the document; false when it is not open.
         /// </summary>
         bool Close(IDocumentViewModel document);
+
+        /// <summary>
+        /// Opens the files as the host's File Open does.
+        /// </summary>
+        void OpenFiles(IEnumerable<string> filePaths);
     }
 
     /// <summary>
     /// Keeps the documents it is given; the last one opened, or the one set, is active. The
-    /// documents are told when they become active and when they are closed.
+    /// documents are told when they become active and when they are closed. Opening files imports
+    /// each through the import/export service and publishes it, for the module that shows it.
     /// </summary>
     public class DocumentWorkspaceManager : IDocumentWorkspaceManager
     {
         private readonly List<IDocumentViewModel> documents = new List<IDocumentViewModel>();
+        private readonly IFileImportExportService importExportService;
+        private readonly IEventAggregator eventAggregator;
         private IDocumentViewModel activeDocument;
+
+        public DocumentWorkspaceManager()
+        {
+        }
+
+        public DocumentWorkspaceManager(IFileImportExportService importExportService, IEventAggregator eventAggregator)
+        {
+            this.importExportService = importExportService;
+            this.eventAggregator = eventAggregator;
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -133,6 +188,15 @@ namespace MastercamExtensions.Infrastructure.Services
 
             return true;
         }
+
+        public void OpenFiles(IEnumerable<string> filePaths)
+        {
+            foreach (var filePath in filePaths)
+            {
+                var model = importExportService.Import<object>(filePath, out var importer);
+                eventAggregator.GetEvent<FileOpenedEvent>().Publish(new FileOpenedEventArgs(model, importer, true));
+            }
+        }
     }
 }
 
@@ -144,6 +208,11 @@ namespace MastercamExtensions.Infrastructure.ViewModels.Document
     public interface IDocumentViewModel : INotifyPropertyChanged
     {
         string FilePath { get; }
+
+        /// <summary>
+        /// What the document shows, one content for each file it holds.
+        /// </summary>
+        IEnumerable<IDocumentContent> Contents { get; }
 
         void OnActivated();
 
@@ -181,6 +250,8 @@ namespace MastercamExtensions.Infrastructure.ViewModels.Document
         }
 
         public string FilePath => content?.FilePath;
+
+        public IEnumerable<IDocumentContent> Contents => content == null ? Enumerable.Empty<IDocumentContent>() : new[] { content };
 
         public object PrintableDocumentFactory { get; protected set; }
 
@@ -221,6 +292,90 @@ namespace MastercamExtensions.Infrastructure.ViewModels.Document
     }
 }
 
+namespace MastercamExtensions.Infrastructure.ViewModels.Document
+{
+    /// <summary>
+    /// A document over the contents of several files, one of them active: it keeps the contents
+    /// and saves them to their files through the serializer.
+    /// </summary>
+    public abstract class MultiFileDocumentViewModel<T> : ViewModelBase, IDocumentViewModel where T : class, IDocumentFileContent
+    {
+        private readonly IEventAggregator eventAggregator;
+        private readonly IDocumentFileSerializer documentFileSerializer;
+        private readonly List<T> contents = new List<T>();
+        private T activeDocumentFile;
+
+        protected MultiFileDocumentViewModel(IEventAggregator eventAggregator, IDocumentFileSerializer documentFileSerializer)
+        {
+            this.eventAggregator = eventAggregator;
+            this.documentFileSerializer = documentFileSerializer;
+        }
+
+        string IDocumentViewModel.FilePath => activeDocumentFile?.FilePath;
+
+        public IEnumerable<IDocumentContent> Contents => contents;
+
+        public object PrintableDocumentFactory { get; protected set; }
+
+        public int HelpTopicId { get; protected set; }
+
+        public bool HasSelectableContent { get; protected set; }
+
+        /// <summary>
+        /// Writes the active content to its file.
+        /// </summary>
+        public void Save()
+        {
+            Save(activeDocumentFile);
+        }
+
+        /// <summary>
+        /// Writes every content to its file, when the document allows it.
+        /// </summary>
+        public void SaveAll()
+        {
+            if (IsSaveAllEnabled())
+            {
+                contents.ForEach(Save);
+            }
+        }
+
+        public virtual void SelectAll()
+        {
+        }
+
+        public virtual void OnActivated()
+        {
+        }
+
+        public virtual void OnClosed()
+        {
+        }
+
+        protected void AddDocumentFileContent(T content)
+        {
+            contents.Add(content);
+            activeDocumentFile = activeDocumentFile ?? content;
+        }
+
+        protected void SetActiveDocumentFile(T content)
+        {
+            activeDocumentFile = content;
+        }
+
+        protected virtual bool IsSaveAllEnabled()
+        {
+            return contents.Count > 1;
+        }
+
+        private void Save(T content)
+        {
+            documentFileSerializer.Serialize(content, content.FilePath);
+            eventAggregator.GetEvent<DocumentSavedEvent>().Publish(this);
+        }
+    }
+}
+
 namespace MastercamExtensions.Infrastructure.Events
 {
     using MastercamExtensions.Infrastructure.ViewModels.Document;
@@ -229,6 +384,33 @@ namespace MastercamExtensions.Infrastructure.Events
     /// Published when a document has been saved.
     /// </summary>
     public class DocumentSavedEvent : PubSubEvent<IDocumentViewModel>
+    {
+    }
+
+    /// <summary>
+    /// A file that has been imported, with the importer that read it; CreateView asks for a
+    /// document to show it.
+    /// </summary>
+    public class FileOpenedEventArgs
+    {
+        public FileOpenedEventArgs(object model, IFileImporter fileImporter, bool createView)
+        {
+            Model = model;
+            FileImporter = fileImporter;
+            CreateView = createView;
+        }
+
+        public object Model { get; }
+
+        public IFileImporter FileImporter { get; }
+
+        public bool CreateView { get; }
+    }
+
+    /// <summary>
+    /// Published when a file has been opened.
+    /// </summary>
+    public class FileOpenedEvent : PubSubEvent<FileOpenedEventArgs>
     {
     }
 }

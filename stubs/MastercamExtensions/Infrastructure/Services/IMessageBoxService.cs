@@ -10,4 +10,15 @@ namespace MastercamExtensions.Infrastructure.Services
     {
         MessageBoxResult Show(string message, string caption, MessageBoxButton button, MessageBoxImage image);
     }
+
+    /// <summary>
+    /// Shows a plain WPF message box.
+    /// </summary>
+    public class MessageBoxService : IMessageBoxService
+    {
+        public MessageBoxResult Show(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            return MessageBox.Show(message, caption, button, image);
+        }
+    }
 }

@@ -1,4 +1,6 @@
 // Stand-in for the host application's framework (MastercamExtensions.Infrastructure).
+using System.ComponentModel;
+
 namespace MastercamExtensions.Infrastructure.ViewModels
 {
     /// <summary>
@@ -21,7 +23,8 @@ namespace MastercamExtensions.Infrastructure.ViewModels
         }
 
         /// <summary>
-        /// Setting another model calls <see cref="OnModelObjectChanged"/>.
+        /// Setting another model calls <see cref="OnModelObjectChanged"/>. A change of a model
+        /// property is raised as the change of the view model's property of the same name.
         /// </summary>
         public object ModelObject
         {
@@ -30,7 +33,17 @@ namespace MastercamExtensions.Infrastructure.ViewModels
             {
                 if (!ReferenceEquals(modelObject, value))
                 {
+                    if (modelObject is INotifyPropertyChanged oldModel)
+                    {
+                        oldModel.PropertyChanged -= OnModelPropertyChanged;
+                    }
+
                     modelObject = value;
+                    if (modelObject is INotifyPropertyChanged newModel)
+                    {
+                        newModel.PropertyChanged += OnModelPropertyChanged;
+                    }
+
                     OnModelObjectChanged();
                     RaisePropertyChanged(nameof(ModelObject));
                 }
@@ -39,6 +52,11 @@ namespace MastercamExtensions.Infrastructure.ViewModels
 
         protected virtual void OnModelObjectChanged()
         {
+        }
+
+        private void OnModelPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            RaisePropertyChanged(e.PropertyName);
         }
     }
 }

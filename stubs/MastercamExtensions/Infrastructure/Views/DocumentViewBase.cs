@@ -10,6 +10,10 @@ namespace MastercamExtensions.Infrastructure.Views
     /// </summary>
     public class DocumentViewBase : UserControl
     {
+        public DocumentViewBase()
+        {
+        }
+
         public DocumentViewBase(IRegion ribbonRegion, string contextualTabGroupId)
         {
             RibbonRegion = ribbonRegion;

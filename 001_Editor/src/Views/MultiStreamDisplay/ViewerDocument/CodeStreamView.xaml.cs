@@ -2,13 +2,6 @@ using System.Windows.Controls;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using Editor.Common.SyntaxLanguages;
 using Editor.Common.SyntaxLanguages.NC;
-using Editor.CoreApplication.SyntaxLanguages.NC;
-using Editor.CoreApplication.SyntaxLanguages.NC.SemanticModel.Symbols.ControllerFeatures;
-using Editor.CoreApplication.SyntaxLanguages.NC.UI.ViewModels;
-using Editor.Models.Parsing.Core;
-using Editor.Models.Parsing.Core.Visitors.Semantics;
-using Editor.NCSourceCode;
-using Editor.Shared.Editor.Themes;
 
 namespace Editor.Views.MultiStreamDisplay.ViewerDocument
 {

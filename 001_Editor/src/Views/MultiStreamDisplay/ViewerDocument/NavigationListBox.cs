@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using ActiproSoftware.Windows.Media;
-using ActiproSoftware.Windows.Controls.Primitives;
 using SystemColors = System.Windows.SystemColors;
 using System.Windows;
 using System.Windows.Controls;

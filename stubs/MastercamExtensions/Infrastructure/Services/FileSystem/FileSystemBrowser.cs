@@ -1,5 +1,8 @@
 // Stand-in for the host application's file dialogs (MastercamExtensions.Infrastructure).
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace MastercamExtensions.Infrastructure.Services.FileSystem
 {
@@ -29,6 +32,11 @@ namespace MastercamExtensions.Infrastructure.Services.FileSystem
         public string InitialDirectory { get; set; }
 
         public IList<FileFilter> Filters { get; } = new List<FileFilter>();
+
+        /// <summary>
+        /// When set, the dialog closes only on a choice for which it returns true.
+        /// </summary>
+        public Func<IEnumerable<string>, bool> FileValidator { get; set; }
     }
 
     /// <summary>
@@ -53,5 +61,37 @@ namespace MastercamExtensions.Infrastructure.Services.FileSystem
         /// The files the user chose, or null when the dialog was cancelled.
         /// </summary>
         BrowseFileOpenResult BrowseFileOpen(BrowseFileOpenOptions options);
+
+        bool FileExists(string filePath);
+
+        DateTime GetLastWriteTimeUtc(string filePath);
+    }
+
+    /// <summary>
+    /// The machine's files, and a plain file-open dialog.
+    /// </summary>
+    public class FileSystemBrowser : IFileSystemBrowser
+    {
+        public BrowseFileOpenResult BrowseFileOpen(BrowseFileOpenOptions options)
+        {
+            var dialog = new Microsoft.Win32.OpenFileDialog
+            {
+                Multiselect = options.AllowMultiple,
+                InitialDirectory = options.InitialDirectory ?? string.Empty,
+                Filter = string.Join("|", options.Filters.Select(f => f.Description + "|" + string.Join(";", f.Extensions.Select(e => "*." + e)))),
+            };
+            dialog.FileOk += (sender, e) => e.Cancel = options.FileValidator?.Invoke(dialog.FileNames) == false;
+            return dialog.ShowDialog() == true ? new BrowseFileOpenResult(dialog.FileNames) : null;
+        }
+
+        public bool FileExists(string filePath)
+        {
+            return File.Exists(filePath);
+        }
+
+        public DateTime GetLastWriteTimeUtc(string filePath)
+        {
+            return File.GetLastWriteTimeUtc(filePath);
+        }
     }
 }
