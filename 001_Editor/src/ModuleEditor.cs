@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using ActiproSoftware.Windows.Controls.Docking;
-using Editor.Constants;
 using Editor.ImportExport;
 using Editor.Models;
 using Editor.NCConfiguration;
@@ -33,7 +31,8 @@ using MastercamExtensions.Infrastructure.Services.ImportExport;
 using MastercamExtensions.Infrastructure.Services.ProgressDisplay;
 using MastercamExtensions.Infrastructure.ViewModels;
 using MastercamExtensions.ImportExport;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using Prism.Events;
 using Prism.Logging;
 using Prism.Modularity;
@@ -531,8 +530,8 @@ namespace Editor
             this.SyntaxLanguageManager = this.Container.Resolve<SyntaxLanguageManager>();
             this.Container.RegisterInstance<ISyntaxLanguageManager>(this.SyntaxLanguageManager);
             this.ncconfigurationManager = this.Container.Resolve<NCConfigurationManager>();
-            // Registered as the concrete NCConfigurationManager instance. Initialize later
-            // resolves INCConfigurationManager, which this call does not register.
+            // Registered under the field's type, INCConfigurationManager, which Initialize and the
+            // NC documents resolve.
             this.Container.RegisterInstance(this.ncconfigurationManager);
             var blockNumberingManager = this.Container.Resolve<BlockNumberingManager>();
             this.Container.RegisterInstance<IBlockNumberingManager>(blockNumberingManager);
@@ -563,6 +562,7 @@ namespace Editor
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<VisualBasicFileImporter>());
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<NCConfigurationStateFileImporter>());
             this.ImportExportService.RegisterFileImporter(this.Container.Resolve<XmlFileImporter>());
+            this.ImportExportService.RegisterFileImporter(this.Container.Resolve<MastercamVBScriptFileImporter>());
             // The post text and transfer importers are added here or left out according to the
             // role at startup. The role observer keeps this up to date afterwards.
             this.UpdatePostTextImportType();
@@ -583,6 +583,7 @@ namespace Editor
             this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new XmlFileFormat()));
             this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new PostTextFileFormat()));
             this.ImportExportService.RegisterFileExporter(new CodeFileExporterBase(new TransferFileFormat()));
+            this.ImportExportService.RegisterFileExporter(new MastercamVBScriptFileExporter(new MastercamVBScriptFileFormat()));
         }
 
         /// <summary>
@@ -722,10 +723,10 @@ namespace Editor
                 editor.Content = viewModel;
 
                 // initialize fields for saving
-                viewModel.FileFormat = fileFormat;
+                ((IDocumentFileContent)viewModel).FileFormat = fileFormat;
                 // A document with no path, such as a new one, counts as saved now. Otherwise the
                 // file's last write time on disk is used.
-                viewModel.LastSerialized = string.IsNullOrEmpty(codeDocument.FilePath) ? new DateTime(DateTime.Now.Ticks) : File.GetLastWriteTime(codeDocument.FilePath);
+                ((IDocumentFileContent)viewModel).LastSerialized = string.IsNullOrEmpty(codeDocument.FilePath) ? new DateTime(DateTime.Now.Ticks) : File.GetLastWriteTime(codeDocument.FilePath);
 
                 // The ribbon region must already exist, or the indexer lookup fails.
                 var document = new EditorDocumentView(this.regionManager.Regions["RibbonRegion"], viewModel.ContextualTabGroupId)

@@ -30,4 +30,27 @@ namespace Prism.Logging
     {
         void Log(string message, Category category, Priority priority);
     }
+
+    /// <summary>
+    /// Writes each message as a line to a writer, the console by default.
+    /// </summary>
+    public class TextLogger : ILoggerFacade
+    {
+        private readonly System.IO.TextWriter writer;
+
+        public TextLogger()
+            : this(System.Console.Out)
+        {
+        }
+
+        public TextLogger(System.IO.TextWriter writer)
+        {
+            this.writer = writer;
+        }
+
+        public void Log(string message, Category category, Priority priority)
+        {
+            writer.WriteLine("{0} ({1}): {2}", category, priority, message);
+        }
+    }
 }

@@ -74,8 +74,8 @@ namespace MastercamExtensions.Infrastructure.Commands
     }
 
     /// <summary>
-    /// Whether a dialog's OK closes it: accepted (Ok, Valid), cancelled (Cancel), or kept open for
-    /// the user to go on (ValidAndCancel).
+    /// What a dialog's OK does: close the dialog as accepted (Ok, Valid), keep it open (Cancel), or
+    /// close it without going on to what follows (ValidAndCancel).
     /// </summary>
     public enum DialogOkResult
     {

@@ -42,6 +42,13 @@ namespace MastercamExtensions.Infrastructure.Commands
     public static class GlobalCommands
     {
         public static CompositeCommand OpenFileCommand { get; } = new CompositeCommand();
+
+        /// <summary>
+        /// Opens an NC program the host has posted (an <c>EditorParametersObject</c>).
+        /// </summary>
+        public static CompositeCommand OpenNCStreamCommand { get; } = new CompositeCommand();
+
+        public static CompositeCommand RunExternalApplicationCommand { get; } = new CompositeCommand();
     }
 
     /// <summary>

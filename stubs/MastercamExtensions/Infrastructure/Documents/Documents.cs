@@ -8,6 +8,7 @@ using System.Linq;
 using MastercamExtensions.ImportExport;
 using MastercamExtensions.Infrastructure.Events;
 using MastercamExtensions.Infrastructure.Services.DocumentManagement;
+using MastercamExtensions.Infrastructure.ViewModels;
 using MastercamExtensions.Infrastructure.ViewModels.Document;
 using MastercamExtensions.Infrastructure.Views;
 using Prism.Events;
@@ -122,15 +123,61 @@ namespace MastercamExtensions.Infrastructure.Services
         bool Close(IDocumentViewModel document);
 
         /// <summary>
+        /// Closes the open documents of the file; false when none is open.
+        /// </summary>
+        bool Close(string filePath);
+
+        /// <summary>
         /// Opens the files as the host's File Open does.
         /// </summary>
         void OpenFiles(IEnumerable<string> filePaths);
+
+        /// <summary>
+        /// The items of the host's status bar.
+        /// </summary>
+        ICollection<StatusBarItemViewModel> StatusBarItems { get; }
+
+        /// <summary>
+        /// What the host runs for a switch of its command line, by the switch's name.
+        /// </summary>
+        IDictionary<string, Action<CommandLineDelegateArgs>> CommandLineDelegates { get; }
+    }
+
+    /// <summary>
+    /// A switch of the host's command line, such as <c>/MultiStream:Fanuc Mill</c>: its name and
+    /// what follows the colon.
+    /// </summary>
+    public class CommandLineSwitch
+    {
+        public CommandLineSwitch(string name, string options)
+        {
+            Name = name;
+            Options = options;
+        }
+
+        public string Name { get; }
+
+        public string Options { get; }
+    }
+
+    /// <summary>
+    /// Handed to what the host runs for a command-line switch.
+    /// </summary>
+    public class CommandLineDelegateArgs
+    {
+        public CommandLineDelegateArgs(CommandLineSwitch commandLineSwitch)
+        {
+            Switch = commandLineSwitch;
+        }
+
+        public CommandLineSwitch Switch { get; }
     }
 
     /// <summary>
     /// Keeps the documents it is given; the last one opened, or the one set, is active. The
     /// documents are told when they become active and when they are closed. Opening files imports
-    /// each through the import/export service and publishes it, for the module that shows it.
+    /// each through the import/export service and publishes it, for the module that shows it; the
+    /// document of each view a module makes is opened.
     /// </summary>
     public class DocumentWorkspaceManager : IDocumentWorkspaceManager
     {
@@ -143,10 +190,14 @@ namespace MastercamExtensions.Infrastructure.Services
         {
         }
 
+        /// <summary>
+        /// The views that modules make are shown, so their documents are opened here.
+        /// </summary>
         public DocumentWorkspaceManager(IFileImportExportService importExportService, IEventAggregator eventAggregator)
         {
             this.importExportService = importExportService;
             this.eventAggregator = eventAggregator;
+            eventAggregator.GetEvent<DocumentViewCreatedEvent>().Subscribe(view => Open((IDocumentViewModel)view.DataContext), true);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -166,6 +217,10 @@ namespace MastercamExtensions.Infrastructure.Services
         }
 
         public IEnumerable<IDocumentViewModel> OpenDocuments => documents;
+
+        public ICollection<StatusBarItemViewModel> StatusBarItems { get; } = new List<StatusBarItemViewModel>();
+
+        public IDictionary<string, Action<CommandLineDelegateArgs>> CommandLineDelegates { get; } = new Dictionary<string, Action<CommandLineDelegateArgs>>(StringComparer.OrdinalIgnoreCase);
 
         public void Open(IDocumentViewModel document)
         {
@@ -189,12 +244,23 @@ namespace MastercamExtensions.Infrastructure.Services
             return true;
         }
 
+        public bool Close(string filePath)
+        {
+            var closed = false;
+            foreach (var document in documents.Where(d => string.Equals(d.FilePath, filePath, StringComparison.OrdinalIgnoreCase)).ToList())
+            {
+                closed |= Close(document);
+            }
+
+            return closed;
+        }
+
         public void OpenFiles(IEnumerable<string> filePaths)
         {
             foreach (var filePath in filePaths)
             {
                 var model = importExportService.Import<object>(filePath, out var importer);
-                eventAggregator.GetEvent<FileOpenedEvent>().Publish(new FileOpenedEventArgs(model, importer, true));
+                eventAggregator.GetEvent<FileOpenedEvent>().Publish(new FileOpenedEventArgs(filePath, model, importer, true, true));
             }
         }
     }
@@ -393,12 +459,18 @@ namespace MastercamExtensions.Infrastructure.Events
     /// </summary>
     public class FileOpenedEventArgs
     {
-        public FileOpenedEventArgs(object model, IFileImporter fileImporter, bool createView)
+        public FileOpenedEventArgs(string filePath, object model, IFileImporter fileImporter, bool addToRecentFiles, bool createView)
         {
+            FilePath = filePath;
             Model = model;
             FileImporter = fileImporter;
+            AddToRecentFiles = addToRecentFiles;
             CreateView = createView;
         }
+
+        public string FilePath { get; }
+
+        public bool AddToRecentFiles { get; }
 
         public object Model { get; }
 
@@ -411,6 +483,20 @@ namespace MastercamExtensions.Infrastructure.Events
     /// Published when a file has been opened.
     /// </summary>
     public class FileOpenedEvent : PubSubEvent<FileOpenedEventArgs>
+    {
+    }
+
+    /// <summary>
+    /// Published with the model type when the user asks for a new document of that type.
+    /// </summary>
+    public class FileNewEvent : PubSubEvent<Type>
+    {
+    }
+
+    /// <summary>
+    /// Published when a module has made the view of a document, for the host to show it.
+    /// </summary>
+    public class DocumentViewCreatedEvent : PubSubEvent<DocumentViewBase>
     {
     }
 }

@@ -72,6 +72,14 @@ namespace MastercamExtensions.Infrastructure.Services.PageSetup
     {
         PageSetupOptions Options { get; }
     }
+
+    /// <summary>
+    /// The page setup of the host's defaults: no header or footer, no margins.
+    /// </summary>
+    public class PageSetupService : IPageSetupService
+    {
+        public PageSetupOptions Options { get; } = new PageSetupOptions();
+    }
 }
 
 namespace MastercamExtensions.Infrastructure.ViewModels

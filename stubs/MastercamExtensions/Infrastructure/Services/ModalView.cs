@@ -9,7 +9,7 @@ namespace MastercamExtensions.Infrastructure.Services.ModalView
     /// <summary>
     /// Joins a dialog's OK button to its view model's OK command: the command is run with a
     /// <see cref="DialogOkCommandArgs"/>, and the result closes the dialog as accepted (Ok, Valid),
-    /// closes it as cancelled (Cancel) or keeps it open (ValidAndCancel).
+    /// keeps it open (Cancel) or closes it as not accepted (ValidAndCancel).
     /// </summary>
     public static class DialogOk
     {
@@ -38,9 +38,9 @@ namespace MastercamExtensions.Infrastructure.Services.ModalView
             var button = (Button)sender;
             var args = new DialogOkCommandArgs { Result = DialogOkResult.Ok };
             GetCommand(button)?.Execute(args);
-            if (args.Result != DialogOkResult.ValidAndCancel)
+            if (args.Result != DialogOkResult.Cancel)
             {
-                Window.GetWindow(button).DialogResult = args.Result != DialogOkResult.Cancel;
+                Window.GetWindow(button).DialogResult = args.Result != DialogOkResult.ValidAndCancel;
             }
         }
     }

@@ -11,5 +11,10 @@ namespace Editor.Views.NCConfigurationManagement.ConfigurationEditor
         {
             InitializeComponent();
         }
+
+        private void OnOkClick(object sender, RoutedEventArgs e)
+        {
+            DialogResult = true;
+        }
     }
 }

@@ -8,4 +8,14 @@ namespace MastercamExtensions.Infrastructure.Services.Help
     {
         void Show(int topicId);
     }
+
+    /// <summary>
+    /// The host's help pages are not here, so no topic is opened.
+    /// </summary>
+    public class HelpBrowser : IHelpBrowser
+    {
+        public void Show(int topicId)
+        {
+        }
+    }
 }
