@@ -71,7 +71,7 @@ namespace Editor.Example
                 var parts = argument.Substring(1).Split(new[] { ':' }, 2);
                 if (workspace.CommandLineDelegates.TryGetValue(parts[0], out var handler))
                 {
-                    handler(new CommandLineDelegateArgs(new CommandLineSwitch(parts[0], parts.Length > 1 ? parts[1] : string.Empty)));
+                    handler(new CommandLineDelegateArgs(new CommandLineSwitch(parts.Length > 1 ? parts[1] : string.Empty)));
                 }
             }
 

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using MastercamExtensions.ImportExport;
+using MastercamExtensions.Infrastructure.Commands;
 using MastercamExtensions.Infrastructure.Events;
 using MastercamExtensions.Infrastructure.Services.DocumentManagement;
 using MastercamExtensions.Infrastructure.ViewModels;
@@ -144,18 +145,15 @@ namespace MastercamExtensions.Infrastructure.Services
     }
 
     /// <summary>
-    /// A switch of the host's command line, such as <c>/MultiStream:Fanuc Mill</c>: its name and
-    /// what follows the colon.
+    /// A switch of the host's command line, such as <c>/MultiStream:Fanuc Mill</c>: what follows
+    /// the colon.
     /// </summary>
     public class CommandLineSwitch
     {
-        public CommandLineSwitch(string name, string options)
+        public CommandLineSwitch(string options)
         {
-            Name = name;
             Options = options;
         }
-
-        public string Name { get; }
 
         public string Options { get; }
     }
@@ -175,9 +173,10 @@ namespace MastercamExtensions.Infrastructure.Services
 
     /// <summary>
     /// Keeps the documents it is given; the last one opened, or the one set, is active. The
-    /// documents are told when they become active and when they are closed. Opening files imports
-    /// each through the import/export service and publishes it, for the module that shows it; the
-    /// document of each view a module makes is opened.
+    /// documents are told when they become active and when they are closed. Opening files (also
+    /// through the global open-file command) imports each through the import/export service and
+    /// publishes it, for the module that shows it; the document of each view a module makes is
+    /// opened.
     /// </summary>
     public class DocumentWorkspaceManager : IDocumentWorkspaceManager
     {
@@ -198,6 +197,7 @@ namespace MastercamExtensions.Infrastructure.Services
             this.importExportService = importExportService;
             this.eventAggregator = eventAggregator;
             eventAggregator.GetEvent<DocumentViewCreatedEvent>().Subscribe(view => Open((IDocumentViewModel)view.DataContext), true);
+            GlobalCommands.OpenFileCommand.RegisterCommand(new DelegateCommand<OpenFileCommandArgs>(OpenFile));
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -259,9 +259,26 @@ namespace MastercamExtensions.Infrastructure.Services
         {
             foreach (var filePath in filePaths)
             {
-                var model = importExportService.Import<object>(filePath, out var importer);
-                eventAggregator.GetEvent<FileOpenedEvent>().Publish(new FileOpenedEventArgs(filePath, model, importer, true, true));
+                OpenFile(new OpenFileCommandArgs(filePath, true, false));
             }
+        }
+
+        /// <summary>
+        /// A file that is open already becomes the active document, unless it is to be read again:
+        /// then its documents are closed and it is imported with the options given.
+        /// </summary>
+        private void OpenFile(OpenFileCommandArgs args)
+        {
+            var open = documents.FirstOrDefault(d => string.Equals(d.FilePath, args.FilePath, StringComparison.OrdinalIgnoreCase));
+            if (open != null && !args.Reopen)
+            {
+                ActiveDocument = open;
+                return;
+            }
+
+            Close(args.FilePath);
+            var model = importExportService.Import<object>(args.FilePath, out var importer, args.OptionProvider);
+            eventAggregator.GetEvent<FileOpenedEvent>().Publish(new FileOpenedEventArgs(args.FilePath, model, importer, args.AddToRecentFiles, true));
         }
     }
 }
@@ -395,17 +412,6 @@ namespace MastercamExtensions.Infrastructure.ViewModels.Document
             Save(activeDocumentFile);
         }
 
-        /// <summary>
-        /// Writes every content to its file, when the document allows it.
-        /// </summary>
-        public void SaveAll()
-        {
-            if (IsSaveAllEnabled())
-            {
-                contents.ForEach(Save);
-            }
-        }
-
         public virtual void SelectAll()
         {
         }
@@ -429,6 +435,9 @@ namespace MastercamExtensions.Infrastructure.ViewModels.Document
             activeDocumentFile = content;
         }
 
+        /// <summary>
+        /// Whether the host's Save All is offered for the document; it is the host's command.
+        /// </summary>
         protected virtual bool IsSaveAllEnabled()
         {
             return contents.Count > 1;
