@@ -39,9 +39,12 @@ namespace Editor.Tests
         [Fact]
         public void MultiStreamCodeIsModifiedWhileAnyStreamIs()
         {
-            var first = new NCCodeDocument();
-            var second = new NCCodeDocument();
+            // Each stream is made from the program as the viewer makes it.
+            var program = new NCCodeDocument { FilePath = "part.nc" };
+            var first = new NCCodeDocument(program) { Text = "O0001 (UPPER)\nN10 M30" };
+            var second = new NCCodeDocument(program) { Text = "O0002 (LOWER)\nN10 M30" };
             var code = new MultiStreamCode(new[] { first, second });
+            Assert.False(code.IsModified);
 
             first.IsModified = true;
             second.IsModified = true;

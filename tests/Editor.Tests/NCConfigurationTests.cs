@@ -114,7 +114,7 @@ namespace Editor.Tests
             var configuration = new Editor.NCConfiguration.NCConfiguration("Broken");
             var viewModel = new CommandPatternViewModel { ModelObject = configuration.SyncPointPattern };
             var error = Assert.Throws<InvalidOperationException>(() => viewModel.Text = "P(");
-            Assert.Equal(Editor.Resources.Strings.NCConfigurationManagerStrings.CommandPatternRegularExpressionIsNotValid, error.Message);
+            Assert.Equal("'P(' is not a valid regular expression. Please modify your pattern.", error.Message);
             Assert.Equal("P([1-9][0-9]{0,2})", configuration.SyncPointPattern.Text);
         }
     }

@@ -3,8 +3,7 @@ using System.Text;
 namespace Editor.Models
 {
     /// <summary>
-    /// The text of a code file with its path, encoding and language; changing the text marks the
-    /// document modified.
+    /// The text of a code file with its path, encoding and language.
     /// </summary>
     public class CodeDocument : ModelBase
     {
@@ -39,13 +38,7 @@ namespace Editor.Models
         public string Text
         {
             get => text;
-            set
-            {
-                if (SetProperty(ref text, value))
-                {
-                    IsModified = true;
-                }
-            }
+            set => SetProperty(ref text, value);
         }
 
         public Encoding Encoding

@@ -447,7 +447,7 @@ namespace Editor.NCConfiguration
 				// Plain text is escaped and must be bounded by a line start or whitespace before
 				// it, and a line end or whitespace after it. Multiline makes ^ and $ apply to each
 				// line.
-				return new Regex("(^|[ \\s]+)" + Regex.Escape(pattern.Text) + "?($|[ \\s]+|[\\r]+|[\\n]+)", RegexOptions.Multiline);
+				return new Regex("(^|[ \\s]+)" + Regex.Escape(pattern.Text) + "($|[ \\s]+|[\\r]+|[\\n]+)", RegexOptions.Multiline);
 			}
 
 			// Regex text is used exactly as stored, also in Multiline mode.

@@ -20,7 +20,7 @@ namespace ManagedUI.Interop
         private readonly global::NativeSourceHandle m_spWrapping;
         private readonly global::NativeModelHandle2 m_spCollectionObserver;
         /// <summary>
-        /// Neither constructor uses its arguments; the list always starts empty.
+        /// Keeps the native collection and the proxy wrapping; the list always starts empty.
         /// </summary>
         public unsafe NativeBackedCollection(NativeCollection* input, ProxyWrapping wrapping, int useless) : base(new ObservableCollection<MasterModelReferenceViewModel>())
         {

@@ -1,4 +1,5 @@
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation;
 
 namespace Editor.Common.SyntaxLanguages.DefaultText {
   /// <summary>
@@ -6,12 +7,14 @@ namespace Editor.Common.SyntaxLanguages.DefaultText {
   /// </summary>
   public class DefaultTextSyntaxLanguage : SyntaxLanguageBase {
     /// <summary>
-    /// Never assigned in this class, so the registry returned is always null.
+    /// The language's own registry, holding the display item classification types.
     /// </summary>
     readonly IHighlightingStyleRegistry registry;
 
     public DefaultTextSyntaxLanguage()
       : base(nameof(Models.LanguageKey.DefaultText)) {
+      this.registry = new HighlightingStyleRegistry();
+      new DisplayItemClassificationTypeProvider(this.registry).RegisterAll();
     }
 
     public override IHighlightingStyleRegistry GetHighlightingStyleRegistry() {

@@ -110,6 +110,11 @@ namespace Editor.Common.SyntaxLanguages.NC
 						// patterns.
 						case "SingleLineComment":
 							{
+								// A comment ends at the configuration's comment end, when it
+								// has one, or at the line end; its text stops before either.
+								string commentEnd = string.IsNullOrEmpty(configuration.CommentEnd)
+									? @"\n"
+									: System.Text.RegularExpressions.Regex.Escape(configuration.CommentEnd) + @"|\n";
 								foreach (DynamicLexicalScope lexicalScope in lexicalState.LexicalScopes)
 								{
 									if (lexicalScope.StartLexicalPatternGroup.TokenKey == "SingleLineCommentStartDelimiter")
@@ -119,10 +124,20 @@ namespace Editor.Common.SyntaxLanguages.NC
 										ReplacePattern(lexicalScope.StartLexicalPatternGroup,
 											new CommandPattern(configuration.CommentStart, false));
 									}
-									else if (lexicalScope.StartLexicalPatternGroup.TokenKey == "SingleLineCommentEndDelimiter")
+
+									if (lexicalScope.EndLexicalPatternGroup.TokenKey == "SingleLineCommentEndDelimiter")
 									{
-										ReplacePattern(lexicalScope.StartLexicalPatternGroup,
-											new CommandPattern(configuration.CommentEnd, false));
+										ReplacePattern(lexicalScope.EndLexicalPatternGroup,
+											new CommandPattern(commentEnd, true));
+									}
+								}
+
+								foreach (DynamicLexicalPatternGroup lexicalPatternGroup in lexicalState.LexicalPatternGroups)
+								{
+									if (lexicalPatternGroup.TokenKey == "SingleLineCommentText")
+									{
+										ReplacePattern(lexicalPatternGroup,
+											new CommandPattern("(?:(?!" + commentEnd + ").)+", true));
 									}
 								}
 

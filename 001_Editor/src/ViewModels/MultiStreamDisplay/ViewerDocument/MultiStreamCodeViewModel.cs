@@ -284,11 +284,15 @@ namespace Editor.ViewModels.MultiStreamDisplay.ViewerDocument
 
         private NCCodeDocument MergeStreams()
         {
-            // Streams are joined in model order with no separator, so each stream's text must
-            // bring its own line endings.
+            // Streams are joined in model order, each separated from the next by a line end.
             var builder = new System.Text.StringBuilder();
             foreach (var stream in this.MultiStreamCodeModel.CodeStreams)
             {
+                if (builder.Length > 0)
+                {
+                    builder.AppendLine();
+                }
+
                 builder.Append(stream.Text);
             }
 

@@ -69,7 +69,7 @@ namespace Editor.ViewModels.NCConfigurationManagement.ConfigurationEditor
 
       if (!validPattern)
       {
-        throw new InvalidOperationException(Editor.Resources.Strings.NCConfigurationManagerStrings.CommandPatternRegularExpressionIsNotValid);
+        throw new InvalidOperationException(string.Format(Editor.Resources.Strings.NCConfigurationManagerStrings.CommandPatternRegularExpressionIsNotValid, pattern));
       }
     }
   }
