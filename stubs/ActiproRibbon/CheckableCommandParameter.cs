@@ -13,4 +13,21 @@ namespace ActiproSoftware.Windows.Controls.Ribbon.Input
 
         bool Handled { get; set; }
     }
+
+    /// <summary>
+    /// The parameter that a checkable ribbon button hands its command, holding the button's tag.
+    /// </summary>
+    public class CheckableCommandParameter : ICheckableCommandParameter
+    {
+        public CheckableCommandParameter(object tag)
+        {
+            Tag = tag;
+        }
+
+        public object Tag { get; }
+
+        public bool IsChecked { get; set; }
+
+        public bool Handled { get; set; }
+    }
 }

@@ -6,5 +6,14 @@ namespace Prism.Regions
     /// </summary>
     public interface IRegion
     {
+        /// <summary>
+        /// Puts the view in the region.
+        /// </summary>
+        void Add(object view);
+
+        /// <summary>
+        /// Takes the view out of the region.
+        /// </summary>
+        void Remove(object view);
     }
 }

@@ -20,16 +20,28 @@ namespace Prism.Regions
     }
 
     /// <summary>
-    /// A named region; the views put in it are the shell's to show.
+    /// A named region; it keeps the views put in it, which are the shell's to show.
     /// </summary>
     public class Region : IRegion
     {
+        private readonly List<object> views = new List<object>();
+
         public Region(string name)
         {
             Name = name;
         }
 
         public string Name { get; }
+
+        public void Add(object view)
+        {
+            views.Add(view);
+        }
+
+        public void Remove(object view)
+        {
+            views.Remove(view);
+        }
     }
 
     /// <summary>
