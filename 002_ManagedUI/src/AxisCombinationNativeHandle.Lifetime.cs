@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in AxisCombinationNativeHandle.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class AxisCombinationNativeHandle
@@ -10,7 +9,7 @@ public sealed partial class AxisCombinationNativeHandle
 
     private void DestroyNative()
     {
-        ReleaseNative();
+        this.ReleaseNative();
     }
 
     /// <summary>
@@ -19,7 +18,7 @@ public sealed partial class AxisCombinationNativeHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (std.NativeSlot16*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (std.NativeSlot16*)NativeRecords.Empty;
     }
 }

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in Interop.0.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class ToolReferenceNativeHandle
@@ -8,7 +7,7 @@ public sealed partial class ToolReferenceNativeHandle
     /// </summary>
     public unsafe ToolReferenceNativeHandle(IToolpathToolReference* target)
     {
-        pPtr = (std.PublicRecord16_26*)NativeRecords.Create(target);
+        this.pPtr = (std.PublicRecord16_26*)NativeRecords.Create(target);
     }
 
     ~ToolReferenceNativeHandle()
@@ -18,7 +17,7 @@ public sealed partial class ToolReferenceNativeHandle
 
     private void DestroyNative()
     {
-        ReleaseNative();
+        this.ReleaseNative();
     }
 
     /// <summary>
@@ -27,8 +26,8 @@ public sealed partial class ToolReferenceNativeHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_26*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (std.PublicRecord16_26*)NativeRecords.Empty;
     }
 }
 
@@ -39,7 +38,7 @@ public sealed partial class ToolReferenceObserverHandle
     /// </summary>
     public unsafe ToolReferenceObserverHandle(ManagedUI.Interop.ToolReferenceObserverTarget* target)
     {
-        pPtr = (std.InternalRecord16_33*)NativeRecords.Create(target);
+        this.pPtr = (std.InternalRecord16_33*)NativeRecords.Create(target);
     }
 
     ~ToolReferenceObserverHandle()
@@ -49,7 +48,7 @@ public sealed partial class ToolReferenceObserverHandle
 
     private void DestroyNative()
     {
-        ReleaseNative();
+        this.ReleaseNative();
     }
 
     /// <summary>
@@ -58,7 +57,7 @@ public sealed partial class ToolReferenceObserverHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_33*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (std.InternalRecord16_33*)NativeRecords.Empty;
     }
 }

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in Interop.1.0.0.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class CannedTextNativeHandle
@@ -8,7 +7,7 @@ public sealed partial class CannedTextNativeHandle
     /// </summary>
     public unsafe CannedTextNativeHandle(IToolpathCannedText* target)
     {
-        pPtr = (std.PublicRecord16_21*)NativeRecords.Create(target);
+        this.pPtr = (std.PublicRecord16_21*)NativeRecords.Create(target);
     }
 
     ~CannedTextNativeHandle()
@@ -18,7 +17,7 @@ public sealed partial class CannedTextNativeHandle
 
     private void DestroyNative()
     {
-        ReleaseNative();
+        this.ReleaseNative();
     }
 
     /// <summary>
@@ -27,8 +26,8 @@ public sealed partial class CannedTextNativeHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_21*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (std.PublicRecord16_21*)NativeRecords.Empty;
     }
 }
 
@@ -39,7 +38,7 @@ public sealed partial class CannedTextObserverHandle
     /// </summary>
     public unsafe CannedTextObserverHandle(ManagedUI.Interop.CannedTextObserverTarget* target)
     {
-        pPtr = (std.InternalRecord16_28*)NativeRecords.Create(target);
+        this.pPtr = (std.InternalRecord16_28*)NativeRecords.Create(target);
     }
 
     ~CannedTextObserverHandle()
@@ -49,7 +48,7 @@ public sealed partial class CannedTextObserverHandle
 
     private void DestroyNative()
     {
-        ReleaseNative();
+        this.ReleaseNative();
     }
 
     /// <summary>
@@ -58,7 +57,7 @@ public sealed partial class CannedTextObserverHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (std.InternalRecord16_28*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (std.InternalRecord16_28*)NativeRecords.Empty;
     }
 }

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in CylindricalAnchorHandle.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class CylindricalAnchorHandle

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in ManagerHandle.cs: constructors and the destroy/finalize pairs.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using NativeInterop;
 
@@ -9,17 +8,17 @@ public sealed partial class ManagerHandle
     /// </summary>
     public unsafe ManagerHandle(IManager* target)
     {
-        pPtr = (NativeInterop.Block16Record11*)NativeRecords.Create(target);
+        this.pPtr = (NativeInterop.Block16Record11*)NativeRecords.Create(target);
     }
 
     ~ManagerHandle()
     {
-        Dispose(false);
+        this.Dispose(false);
     }
 
     private void ljj()
     {
-        lji();
+        this.lji();
     }
 
     /// <summary>
@@ -28,7 +27,7 @@ public sealed partial class ManagerHandle
     /// </summary>
     private unsafe void lji()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record11*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (NativeInterop.Block16Record11*)NativeRecords.Empty;
     }
 }

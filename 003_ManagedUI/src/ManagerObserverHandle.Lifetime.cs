@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in ManagerObserverHandle.cs: constructors and the destroy/finalize pairs.
 using ManagedUI.Interop;
 using NativeInterop;
 
@@ -9,17 +8,17 @@ public sealed partial class ManagerObserverHandle
     /// </summary>
     public unsafe ManagerObserverHandle(ManagerObserverPointer* target)
     {
-        pPtr = (NativeInterop.Block16Record63*)NativeRecords.Create(target);
+        this.pPtr = (NativeInterop.Block16Record63*)NativeRecords.Create(target);
     }
 
     ~ManagerObserverHandle()
     {
-        Dispose(false);
+        this.Dispose(false);
     }
 
     private void ljl()
     {
-        ljk();
+        this.ljk();
     }
 
     /// <summary>
@@ -28,7 +27,7 @@ public sealed partial class ManagerObserverHandle
     /// </summary>
     private unsafe void ljk()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record63*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (NativeInterop.Block16Record63*)NativeRecords.Empty;
     }
 }

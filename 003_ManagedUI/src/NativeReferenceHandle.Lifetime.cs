@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in NativeReferenceHandle.cs: constructors and the destroy/finalize pairs.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using NativeInterop;
 

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in Plugins.PostEditor.Interop.nChECKsUm_DESTRUCTORS_AND_RELOAD.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class SafetyZoneHandle

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in SafetyZoneViewModel.EditableShapeTypeViewModel.TraceWrapper.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class ShapeTypeHandle

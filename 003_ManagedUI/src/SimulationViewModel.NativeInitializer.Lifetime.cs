@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in SimulationViewModel.NativeInitializer.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class NativeHandle2

@@ -1,33 +1,32 @@
-// The part's own lifetime halves of the holders in hamburg.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class PlaneReferenceHolder
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe PlaneReferenceHolder(IPlaneReference* target)
-    {
-        pPtr = (std.PublicRecord16_17*)NativeRecords.Create(target);
-    }
+  /// <summary>
+  /// Holds the object in a new native record.
+  /// </summary>
+  public unsafe PlaneReferenceHolder(IPlaneReference* target)
+  {
+    this.pPtr = (std.PublicRecord16_17*)NativeRecords.Create(target);
+  }
 
-    ~PlaneReferenceHolder()
-    {
-        Dispose(false);
-    }
+  ~PlaneReferenceHolder()
+  {
+    this.Dispose(false);
+  }
 
-    private void OnDestroy()
-    {
-        OnFinalize();
-    }
+  private void OnDestroy()
+  {
+    this.OnFinalize();
+  }
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void OnFinalize()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_17*)NativeRecords.Empty;
-    }
+  /// <summary>
+  /// Lets the object go and frees the record; the holder is left on the empty record, so a
+  /// second disposal does nothing.
+  /// </summary>
+  private unsafe void OnFinalize()
+  {
+    NativeRecords.Destroy(this.pPtr);
+    this.pPtr = (std.PublicRecord16_17*)NativeRecords.Empty;
+  }
 }

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in select-named-plane-view-model.generated.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,37 +5,37 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class NamedPlaneModelViewModelBase
+  public partial class NamedPlaneModelViewModelBase
+  {
+    /// <summary>
+    /// Wraps the native model: a holder of the model and one of a new observer of it.
+    /// </summary>
+    protected unsafe NamedPlaneModelViewModelBase(global::ISelectNamedPlane* model)
     {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe NamedPlaneModelViewModelBase(global::ISelectNamedPlane* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new SelectNamedPlaneHandle(model);
-            m_spModelObserverImpl = new NamedPlaneObserverHandle(NativeMemory.New<SelectNamedPlaneObserver>());
-        }
-
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public bool HasErrors => false;
-
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
+      this.m_PropertyDestroyers = new List<Delegate>();
+      this.m_spNativeModel = new SelectNamedPlaneHandle(model);
+      this.m_spModelObserverImpl = new NamedPlaneObserverHandle(NativeMemory.New<SelectNamedPlaneObserver>());
     }
+
+    /// <summary>
+    /// Errors are not kept on this side.
+    /// </summary>
+    public bool HasErrors => false;
+
+    public IEnumerable GetErrors(string propertyName)
+    {
+      return Array.Empty<object>();
+    }
+  }
 }
 
 namespace ZalvoBex.Interop.Planes
 {
-    public partial class SelectNamedPlaneViewModel
+  public partial class SelectNamedPlaneViewModel
+  {
+    public unsafe SelectNamedPlaneViewModel(global::ISelectNamedPlane* model)
+      : base(model)
     {
-        public unsafe SelectNamedPlaneViewModel(global::ISelectNamedPlane* model)
-            : base(model)
-        {
-        }
     }
+  }
 }

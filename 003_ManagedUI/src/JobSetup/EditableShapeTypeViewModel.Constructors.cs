@@ -1,4 +1,3 @@
-// The part's own constructors of the view models in EditableShapeTypeViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 
 namespace JobSetup.Interop.MachineGroupSetup

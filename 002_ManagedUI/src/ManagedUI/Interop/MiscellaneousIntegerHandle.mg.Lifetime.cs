@@ -1,33 +1,32 @@
-// The part's own lifetime halves of the holders in MiscellaneousIntegerHandle.mg.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 public sealed partial class MiscellaneousIntegerHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe MiscellaneousIntegerHandle(IMiscellaneousInteger* target)
-    {
-        pPtr = (std.PublicRecord16_12*)NativeRecords.Create(target);
-    }
+	/// <summary>
+	/// Holds the object in a new native record.
+	/// </summary>
+	public unsafe MiscellaneousIntegerHandle(IMiscellaneousInteger* target)
+	{
+		this.pPtr = (std.PublicRecord16_12*)NativeRecords.Create(target);
+	}
 
-    ~MiscellaneousIntegerHandle()
-    {
-        Dispose(false);
-    }
+	~MiscellaneousIntegerHandle()
+	{
+		Dispose(false);
+	}
 
-    private void DisposeManaged()
-    {
-        DisposeNative();
-    }
+	private void DisposeManaged()
+	{
+		this.DisposeNative();
+	}
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void DisposeNative()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (std.PublicRecord16_12*)NativeRecords.Empty;
-    }
+	/// <summary>
+	/// Lets the object go and frees the record; the holder is left on the empty record, so a
+	/// second disposal does nothing.
+	/// </summary>
+	private unsafe void DisposeNative()
+	{
+		NativeRecords.Destroy(this.pPtr);
+		this.pPtr = (std.PublicRecord16_12*)NativeRecords.Empty;
+	}
 }

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in MiscellaneousIntegerHandle.mg.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,37 +5,37 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class MiscellaneousIntegerViewModelBase
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe MiscellaneousIntegerViewModelBase(global::IMiscellaneousInteger* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new MiscellaneousIntegerHandle(model);
-            m_spModelObserverImpl = new ModelObserverHandle(NativeMemory.New<ModelObserverImpl>());
-        }
+	public partial class MiscellaneousIntegerViewModelBase
+	{
+		/// <summary>
+		/// Wraps the native model: a holder of the model and one of a new observer of it.
+		/// </summary>
+		protected unsafe MiscellaneousIntegerViewModelBase(global::IMiscellaneousInteger* model)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new MiscellaneousIntegerHandle(model);
+			m_spModelObserverImpl = new ModelObserverHandle(NativeMemory.New<ModelObserverImpl>());
+		}
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public bool HasErrors => false;
+		/// <summary>
+		/// Errors are not kept on this side.
+		/// </summary>
+		public bool HasErrors => false;
 
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+		public IEnumerable GetErrors(string propertyName)
+		{
+			return Array.Empty<object>();
+		}
+	}
 }
 
 namespace ZalvoBex.Interop.Toolpath
 {
-    public partial class ToolpathViewModelBase
-    {
-        protected unsafe ToolpathViewModelBase(global::IMiscellaneousInteger* model)
-            : base(model)
-        {
-        }
-    }
+	public partial class ToolpathViewModelBase
+	{
+		protected unsafe ToolpathViewModelBase(global::IMiscellaneousInteger* model)
+			: base(model)
+		{
+		}
+	}
 }

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in NativeViewModelBase.mg.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,26 +5,26 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class NativeViewModelBase
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe NativeViewModelBase(global::IPlaneSelection* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new PlaneSelectionHandle(model);
-            m_spModelObserverImpl = new PlaneSelectionObserverHandle(NativeMemory.New<PlaneSelectionObserver>());
-        }
+	public partial class NativeViewModelBase
+	{
+		/// <summary>
+		/// Wraps the native model: a holder of the model and one of a new observer of it.
+		/// </summary>
+		protected unsafe NativeViewModelBase(global::IPlaneSelection* model)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new PlaneSelectionHandle(model);
+			m_spModelObserverImpl = new PlaneSelectionObserverHandle(NativeMemory.New<PlaneSelectionObserver>());
+		}
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public bool HasErrors => false;
+		/// <summary>
+		/// Errors are not kept on this side.
+		/// </summary>
+		public bool HasErrors => false;
 
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+		public IEnumerable GetErrors(string propertyName)
+		{
+			return Array.Empty<object>();
+		}
+	}
 }

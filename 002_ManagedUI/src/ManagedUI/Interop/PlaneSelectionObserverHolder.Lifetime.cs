@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in PlaneSelectionObserverHolder.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 namespace ManagedUI.Interop

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in PlaneSelectionViewModelBase.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in interop.IToolpathCannedText.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,9 +12,9 @@ namespace ManagedUI.Interop
         /// </summary>
         protected unsafe CannedTextNativeBase(global::IToolpathCannedText* model)
         {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new global::CannedTextNativeHandle(model);
-            m_spModelObserverImpl = new global::CannedTextObserverHandle(NativeMemory.New<CannedTextObserverTarget>());
+            this.m_PropertyDestroyers = new List<Delegate>();
+            this.m_spNativeModel = new global::CannedTextNativeHandle(model);
+            this.m_spModelObserverImpl = new global::CannedTextObserverHandle(NativeMemory.New<CannedTextObserverTarget>());
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in interop.IToolpathToolReference.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,9 +12,9 @@ namespace ManagedUI.Interop
         /// </summary>
         protected unsafe ToolReferenceNativeBase(global::IToolpathToolReference* model)
         {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new global::ToolReferenceNativeHandle(model);
-            m_spModelObserverImpl = new global::ToolReferenceObserverHandle(NativeMemory.New<ToolReferenceObserverTarget>());
+            this.m_PropertyDestroyers = new List<Delegate>();
+            this.m_spNativeModel = new global::ToolReferenceNativeHandle(model);
+            this.m_spModelObserverImpl = new global::ToolReferenceObserverHandle(NativeMemory.New<ToolReferenceObserverTarget>());
         }
 
         /// <summary>

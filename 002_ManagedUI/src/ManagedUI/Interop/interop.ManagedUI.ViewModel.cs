@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in interop.ManagedUI.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,9 +12,9 @@ namespace ManagedUI.Interop
         /// </summary>
         protected unsafe AxisCombinationNativeBase(global::IToolpathAxisCombination* model)
         {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new AxisCombinationNativeModel(model);
-            m_spModelObserverImpl = new AxisCombinationModelObserver(NativeMemory.New<global::ModelObserverImpl>());
+            this.m_PropertyDestroyers = new List<Delegate>();
+            this.m_spNativeModel = new AxisCombinationNativeModel(model);
+            this.m_spModelObserverImpl = new AxisCombinationModelObserver(NativeMemory.New<global::ModelObserverImpl>());
         }
 
         /// <summary>

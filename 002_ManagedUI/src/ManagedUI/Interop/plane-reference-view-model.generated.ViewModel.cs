@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in plane-reference-view-model.generated.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,37 +5,37 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class NativeModelViewModel
+  public partial class NativeModelViewModel
+  {
+    /// <summary>
+    /// Wraps the native model: a holder of the model and one of a new observer of it.
+    /// </summary>
+    protected unsafe NativeModelViewModel(global::IPlaneReference* model)
     {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe NativeModelViewModel(global::IPlaneReference* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new PlaneReferenceHolder(model);
-            m_spModelObserverImpl = new PlaneObserverHandle(NativeMemory.New<PlaneReferenceObserver>());
-        }
-
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public bool HasErrors => false;
-
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
+      this.m_PropertyDestroyers = new List<Delegate>();
+      this.m_spNativeModel = new PlaneReferenceHolder(model);
+      this.m_spModelObserverImpl = new PlaneObserverHandle(NativeMemory.New<PlaneReferenceObserver>());
     }
+
+    /// <summary>
+    /// Errors are not kept on this side.
+    /// </summary>
+    public bool HasErrors => false;
+
+    public IEnumerable GetErrors(string propertyName)
+    {
+      return Array.Empty<object>();
+    }
+  }
 }
 
 namespace ZalvoBex.Interop.Planes
 {
-    public partial class PlaneReferenceViewModel
+  public partial class PlaneReferenceViewModel
+  {
+    public unsafe PlaneReferenceViewModel(global::IPlaneReference* model)
+      : base(model)
     {
-        public unsafe PlaneReferenceViewModel(global::IPlaneReference* model)
-            : base(model)
-        {
-        }
     }
+  }
 }

@@ -1,16 +1,15 @@
-// The part's own constructors of the view models in MaterialReferenceViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 
 namespace JobSetup.Interop
 {
-    public partial class MaterialReferenceViewModel
-    {
-        /// <summary>
-        /// Over the native model.
-        /// </summary>
-        public unsafe MaterialReferenceViewModel(IMaterialReference* model)
-            : base(model)
-        {
-        }
-    }
+   public partial class MaterialReferenceViewModel
+   {
+      /// <summary>
+      /// Over the native model.
+      /// </summary>
+      public unsafe MaterialReferenceViewModel(IMaterialReference* model)
+         : base(model)
+      {
+      }
+   }
 }

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in CollectionObserverHandle.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 namespace ManagedUI.Interop
@@ -10,17 +9,17 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe CollectionObserverHandle(CollectionObserverPointer* target)
         {
-            pPtr = (NativeInterop.Block16Record55*)NativeRecords.Create(target);
+            this.pPtr = (NativeInterop.Block16Record55*)NativeRecords.Create(target);
         }
 
         ~CollectionObserverHandle()
         {
-            Dispose(false);
+            this.Dispose(false);
         }
 
         private void ljb()
         {
-            lja();
+            this.lja();
         }
 
         /// <summary>
@@ -29,8 +28,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void lja()
         {
-            NativeRecords.Destroy(pPtr);
-            pPtr = (NativeInterop.Block16Record55*)NativeRecords.Empty;
+            NativeRecords.Destroy(this.pPtr);
+            this.pPtr = (NativeInterop.Block16Record55*)NativeRecords.Empty;
         }
     }
 }

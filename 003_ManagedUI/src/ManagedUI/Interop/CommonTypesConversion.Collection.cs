@@ -1,4 +1,3 @@
-// The part's own constructors of WrappedStockReferenceCollection, over its native collection.
 using System.Collections.ObjectModel;
 using NativeInterop;
 

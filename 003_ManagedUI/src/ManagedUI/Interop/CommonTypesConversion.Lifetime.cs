@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in CommonTypesConversion.cs: constructors and the destroy/finalize pairs.
 using ManagedUI.Interop;
 using NativeInterop;
 

@@ -1,4 +1,3 @@
-// The part's own constructors of the view models in CylindricalAnchorEditor.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using ManagedUI.Shared;
 

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in IsoGroupNativeViewModel.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,8 +13,8 @@ namespace ManagedUI.Interop
         protected unsafe IsoGroupNativeViewModel(Cnc.JobSetup.MachineGroupSetup.Observable.IMaterialModal.IEditableISOGroupValue* model)
         {
             m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new NativeISOGroupHandle(model);
-            m_spModelObserverImpl = new NativeObserverHandle(NativeMemory.New<NativeObserverTarget>());
+            this.m_spNativeModel = new NativeISOGroupHandle(model);
+            this.m_spModelObserverImpl = new NativeObserverHandle(NativeMemory.New<NativeObserverTarget>());
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-// The part's own constructors of the view models in IsoGroupValueViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using ManagedUI.Shared;
 
@@ -12,7 +11,7 @@ namespace ManagedUI.Interop
         public unsafe IsoGroupValueViewModel(IMaterialModal.IEditableISOGroupValue* model)
             : base(model)
         {
-            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+            this.AssignValueCommand = new DelegateCommand<string>(this.OnAssignValueCommand);
         }
     }
 }

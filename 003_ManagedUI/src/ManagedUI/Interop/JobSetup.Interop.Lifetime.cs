@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in JobSetup.Interop.cs: constructors and the destroy/finalize pairs.
 using ManagedUI.Interop;
 using NativeInterop;
 
@@ -9,7 +8,7 @@ public sealed partial class ReferenceModelObserver
     /// </summary>
     public unsafe ReferenceModelObserver(NativeReferenceObserver* target)
     {
-        pPtr = (NativeInterop.Block16Record65*)NativeRecords.Create(target);
+        this.pPtr = (NativeInterop.Block16Record65*)NativeRecords.Create(target);
     }
 
     ~ReferenceModelObserver()
@@ -28,8 +27,8 @@ public sealed partial class ReferenceModelObserver
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record65*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (NativeInterop.Block16Record65*)NativeRecords.Empty;
     }
 }
 
@@ -40,7 +39,7 @@ public sealed partial class MasterModelHandle
     /// </summary>
     public unsafe MasterModelHandle(Cnc.JobSetup.MachineGroupSetup.Observable.IMasterModel* target)
     {
-        pPtr = (NativeInterop.Block16Record12*)NativeRecords.Create(target);
+        this.pPtr = (NativeInterop.Block16Record12*)NativeRecords.Create(target);
     }
 
     ~MasterModelHandle()
@@ -59,8 +58,8 @@ public sealed partial class MasterModelHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record12*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (NativeInterop.Block16Record12*)NativeRecords.Empty;
     }
 }
 
@@ -71,7 +70,7 @@ public sealed partial class MasterModelObserver
     /// </summary>
     public unsafe MasterModelObserver(NativeMasterModelObserver* target)
     {
-        pPtr = (NativeInterop.Block16Record64*)NativeRecords.Create(target);
+        this.pPtr = (NativeInterop.Block16Record64*)NativeRecords.Create(target);
     }
 
     ~MasterModelObserver()
@@ -90,8 +89,8 @@ public sealed partial class MasterModelObserver
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record64*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (NativeInterop.Block16Record64*)NativeRecords.Empty;
     }
 }
 
@@ -102,7 +101,7 @@ public sealed partial class StockReferenceHandle
     /// </summary>
     public unsafe StockReferenceHandle(Cnc.JobSetup.MachineGroupSetup.Observable.IStockReference* target)
     {
-        pPtr = (NativeInterop.Block16Record29*)NativeRecords.Create(target);
+        this.pPtr = (NativeInterop.Block16Record29*)NativeRecords.Create(target);
     }
 
     ~StockReferenceHandle()
@@ -121,8 +120,8 @@ public sealed partial class StockReferenceHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record29*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (NativeInterop.Block16Record29*)NativeRecords.Empty;
     }
 }
 
@@ -133,7 +132,7 @@ public sealed partial class ObserverHandle
     /// </summary>
     public unsafe ObserverHandle(NativeObserver* target)
     {
-        pPtr = (NativeInterop.NativeToken*)NativeRecords.Create(target);
+        this.pPtr = (NativeInterop.NativeToken*)NativeRecords.Create(target);
     }
 
     ~ObserverHandle()
@@ -152,7 +151,7 @@ public sealed partial class ObserverHandle
     /// </summary>
     private unsafe void ReleaseNative()
     {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.NativeToken*)NativeRecords.Empty;
+        NativeRecords.Destroy(this.pPtr);
+        this.pPtr = (NativeInterop.NativeToken*)NativeRecords.Empty;
     }
 }

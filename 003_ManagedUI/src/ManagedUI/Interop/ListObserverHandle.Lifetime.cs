@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in ListObserverHandle.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 namespace ManagedUI.Interop
@@ -10,17 +9,17 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe ListObserverHandle(ListObserverPointer* target)
         {
-            pPtr = (NativeInterop.NativeCursor*)NativeRecords.Create(target);
+            this.pPtr = (NativeInterop.NativeCursor*)NativeRecords.Create(target);
         }
 
         ~ListObserverHandle()
         {
-            Dispose(false);
+            this.Dispose(false);
         }
 
         private void lip()
         {
-            lio();
+            this.lio();
         }
 
         /// <summary>
@@ -29,8 +28,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void lio()
         {
-            NativeRecords.Destroy(pPtr);
-            pPtr = (NativeInterop.NativeCursor*)NativeRecords.Empty;
+            NativeRecords.Destroy(this.pPtr);
+            this.pPtr = (NativeInterop.NativeCursor*)NativeRecords.Empty;
         }
     }
 }

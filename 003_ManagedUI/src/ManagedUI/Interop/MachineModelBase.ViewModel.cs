@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in MachineModelBase.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using Cnc.JobSetup.MachineGroupSetup.Observable;
@@ -7,23 +5,23 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class MachineModelBase
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe MachineModelBase(IMachine* model)
-        {
-            m_spNativeModel = new MachineHandle(model);
-            m_spModelObserverImpl = new MachineObserverHandle(NativeMemory.New<ManagedUI.Interop.MachineObserverArgs>());
-        }
+	public partial class MachineModelBase
+	{
+		/// <summary>
+		/// Wraps the native model: a holder of the model and one of a new observer of it.
+		/// </summary>
+		protected unsafe MachineModelBase(IMachine* model)
+		{
+			m_spNativeModel = new MachineHandle(model);
+			m_spModelObserverImpl = new MachineObserverHandle(NativeMemory.New<ManagedUI.Interop.MachineObserverArgs>());
+		}
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+		/// <summary>
+		/// Errors are not kept on this side.
+		/// </summary>
+		public IEnumerable GetErrors(string propertyName)
+		{
+			return Array.Empty<object>();
+		}
+	}
 }

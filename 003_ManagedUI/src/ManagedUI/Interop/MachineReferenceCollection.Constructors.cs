@@ -1,4 +1,3 @@
-// The part's own constructors of MachineReferenceCollection, over its native collection.
 using System.Collections.ObjectModel;
 using JobSetup.Interop.MachineGroupSetup;
 using NativeInterop;
@@ -16,8 +15,8 @@ namespace ManagedUI.Interop
         {
             var wrapped = NativeMemory.New<NativeInterop.NativeHandleTarget>();
             *(global::NativeMachineReference**)wrapped = input;
-            m_spWrapping = new NativeHandle2(wrapped);
-            m_spCollectionObserver = new NativeReference(NativeMemory.New<NativeInterop.NativeReferenceTarget>());
+            this.m_spWrapping = new NativeHandle2(wrapped);
+            this.m_spCollectionObserver = new NativeReference(NativeMemory.New<NativeInterop.NativeReferenceTarget>());
         }
     }
 }

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in MachineReferenceModelBase.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using Cnc.JobSetup.MachineGroupSetup.Observable;
@@ -7,23 +5,23 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class MachineReferenceModelBase
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe MachineReferenceModelBase(IMachineReference* model)
-        {
-            m_spNativeModel = new MachineReferenceHandle(model);
-            m_spModelObserverImpl = new MachineReferenceObserverHandle(NativeMemory.New<ManagedUI.Interop.ReferenceObserverArgs>());
-        }
+	public partial class MachineReferenceModelBase
+	{
+		/// <summary>
+		/// Wraps the native model: a holder of the model and one of a new observer of it.
+		/// </summary>
+		protected unsafe MachineReferenceModelBase(IMachineReference* model)
+		{
+			m_spNativeModel = new MachineReferenceHandle(model);
+			m_spModelObserverImpl = new MachineReferenceObserverHandle(NativeMemory.New<ManagedUI.Interop.ReferenceObserverArgs>());
+		}
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+		/// <summary>
+		/// Errors are not kept on this side.
+		/// </summary>
+		public IEnumerable GetErrors(string propertyName)
+		{
+			return Array.Empty<object>();
+		}
+	}
 }

@@ -1,4 +1,3 @@
-// The part's own constructor of AssignValueViewModel: its assign command calls its handler.
 using ManagedUI.Shared;
 
 namespace ManagedUI.Interop

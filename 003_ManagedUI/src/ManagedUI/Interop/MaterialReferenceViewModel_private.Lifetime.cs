@@ -1,65 +1,64 @@
-// The part's own lifetime halves of the holders in MaterialReferenceViewModel_private.cs: constructors and the destroy/finalize pairs.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using NativeInterop;
 
 public sealed partial class MaterialReferenceHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe MaterialReferenceHandle(IMaterialReference* target)
-    {
-        pPtr = (NativeInterop.Block16Record19*)NativeRecords.Create(target);
-    }
+   /// <summary>
+   /// Holds the object in a new native record.
+   /// </summary>
+   public unsafe MaterialReferenceHandle(IMaterialReference* target)
+   {
+      pPtr = (NativeInterop.Block16Record19*)NativeRecords.Create(target);
+   }
 
-    ~MaterialReferenceHandle()
-    {
-        Dispose(false);
-    }
+   ~MaterialReferenceHandle()
+   {
+      Dispose(false);
+   }
 
-    private void ReleaseManaged()
-    {
-        ReleaseUnmanaged();
-    }
+   private void ReleaseManaged()
+   {
+      ReleaseUnmanaged();
+   }
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void ReleaseUnmanaged()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record19*)NativeRecords.Empty;
-    }
+   /// <summary>
+   /// Lets the object go and frees the record; the holder is left on the empty record, so a
+   /// second disposal does nothing.
+   /// </summary>
+   private unsafe void ReleaseUnmanaged()
+   {
+      NativeRecords.Destroy(pPtr);
+      pPtr = (NativeInterop.Block16Record19*)NativeRecords.Empty;
+   }
 }
 
 public sealed partial class ModelObserverHandle2
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe ModelObserverHandle2(ManagedUI.Interop.NativeModelObserverArgs* target)
-    {
-        pPtr = (NativeInterop.Block16Record71*)NativeRecords.Create(target);
-    }
+   /// <summary>
+   /// Holds the object in a new native record.
+   /// </summary>
+   public unsafe ModelObserverHandle2(ManagedUI.Interop.NativeModelObserverArgs* target)
+   {
+      pPtr = (NativeInterop.Block16Record71*)NativeRecords.Create(target);
+   }
 
-    ~ModelObserverHandle2()
-    {
-        Dispose(false);
-    }
+   ~ModelObserverHandle2()
+   {
+      Dispose(false);
+   }
 
-    private void ReleaseManaged()
-    {
-        ReleaseUnmanaged();
-    }
+   private void ReleaseManaged()
+   {
+      ReleaseUnmanaged();
+   }
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void ReleaseUnmanaged()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record71*)NativeRecords.Empty;
-    }
+   /// <summary>
+   /// Lets the object go and frees the record; the holder is left on the empty record, so a
+   /// second disposal does nothing.
+   /// </summary>
+   private unsafe void ReleaseUnmanaged()
+   {
+      NativeRecords.Destroy(pPtr);
+      pPtr = (NativeInterop.Block16Record71*)NativeRecords.Empty;
+   }
 }

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in MaterialReferenceViewModel_private.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,24 +6,24 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class ModelViewModelBase
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe ModelViewModelBase(IMaterialReference* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new MaterialReferenceHandle(model);
-            m_spModelObserverImpl = new ModelObserverHandle2(NativeMemory.New<ManagedUI.Interop.NativeModelObserverArgs>());
-        }
+   public partial class ModelViewModelBase
+   {
+      /// <summary>
+      /// Wraps the native model: a holder of the model and one of a new observer of it.
+      /// </summary>
+      protected unsafe ModelViewModelBase(IMaterialReference* model)
+      {
+         m_PropertyDestroyers = new List<Delegate>();
+         m_spNativeModel = new MaterialReferenceHandle(model);
+         m_spModelObserverImpl = new ModelObserverHandle2(NativeMemory.New<ManagedUI.Interop.NativeModelObserverArgs>());
+      }
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+      /// <summary>
+      /// Errors are not kept on this side.
+      /// </summary>
+      public IEnumerable GetErrors(string propertyName)
+      {
+         return Array.Empty<object>();
+      }
+   }
 }

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in ModelObserverHandle.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 namespace ManagedUI.Interop
@@ -10,17 +9,17 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe ModelObserverHandle(ModelObserverPointer* target)
         {
-            pPtr = (NativeInterop.NativeRange*)NativeRecords.Create(target);
+            this.pPtr = (NativeInterop.NativeRange*)NativeRecords.Create(target);
         }
 
         ~ModelObserverHandle()
         {
-            Dispose(false);
+            this.Dispose(false);
         }
 
         private void lif()
         {
-            lie();
+            this.lie();
         }
 
         /// <summary>
@@ -29,8 +28,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void lie()
         {
-            NativeRecords.Destroy(pPtr);
-            pPtr = (NativeInterop.NativeRange*)NativeRecords.Empty;
+            NativeRecords.Destroy(this.pPtr);
+            this.pPtr = (NativeInterop.NativeRange*)NativeRecords.Empty;
         }
     }
 }

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in ModelViewModelBase2.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,9 +13,9 @@ namespace ManagedUI.Interop
         /// </summary>
         protected unsafe ModelViewModelBase2(IStockModelReference* model)
         {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new StockModelReferenceHandle(model);
-            m_spModelObserverImpl = new ModelObserverHandle(NativeMemory.New<ModelObserverPointer>());
+            this.m_PropertyDestroyers = new List<Delegate>();
+            this.m_spNativeModel = new StockModelReferenceHandle(model);
+            this.m_spModelObserverImpl = new ModelObserverHandle(NativeMemory.New<ModelObserverPointer>());
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in NativeISOGroupHandle.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 namespace ManagedUI.Interop
@@ -10,7 +9,7 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe NativeISOGroupHandle(Cnc.JobSetup.MachineGroupSetup.Observable.IMaterialModal.IEditableISOGroupValue* target)
         {
-            pPtr = (NativeInterop.Block16Record17*)NativeRecords.Create(target);
+            this.pPtr = (NativeInterop.Block16Record17*)NativeRecords.Create(target);
         }
 
         ~NativeISOGroupHandle()
@@ -29,8 +28,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void klb()
         {
-            NativeRecords.Destroy(pPtr);
-            pPtr = (NativeInterop.Block16Record17*)NativeRecords.Empty;
+            NativeRecords.Destroy(this.pPtr);
+            this.pPtr = (NativeInterop.Block16Record17*)NativeRecords.Empty;
         }
     }
 }

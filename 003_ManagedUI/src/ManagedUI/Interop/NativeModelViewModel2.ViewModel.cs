@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in NativeModelViewModel2.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,8 +14,8 @@ namespace ManagedUI.Interop
         protected unsafe NativeModelViewModel2(IMaterialModal.IEditableHardnessUnit* model)
         {
             m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new global::NativeHardnessUnitHandle(model);
-            m_spModelObserverImpl = new global::NativeObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeHardnessUnitAdapter>());
+            this.m_spNativeModel = new global::NativeHardnessUnitHandle(model);
+            this.m_spModelObserverImpl = new global::NativeObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeHardnessUnitAdapter>());
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-// The part's own constructors of NativeObservableCollection, over its native collection.
 using System.Collections.ObjectModel;
 using JobSetup.Interop.MachineGroupSetup;
 using NativeInterop;

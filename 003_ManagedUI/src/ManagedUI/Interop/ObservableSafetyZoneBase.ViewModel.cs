@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in ObservableSafetyZoneBase.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using NativeInterop;
@@ -14,7 +12,7 @@ namespace ManagedUI.Interop
         protected unsafe ObservableSafetyZoneBase(Cnc.JobSetup.MachineGroupSetup.Observable.ISafetyZone* model)
         {
             m_spNativeModel = new SafetyZoneHandle(model);
-            m_spModelObserverImpl = new NativeResourceHandle(NativeMemory.New<ManagedUI.Interop.NativeFeedData>());
+            this.m_spModelObserverImpl = new NativeResourceHandle(NativeMemory.New<ManagedUI.Interop.NativeFeedData>());
         }
 
         /// <summary>

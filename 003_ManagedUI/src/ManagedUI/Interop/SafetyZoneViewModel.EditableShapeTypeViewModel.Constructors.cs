@@ -1,4 +1,3 @@
-// The part's own constructors of the view models in SafetyZoneViewModel.EditableShapeTypeViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using ManagedUI.Shared;
 
@@ -26,7 +25,7 @@ namespace ManagedUI.Interop
         public unsafe ShapeTypeViewModel(ISafetyZone.IEditableShapeType* model)
             : base(model)
         {
-            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+            this.AssignValueCommand = new DelegateCommand<string>(this.OnAssignValueCommand);
         }
     }
 }

@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in StockModelListHandle.cs: constructors and the destroy/finalize pairs.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using NativeInterop;
 
@@ -11,17 +10,17 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe StockModelListHandle(IStockModelListModal* target)
         {
-            pPtr = (NativeInterop.Block16Record27*)NativeRecords.Create(target);
+            this.pPtr = (NativeInterop.Block16Record27*)NativeRecords.Create(target);
         }
 
         ~StockModelListHandle()
         {
-            Dispose(false);
+            this.Dispose(false);
         }
 
         private void lin()
         {
-            lim();
+            this.lim();
         }
 
         /// <summary>
@@ -30,8 +29,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void lim()
         {
-            NativeRecords.Destroy(pPtr);
-            pPtr = (NativeInterop.Block16Record27*)NativeRecords.Empty;
+            NativeRecords.Destroy(this.pPtr);
+            this.pPtr = (NativeInterop.Block16Record27*)NativeRecords.Empty;
         }
     }
 }

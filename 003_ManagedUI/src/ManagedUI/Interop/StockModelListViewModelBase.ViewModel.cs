@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in StockModelListViewModelBase.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,9 +13,9 @@ namespace ManagedUI.Interop
         /// </summary>
         protected unsafe StockModelListViewModelBase(IStockModelListModal* model)
         {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new StockModelListHandle(model);
-            m_spModelObserverImpl = new ListObserverHandle(NativeMemory.New<ListObserverPointer>());
+            this.m_PropertyDestroyers = new List<Delegate>();
+            this.m_spNativeModel = new StockModelListHandle(model);
+            this.m_spModelObserverImpl = new ListObserverHandle(NativeMemory.New<ListObserverPointer>());
         }
 
         /// <summary>

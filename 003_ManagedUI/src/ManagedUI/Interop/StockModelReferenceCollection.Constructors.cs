@@ -1,4 +1,3 @@
-// The part's own constructors of StockModelReferenceCollection, over its native collection.
 using System.Collections.ObjectModel;
 using JobSetup.Interop;
 using NativeInterop;
@@ -16,8 +15,8 @@ namespace ManagedUI.Interop
         {
             var wrapped = NativeMemory.New<NativeInterop.CollectionReferenceNative>();
             *(ReferenceCollectionNative**)wrapped = input;
-            m_spWrapping = new StockModelReferenceCollectionHandle(wrapped);
-            m_spCollectionObserver = new CollectionObserverHandle(NativeMemory.New<CollectionObserverPointer>());
+            this.m_spWrapping = new StockModelReferenceCollectionHandle(wrapped);
+            this.m_spCollectionObserver = new CollectionObserverHandle(NativeMemory.New<CollectionObserverPointer>());
         }
     }
 }

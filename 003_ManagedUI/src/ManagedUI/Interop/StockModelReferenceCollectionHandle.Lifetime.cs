@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in StockModelReferenceCollectionHandle.cs: constructors and the destroy/finalize pairs.
 using NativeInterop;
 
 namespace ManagedUI.Interop
@@ -7,12 +6,12 @@ namespace ManagedUI.Interop
     {
         ~StockModelReferenceCollectionHandle()
         {
-            Dispose(false);
+            this.Dispose(false);
         }
 
         private void liz()
         {
-            liy();
+            this.liy();
         }
 
         /// <summary>
@@ -21,8 +20,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void liy()
         {
-            NativeRecords.Destroy(pPtr);
-            pPtr = (NativeInterop.NativeProbe*)NativeRecords.Empty;
+            NativeRecords.Destroy(this.pPtr);
+            this.pPtr = (NativeInterop.NativeProbe*)NativeRecords.Empty;
         }
     }
 }

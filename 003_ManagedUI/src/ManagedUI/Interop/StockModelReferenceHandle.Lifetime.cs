@@ -1,4 +1,3 @@
-// The part's own lifetime halves of the holders in StockModelReferenceHandle.cs: constructors and the destroy/finalize pairs.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using NativeInterop;
 
@@ -11,17 +10,17 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe StockModelReferenceHandle(IStockModelReference* target)
         {
-            pPtr = (NativeInterop.Block16Record28*)NativeRecords.Create(target);
+            this.pPtr = (NativeInterop.Block16Record28*)NativeRecords.Create(target);
         }
 
         ~StockModelReferenceHandle()
         {
-            Dispose(false);
+            this.Dispose(false);
         }
 
         private void lid()
         {
-            lic();
+            this.lic();
         }
 
         /// <summary>
@@ -30,8 +29,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void lic()
         {
-            NativeRecords.Destroy(pPtr);
-            pPtr = (NativeInterop.Block16Record28*)NativeRecords.Empty;
+            NativeRecords.Destroy(this.pPtr);
+            this.pPtr = (NativeInterop.Block16Record28*)NativeRecords.Empty;
         }
     }
 }

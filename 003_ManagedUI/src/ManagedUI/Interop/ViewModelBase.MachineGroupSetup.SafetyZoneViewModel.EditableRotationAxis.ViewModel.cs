@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in ViewModelBase.MachineGroupSetup.SafetyZoneViewModel.EditableRotationAxis.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using NativeInterop;
@@ -14,7 +12,7 @@ namespace ManagedUI.Interop
         protected unsafe ObservableRotationAxisBase(Cnc.JobSetup.MachineGroupSetup.Observable.ISafetyZone.IEditableRotationAxis* model)
         {
             m_spNativeModel = new RotationAxisHandle(model);
-            m_spModelObserverImpl = new RotationAxisObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeRotationAxisObserverTarget>());
+            this.m_spModelObserverImpl = new RotationAxisObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeRotationAxisObserverTarget>());
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in ViewModelBase.MachineGroupSetup.SafetyZoneViewModel.EditableShapeType.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using NativeInterop;
@@ -14,7 +12,7 @@ namespace ManagedUI.Interop
         protected unsafe ObservableShapeTypeBase(Cnc.JobSetup.MachineGroupSetup.Observable.ISafetyZone.IEditableShapeType* model)
         {
             m_spNativeModel = new ShapeTypeHandle(model);
-            m_spModelObserverImpl = new ShapeTypeObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeShapeTypeObserverTarget>());
+            this.m_spModelObserverImpl = new ShapeTypeObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeShapeTypeObserverTarget>());
         }
 
         /// <summary>

@@ -1,189 +1,188 @@
-// The part's own lifetime halves of the holders in jobsetup.cs: constructors and the destroy/finalize pairs.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 using NativeInterop;
 
 public sealed partial class StockSetupHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe StockSetupHandle(IStockSetup* target)
-    {
-        pPtr = (NativeInterop.Block16Record34*)NativeRecords.Create(target);
-    }
+	/// <summary>
+	/// Holds the object in a new native record.
+	/// </summary>
+	public unsafe StockSetupHandle(IStockSetup* target)
+	{
+		pPtr = (NativeInterop.Block16Record34*)NativeRecords.Create(target);
+	}
 
-    ~StockSetupHandle()
-    {
-        Dispose(false);
-    }
+	~StockSetupHandle()
+	{
+		Dispose(false);
+	}
 
-    private void ReleaseHandle()
-    {
-        FinalizeHandle();
-    }
+	private void ReleaseHandle()
+	{
+		this.FinalizeHandle();
+	}
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void FinalizeHandle()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record34*)NativeRecords.Empty;
-    }
+	/// <summary>
+	/// Lets the object go and frees the record; the holder is left on the empty record, so a
+	/// second disposal does nothing.
+	/// </summary>
+	private unsafe void FinalizeHandle()
+	{
+		NativeRecords.Destroy(pPtr);
+		pPtr = (NativeInterop.Block16Record34*)NativeRecords.Empty;
+	}
 }
 
 public sealed partial class StockSetupObserverHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe StockSetupObserverHandle(ManagedUI.Interop.StockSetupNativeArgs* target)
-    {
-        pPtr = (NativeInterop.NativeMarker*)NativeRecords.Create(target);
-    }
+	/// <summary>
+	/// Holds the object in a new native record.
+	/// </summary>
+	public unsafe StockSetupObserverHandle(ManagedUI.Interop.StockSetupNativeArgs* target)
+	{
+		pPtr = (NativeInterop.NativeMarker*)NativeRecords.Create(target);
+	}
 
-    ~StockSetupObserverHandle()
-    {
-        Dispose(false);
-    }
+	~StockSetupObserverHandle()
+	{
+		Dispose(false);
+	}
 
-    private void ReleaseHandle()
-    {
-        FinalizeHandle();
-    }
+	private void ReleaseHandle()
+	{
+		this.FinalizeHandle();
+	}
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void FinalizeHandle()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.NativeMarker*)NativeRecords.Empty;
-    }
+	/// <summary>
+	/// Lets the object go and frees the record; the holder is left on the empty record, so a
+	/// second disposal does nothing.
+	/// </summary>
+	private unsafe void FinalizeHandle()
+	{
+		NativeRecords.Destroy(pPtr);
+		pPtr = (NativeInterop.NativeMarker*)NativeRecords.Empty;
+	}
 }
 
 public sealed partial class ArrowValueHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe ArrowValueHandle(IStockSetup.IEditableArrowValueType* target)
-    {
-        pPtr = (NativeInterop.Block16Record30*)NativeRecords.Create(target);
-    }
+	/// <summary>
+	/// Holds the object in a new native record.
+	/// </summary>
+	public unsafe ArrowValueHandle(IStockSetup.IEditableArrowValueType* target)
+	{
+		pPtr = (NativeInterop.Block16Record30*)NativeRecords.Create(target);
+	}
 
-    ~ArrowValueHandle()
-    {
-        Dispose(false);
-    }
+	~ArrowValueHandle()
+	{
+		Dispose(false);
+	}
 
-    private void ReleaseHandle()
-    {
-        FinalizeHandle();
-    }
+	private void ReleaseHandle()
+	{
+		this.FinalizeHandle();
+	}
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void FinalizeHandle()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record30*)NativeRecords.Empty;
-    }
+	/// <summary>
+	/// Lets the object go and frees the record; the holder is left on the empty record, so a
+	/// second disposal does nothing.
+	/// </summary>
+	private unsafe void FinalizeHandle()
+	{
+		NativeRecords.Destroy(pPtr);
+		pPtr = (NativeInterop.Block16Record30*)NativeRecords.Empty;
+	}
 }
 
 public sealed partial class ArrowValueObserverHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe ArrowValueObserverHandle(ManagedUI.Interop.ArrowValueNativeArgs* target)
-    {
-        pPtr = (NativeInterop.NativeSpan*)NativeRecords.Create(target);
-    }
+	/// <summary>
+	/// Holds the object in a new native record.
+	/// </summary>
+	public unsafe ArrowValueObserverHandle(ManagedUI.Interop.ArrowValueNativeArgs* target)
+	{
+		pPtr = (NativeInterop.NativeSpan*)NativeRecords.Create(target);
+	}
 
-    ~ArrowValueObserverHandle()
-    {
-        Dispose(false);
-    }
+	~ArrowValueObserverHandle()
+	{
+		Dispose(false);
+	}
 
-    private void ReleaseHandle()
-    {
-        FinalizeHandle();
-    }
+	private void ReleaseHandle()
+	{
+		this.FinalizeHandle();
+	}
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void FinalizeHandle()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.NativeSpan*)NativeRecords.Empty;
-    }
+	/// <summary>
+	/// Lets the object go and frees the record; the holder is left on the empty record, so a
+	/// second disposal does nothing.
+	/// </summary>
+	private unsafe void FinalizeHandle()
+	{
+		NativeRecords.Destroy(pPtr);
+		pPtr = (NativeInterop.NativeSpan*)NativeRecords.Empty;
+	}
 }
 
 public sealed partial class RectangularAnchorHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe RectangularAnchorHandle(IStockSetup.IEditableRectangularStockAnchorType* target)
-    {
-        pPtr = (NativeInterop.Block16Record33*)NativeRecords.Create(target);
-    }
+	/// <summary>
+	/// Holds the object in a new native record.
+	/// </summary>
+	public unsafe RectangularAnchorHandle(IStockSetup.IEditableRectangularStockAnchorType* target)
+	{
+		pPtr = (NativeInterop.Block16Record33*)NativeRecords.Create(target);
+	}
 
-    ~RectangularAnchorHandle()
-    {
-        Dispose(false);
-    }
+	~RectangularAnchorHandle()
+	{
+		Dispose(false);
+	}
 
-    private void ReleaseHandle()
-    {
-        FinalizeHandle();
-    }
+	private void ReleaseHandle()
+	{
+		this.FinalizeHandle();
+	}
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void FinalizeHandle()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.Block16Record33*)NativeRecords.Empty;
-    }
+	/// <summary>
+	/// Lets the object go and frees the record; the holder is left on the empty record, so a
+	/// second disposal does nothing.
+	/// </summary>
+	private unsafe void FinalizeHandle()
+	{
+		NativeRecords.Destroy(pPtr);
+		pPtr = (NativeInterop.Block16Record33*)NativeRecords.Empty;
+	}
 }
 
 public sealed partial class RectangularAnchorObserverHandle
 {
-    /// <summary>
-    /// Holds the object in a new native record.
-    /// </summary>
-    public unsafe RectangularAnchorObserverHandle(ManagedUI.Interop.RectangularAnchorNativeArgs* target)
-    {
-        pPtr = (NativeInterop.NativeBuffer*)NativeRecords.Create(target);
-    }
+	/// <summary>
+	/// Holds the object in a new native record.
+	/// </summary>
+	public unsafe RectangularAnchorObserverHandle(ManagedUI.Interop.RectangularAnchorNativeArgs* target)
+	{
+		pPtr = (NativeInterop.NativeBuffer*)NativeRecords.Create(target);
+	}
 
-    ~RectangularAnchorObserverHandle()
-    {
-        Dispose(false);
-    }
+	~RectangularAnchorObserverHandle()
+	{
+		Dispose(false);
+	}
 
-    private void ReleaseHandle()
-    {
-        FinalizeHandle();
-    }
+	private void ReleaseHandle()
+	{
+		this.FinalizeHandle();
+	}
 
-    /// <summary>
-    /// Lets the object go and frees the record; the holder is left on the empty record, so a
-    /// second disposal does nothing.
-    /// </summary>
-    private unsafe void FinalizeHandle()
-    {
-        NativeRecords.Destroy(pPtr);
-        pPtr = (NativeInterop.NativeBuffer*)NativeRecords.Empty;
-    }
+	/// <summary>
+	/// Lets the object go and frees the record; the holder is left on the empty record, so a
+	/// second disposal does nothing.
+	/// </summary>
+	private unsafe void FinalizeHandle()
+	{
+		NativeRecords.Destroy(pPtr);
+		pPtr = (NativeInterop.NativeBuffer*)NativeRecords.Empty;
+	}
 }

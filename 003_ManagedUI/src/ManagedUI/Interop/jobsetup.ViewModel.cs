@@ -1,5 +1,3 @@
-// The part's own halves of the view-model bases in jobsetup.cs: their constructors and the
-// data-error members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,72 +6,72 @@ using NativeInterop;
 
 namespace ManagedUI.Interop
 {
-    public partial class NativeModelViewModel3
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe NativeModelViewModel3(Cnc.JobSetup.MachineGroupSetup.Observable.IStockReference* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new StockReferenceHandle(model);
-            m_spModelObserverImpl = new ObserverHandle(NativeMemory.New<NativeObserver>());
-        }
+	public partial class NativeModelViewModel3
+	{
+		/// <summary>
+		/// Wraps the native model: a holder of the model and one of a new observer of it.
+		/// </summary>
+		protected unsafe NativeModelViewModel3(Cnc.JobSetup.MachineGroupSetup.Observable.IStockReference* model)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new StockReferenceHandle(model);
+			m_spModelObserverImpl = new ObserverHandle(NativeMemory.New<NativeObserver>());
+		}
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+		/// <summary>
+		/// Errors are not kept on this side.
+		/// </summary>
+		public IEnumerable GetErrors(string propertyName)
+		{
+			return Array.Empty<object>();
+		}
+	}
 }
 
 namespace ManagedUI.Interop
 {
-    public partial class StockSetupViewModelBase
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe StockSetupViewModelBase(IStockSetup* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new StockSetupHandle(model);
-            m_spModelObserverImpl = new StockSetupObserverHandle(NativeMemory.New<ManagedUI.Interop.StockSetupNativeArgs>());
-        }
+	public partial class StockSetupViewModelBase
+	{
+		/// <summary>
+		/// Wraps the native model: a holder of the model and one of a new observer of it.
+		/// </summary>
+		protected unsafe StockSetupViewModelBase(IStockSetup* model)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new StockSetupHandle(model);
+			m_spModelObserverImpl = new StockSetupObserverHandle(NativeMemory.New<ManagedUI.Interop.StockSetupNativeArgs>());
+		}
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+		/// <summary>
+		/// Errors are not kept on this side.
+		/// </summary>
+		public IEnumerable GetErrors(string propertyName)
+		{
+			return Array.Empty<object>();
+		}
+	}
 }
 
 namespace ManagedUI.Interop
 {
-    public partial class ArrowValueViewModelBase
-    {
-        /// <summary>
-        /// Wraps the native model: a holder of the model and one of a new observer of it.
-        /// </summary>
-        protected unsafe ArrowValueViewModelBase(IStockSetup.IEditableArrowValueType* model)
-        {
-            m_PropertyDestroyers = new List<Delegate>();
-            m_spNativeModel = new ArrowValueHandle(model);
-            m_spModelObserverImpl = new ArrowValueObserverHandle(NativeMemory.New<ManagedUI.Interop.ArrowValueNativeArgs>());
-        }
+	public partial class ArrowValueViewModelBase
+	{
+		/// <summary>
+		/// Wraps the native model: a holder of the model and one of a new observer of it.
+		/// </summary>
+		protected unsafe ArrowValueViewModelBase(IStockSetup.IEditableArrowValueType* model)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new ArrowValueHandle(model);
+			m_spModelObserverImpl = new ArrowValueObserverHandle(NativeMemory.New<ManagedUI.Interop.ArrowValueNativeArgs>());
+		}
 
-        /// <summary>
-        /// Errors are not kept on this side.
-        /// </summary>
-        public IEnumerable GetErrors(string propertyName)
-        {
-            return Array.Empty<object>();
-        }
-    }
+		/// <summary>
+		/// Errors are not kept on this side.
+		/// </summary>
+		public IEnumerable GetErrors(string propertyName)
+		{
+			return Array.Empty<object>();
+		}
+	}
 }

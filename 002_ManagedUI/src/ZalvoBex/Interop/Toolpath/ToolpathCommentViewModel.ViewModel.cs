@@ -1,4 +1,3 @@
-// The part's own half of ToolpathCommentViewModel: the constructor over the native model.
 
 namespace ZalvoBex.Interop.Toolpath
 {

@@ -1,16 +1,15 @@
-// The part's own constructors of the view models in EngineeringInformationViewModel.cs, over their native models.
 using Cnc.JobSetup.MachineGroupSetup.Observable;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
-    public partial class EngineeringInformationViewModel
-    {
-        /// <summary>
-        /// Over the native model.
-        /// </summary>
-        public unsafe EngineeringInformationViewModel(IEngineeringInformation* model)
-            : base(model)
-        {
-        }
-    }
+	public partial class EngineeringInformationViewModel
+	{
+		/// <summary>
+		/// Over the native model.
+		/// </summary>
+		public unsafe EngineeringInformationViewModel(IEngineeringInformation* model)
+			: base(model)
+		{
+		}
+	}
 }

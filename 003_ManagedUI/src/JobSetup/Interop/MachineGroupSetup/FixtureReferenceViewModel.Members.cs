@@ -1,5 +1,3 @@
-// The part's own member of FixtureReferenceViewModel that its rename command reads but that was
-// never declared.
 namespace JobSetup.Interop.MachineGroupSetup
 {
     public partial class FixtureReferenceViewModel

@@ -1,5 +1,3 @@
-// The part's own constructor of ToolSettingsViewModel: the sorted tools and their filtering
-// service, the sort command, and the handler that mirrors the tools once the host sets them.
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using CNCSoftware.Controls.Services.Filtering;
