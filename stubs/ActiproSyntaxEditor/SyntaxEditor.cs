@@ -1,5 +1,7 @@
 // Stand-in for the ActiproSoftware SyntaxEditor control side (ActiproSoftware.Windows.*).
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -11,22 +13,51 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
 {
     /// <summary>
     /// The code editor control; a plain control over its document here, with one view that lays
-    /// out nothing. Its appearance settings are kept and not drawn.
+    /// out nothing. Its appearance settings are kept and not drawn. The services of the document's
+    /// language that are text-change sinks are told of each change of the text (with what was
+    /// typed, when a typing action made it), and its active-view sinks of the view becoming
+    /// active when the focus comes into the editor.
     /// </summary>
     public class SyntaxEditor : Control
     {
         private readonly EditorDocument document = new EditorDocument();
+        private TextSnapshotRange typedRange;
+        private string typedText;
 
         public SyntaxEditor()
         {
             ActiveView = new EditorView(this);
             document.ParseDataChanged += (sender, e) => DocumentParseDataChanged?.Invoke(this, new RoutedEventArgs());
+            document.TextChanging += (sender, e) =>
+            {
+                foreach (var sink in LanguageSinks<IEditorDocumentTextChangeEventSink>())
+                {
+                    sink.NotifyDocumentTextChanging(this, new EditorSnapshotChangingEventArgs());
+                }
+            };
             document.TextChanged += (sender, e) =>
             {
                 // Setting the whole text loads it; any other change is an edit.
                 var wasModified = document.IsModified;
                 document.IsModified |= e.Change.Type != TextChangeTypes.SetText;
-                DocumentTextChanged?.Invoke(this, new EditorSnapshotChangedEventArgs { NewSnapshot = document.CurrentSnapshot, TextChange = e.Change });
+                var args = new EditorSnapshotChangedEventArgs { NewSnapshot = document.CurrentSnapshot, TextChange = e.Change };
+                if (typedText != null)
+                {
+                    // The typed text replaced the range; it ends where the text grew to.
+                    var start = typedRange.StartOffset;
+                    var end = start + typedRange.Length + document.CurrentSnapshot.Length - e.Change.Snapshot.Length;
+                    args.TypedText = typedText;
+                    args.ChangedSnapshotRange = new TextSnapshotRange(document.CurrentSnapshot, start, end);
+                    args.IsTypedWordStart = typedText.Length == 1 && IsWordCharacter(typedText[0]) && (start == 0 || !IsWordCharacter(document.CurrentSnapshot.Text[start - 1]));
+                    typedText = null;
+                }
+
+                foreach (var sink in LanguageSinks<IEditorDocumentTextChangeEventSink>())
+                {
+                    sink.NotifyDocumentTextChanged(this, args);
+                }
+
+                DocumentTextChanged?.Invoke(this, args);
                 if (document.IsModified != wasModified)
                 {
                     DocumentIsModifiedChanged?.Invoke(this, EventArgs.Empty);
@@ -153,6 +184,54 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         public void CenterRegion()
         {
             ActiveView.Scroller.ScrollLineToVisibleMiddle();
+        }
+
+        /// <summary>
+        /// Types the text over the range as one change, telling the text-change sinks what was
+        /// typed.
+        /// </summary>
+        internal void Type(TextSnapshotRange range, string text)
+        {
+            var change = range.Snapshot.CreateTextChange(TextChangeTypes.Typing);
+            change.ReplaceText(range.StartOffset, range.Length, text);
+            typedRange = range;
+            typedText = text;
+            try
+            {
+                change.Apply();
+            }
+            finally
+            {
+                typedText = null;
+            }
+        }
+
+        /// <summary>
+        /// The focus coming into the editor makes its one view the active view.
+        /// </summary>
+        protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnIsKeyboardFocusWithinChanged(e);
+            if ((bool)e.NewValue)
+            {
+                foreach (var sink in LanguageSinks<IActiveEditorViewChangeEventSink>())
+                {
+                    sink.NotifyActiveEditorViewChanged(this, new EditorViewChangedEventArgs());
+                }
+            }
+        }
+
+        private static bool IsWordCharacter(char character)
+        {
+            return char.IsLetterOrDigit(character) || character == '_';
+        }
+
+        /// <summary>
+        /// The services of the document's language that are sinks of the type, each once.
+        /// </summary>
+        private IEnumerable<T> LanguageSinks<T>() where T : class
+        {
+            return document.Language?.GetServices<T>().Distinct() ?? Enumerable.Empty<T>();
         }
     }
 

@@ -85,6 +85,11 @@ namespace ActiproSoftware.Text.Implementation
             change.Apply();
         }
 
+        /// <summary>
+        /// Raised when a change is about to become the current snapshot.
+        /// </summary>
+        public event EventHandler<TextSnapshotChangingEventArgs> TextChanging;
+
         public event EventHandler<TextSnapshotChangedEventArgs> TextChanged;
 
         public bool IsReadOnly { get; set; }
@@ -118,6 +123,7 @@ namespace ActiproSoftware.Text.Implementation
         /// </summary>
         internal void SetCurrentText(ITextChange change, string text, IList<Tuple<int, int, string>> replacements)
         {
+            TextChanging?.Invoke(this, new TextSnapshotChangingEventArgs(change));
             var snapshot = new TextSnapshot(this, text.Replace("\r\n", "\n").Replace('\r', '\n'));
             ((TextSnapshot)CurrentSnapshot).Version.Link(snapshot.Version, replacements);
             CurrentSnapshot = snapshot;
@@ -126,12 +132,30 @@ namespace ActiproSoftware.Text.Implementation
     }
 
     /// <summary>
-    /// A code document: a text document with a language, parsed on request by the language's
-    /// parser.
+    /// A code document: a text document with a language, parsed by the language's parser when
+    /// its text changes, when its language is set and on request.
     /// </summary>
     public class CodeDocument : TextDocument, ICodeDocument
     {
-        public ISyntaxLanguage Language { get; set; } = SyntaxLanguage.PlainText;
+        private ISyntaxLanguage language = SyntaxLanguage.PlainText;
+
+        public CodeDocument()
+        {
+            TextChanged += (sender, e) => QueueParseRequest();
+        }
+
+        /// <summary>
+        /// The language; setting it parses the text in it.
+        /// </summary>
+        public ISyntaxLanguage Language
+        {
+            get => language;
+            set
+            {
+                language = value;
+                QueueParseRequest();
+            }
+        }
 
         public IParseData ParseData { get; private set; }
 
@@ -141,7 +165,8 @@ namespace ActiproSoftware.Text.Implementation
         public event EventHandler<ParseDataPropertyChangedEventArgs> ParseDataChanged;
 
         /// <summary>
-        /// This stand-in parses at once, on the caller's thread.
+        /// This stand-in parses at once, on the caller's thread; a language without a parser
+        /// leaves the parse data as it is.
         /// </summary>
         public void QueueParseRequest()
         {

@@ -121,10 +121,13 @@ namespace Editor.Tests
             Assert.Equal(new[] { "abs|Keyword", "absx|Identifier", "abs$|Identifier", "fs2|Identifier", "fs|Keyword" }, tokens);
         }
 
+        /// <summary>
+        /// The regions closed inside a region still being typed fold as if it were not there.
+        /// </summary>
         [Fact]
         public void RegionDirectivesFoldNestedAndAnUnmatchedEndIsLeftAlone()
         {
-            var text = "#endregion stray\n#region Tool change\npa\n#region Inner\npb\n#endregion\n#endregion Tool change\n#region Open\n";
+            var text = "#endregion stray\n#region Open\n#region Tool change\npa\n#region Inner\npb\n#endregion\n#endregion Tool change\n";
             var document = CreateDocument(text);
 
             var nodes = document.Language.GetService<IOutliner>().GetOutliningSource(document.CurrentSnapshot).Nodes;
@@ -187,7 +190,6 @@ namespace Editor.Tests
             }
 
             var document = CreateDocument("pheader$", manager);
-            document.QueueParseRequest();
             var parseData = Assert.IsType<MPParseData>(document.ParseData);
             manager.MillPostblocks.Add(Item("added later"));
 

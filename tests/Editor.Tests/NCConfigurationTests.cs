@@ -16,18 +16,20 @@ namespace Editor.Tests
     /// <summary>
     /// Loads, saves and uses the NC configurations through the manager, with the .ncconfig
     /// importer and exporter registered on the import/export service as the module does, and the
-    /// configuration folder in a temporary folder.
+    /// configuration folder in a temporary folder, which the host creates when it is asked for.
     /// </summary>
     public class NCConfigurationTests : IDisposable, ILoggerFacade
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private readonly string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private readonly string folder;
         private readonly string previousFolder = MastercamSettings.RunningExtensionsConfigFolder;
         private readonly FileImportExportService importExport;
         private readonly NCConfigurationManager manager;
 
         public NCConfigurationTests()
         {
-            Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(root);
+            folder = Path.Combine(root, "config");
             MastercamSettings.RunningExtensionsConfigFolder = folder;
 
             var options = new ImportExportOptionProvider();
@@ -43,7 +45,7 @@ namespace Editor.Tests
         public void Dispose()
         {
             MastercamSettings.RunningExtensionsConfigFolder = previousFolder;
-            Directory.Delete(folder, true);
+            Directory.Delete(root, true);
         }
 
         /// <summary>
@@ -58,6 +60,7 @@ namespace Editor.Tests
         public void FirstStartCreatesTheDefaultConfigurations()
         {
             manager.LoadState();
+            Assert.True(Directory.Exists(folder));
 
             var expected = new[]
             {

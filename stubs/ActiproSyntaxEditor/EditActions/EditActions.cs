@@ -97,7 +97,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.EditActions
     }
 
     /// <summary>
-    /// Types the text over the selection, as one edit however long it is.
+    /// Types the text over the selection, as one edit however long it is; the editor tells the
+    /// language's text-change sinks what was typed.
     /// </summary>
     public class TypingAction : EditActionBase
     {
@@ -111,9 +112,7 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.EditActions
         public override void Execute(IEditorView view)
         {
             var range = view.Selection.SnapshotRange;
-            var change = view.CurrentSnapshot.CreateTextChange(TextChangeTypes.Typing);
-            change.ReplaceText(range.StartOffset, range.Length, text);
-            change.Apply();
+            view.SyntaxEditor.Type(range, text);
             view.Selection.CaretOffset = range.StartOffset + text.Length;
         }
     }

@@ -90,7 +90,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation
     /// <summary>
     /// Builds the nodes from the tokens that the document's language lexer reads: a token that
     /// starts a node opens one, and a token that ends one closes the nearest open node. An end
-    /// with no open node, and a start never closed, make no node.
+    /// with no open node, and a start never closed, make no node; the nodes closed inside a start
+    /// never closed take its place in the tree.
     /// </summary>
     public abstract class TokenOutliningSourceBase : IOutliningSource
     {
@@ -123,6 +124,12 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation
                         (open.Count > 0 ? open.Peek().Item3 : roots).Add(node);
                         break;
                 }
+            }
+
+            while (open.Count > 0)
+            {
+                var unclosed = open.Pop();
+                (open.Count > 0 ? open.Peek().Item3 : roots).AddRange(unclosed.Item3);
             }
 
             return roots;

@@ -106,8 +106,7 @@ namespace MastercamExtensions.ImportExport
             if ( model == null )
                 throw new ArgumentNullException( nameof( model ) );
 
-            var exporter = this.exporters.FirstOrDefault( e => e.ExportType == model.GetType( ) && Matches( e.FileFormat, filePath ) )
-                ?? this.FindDefaultExporter( model.GetType( ) );
+            var exporter = FindExporter( this.exporters, model, filePath );
             if ( exporter == null )
                 throw new FileExportException( "No exporter is registered for " + model.GetType( ).Name + ": " + filePath, null );
 
@@ -119,6 +118,15 @@ namespace MastercamExtensions.ImportExport
             {
                 throw new FileExportException( filePath + ": " + e.Message, e );
             }
+        }
+
+        /// <summary>
+        /// The exporter that <see cref="Export"/> writes the model to the file with, or null.
+        /// </summary>
+        internal static IFileExporter FindExporter( IEnumerable<IFileExporter> exporters, object model, string filePath )
+        {
+            var candidates = exporters.Where( e => e.ExportType == model.GetType( ) ).ToList( );
+            return candidates.FirstOrDefault( e => Matches( e.FileFormat, filePath ) ) ?? candidates.FirstOrDefault( );
         }
 
         private static bool Matches( IFileFormat format, string filePath )

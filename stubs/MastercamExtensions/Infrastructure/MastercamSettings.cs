@@ -9,12 +9,24 @@ namespace MastercamExtensions.Infrastructure
     /// </summary>
     public static class MastercamSettings
     {
+        private static string runningExtensionsConfigFolder =
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".extensions", "config");
+
         /// <summary>
         /// The folder where running extensions keep their configuration files; by default one
-        /// under the user's profile. The host, a test or the example may point it elsewhere.
+        /// under the user's profile. The host, a test or the example may point it elsewhere. The
+        /// folder is created when it is asked for and does not exist yet.
         /// </summary>
-        public static string RunningExtensionsConfigFolder { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".extensions", "config");
+        public static string RunningExtensionsConfigFolder
+        {
+            get
+            {
+                Directory.CreateDirectory(runningExtensionsConfigFolder);
+                return runningExtensionsConfigFolder;
+            }
+
+            set => runningExtensionsConfigFolder = value;
+        }
 
         /// <summary>
         /// The user's own folder of the host; by default the user's documents folder.

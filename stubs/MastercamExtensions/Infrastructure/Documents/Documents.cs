@@ -51,7 +51,7 @@ namespace MastercamExtensions.Infrastructure.Services.DocumentManagement
 
     /// <summary>
     /// Hands the content's model to the import/export service, which writes it with the exporter
-    /// for its type and the file's extension.
+    /// for its type and the file's extension; that exporter's format becomes the content's format.
     /// </summary>
     public class DocumentFileSerializer : IDocumentFileSerializer
     {
@@ -66,6 +66,7 @@ namespace MastercamExtensions.Infrastructure.Services.DocumentManagement
         {
             importExportService.Export(content.Content, filePath);
             content.FilePath = filePath;
+            content.FileFormat = FileImportExportService.FindExporter(importExportService.FileExporters, content.Content, filePath).FileFormat;
             content.LastSerialized = DateTime.Now;
             content.ClearIsModified();
         }
