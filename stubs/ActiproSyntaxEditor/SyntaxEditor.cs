@@ -28,13 +28,6 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         {
             ActiveView = new EditorView(this);
             document.ParseDataChanged += (sender, e) => DocumentParseDataChanged?.Invoke(this, new RoutedEventArgs());
-            document.TextChanging += (sender, e) =>
-            {
-                foreach (var sink in LanguageSinks<IEditorDocumentTextChangeEventSink>())
-                {
-                    sink.NotifyDocumentTextChanging(this, new EditorSnapshotChangingEventArgs());
-                }
-            };
             document.TextChanged += (sender, e) =>
             {
                 // Setting the whole text loads it; any other change is an edit.

@@ -97,19 +97,6 @@ namespace ActiproSoftware.Text
     }
 
     /// <summary>
-    /// Data of a text change about to be applied.
-    /// </summary>
-    public class TextSnapshotChangingEventArgs : EventArgs
-    {
-        public TextSnapshotChangingEventArgs(ITextChange change)
-        {
-            Change = change;
-        }
-
-        public ITextChange Change { get; }
-    }
-
-    /// <summary>
     /// Inserts, deletes and replaces text of a snapshot, applied to its document as one change.
     /// </summary>
     public interface ITextChange

@@ -85,11 +85,6 @@ namespace ActiproSoftware.Text.Implementation
             change.Apply();
         }
 
-        /// <summary>
-        /// Raised when a change is about to become the current snapshot.
-        /// </summary>
-        public event EventHandler<TextSnapshotChangingEventArgs> TextChanging;
-
         public event EventHandler<TextSnapshotChangedEventArgs> TextChanged;
 
         public bool IsReadOnly { get; set; }
@@ -123,7 +118,6 @@ namespace ActiproSoftware.Text.Implementation
         /// </summary>
         internal void SetCurrentText(ITextChange change, string text, IList<Tuple<int, int, string>> replacements)
         {
-            TextChanging?.Invoke(this, new TextSnapshotChangingEventArgs(change));
             var snapshot = new TextSnapshot(this, text.Replace("\r\n", "\n").Replace('\r', '\n'));
             ((TextSnapshot)CurrentSnapshot).Version.Link(snapshot.Version, replacements);
             CurrentSnapshot = snapshot;
