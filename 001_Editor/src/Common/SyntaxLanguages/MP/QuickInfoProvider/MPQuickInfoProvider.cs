@@ -118,7 +118,7 @@ namespace Editor.Common.SyntaxLanguages.MP.QuickInfoProvider
                         }
                         // The whole text is escaped, so markup inside descriptions shows
                         // literally. The product, type and description appear as separate lines.
-                        HtmlContentProvider contentProvider = new HtmlContentProvider(HtmlContentProvider.Escape(string.Format(CultureInfo.InvariantCulture, info.Product + "\n" + info.Type + "\n" + info.Description)));
+                        HtmlContentProvider contentProvider = new HtmlContentProvider(HtmlContentProvider.Escape(string.Format(CultureInfo.InvariantCulture, "{0}\n{1}\n{2}", info.Product, info.Type, info.Description)));
 
                         session.Content = contentProvider.GetContent();
                         session.Open(view, textRangeContext.Range);
