@@ -71,7 +71,7 @@ namespace Editor.Common.SyntaxLanguages.MP.Token
         public const int MultiLineCommentText = 33;
 
         /// <summary>
-        /// Function is greater than MaxId, so ContainsId reports it as unknown to this provider.
+        /// Function is the highest id and sets MaxId, so ContainsId reports it as known to this provider.
         /// </summary>
         public const int Function = 34;
         // NOTE: the following are MPTokenId class methods
@@ -87,14 +87,14 @@ namespace Editor.Common.SyntaxLanguages.MP.Token
         {
             get
             {
-                // The upper bound is the last comment id, value 33. Any id added above it, such as
-                // Function at 34, is excluded by ContainsId.
-                return em.MultiLineCommentText;
+                // The upper bound is Function, value 34. Any id added above it is excluded by
+                // ContainsId.
+                return em.Function;
             }
         }
 
         /// <summary>
-        /// Inclusive range check. With MinId 1 and MaxId 33, the value 0 and the value 34 both
+        /// Inclusive range check. With MinId 1 and MaxId 34, the value 0 and the value 35 both
         /// return false.
         /// </summary>
         public override bool ContainsId(int id)
