@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Lexing;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
@@ -22,10 +23,11 @@ namespace Editor.Common.SyntaxLanguages.MPNET.CodeOutlining
     static readonly PostBlockCommentNodeDefinition RegionDefinition = new PostBlockCommentNodeDefinition()
       { IsDefaultCollapsed = true, IsImplementation = true };
     /// <summary>
-    /// Static, so the last block start seen is shared by every instance and every snapshot; a block
-    /// end closes whichever block kind was opened most recently.
+    /// Per instance, so each snapshot tracks its own innermost open block; a block end closes
+    /// whichever block kind was opened most recently and is still open.
     /// </summary>
-    static string currentlyOpenBlock = string.Empty;
+    string currentlyOpenBlock = string.Empty;
+    readonly Stack<string> openBlocks = new Stack<string>();
 
     public PostOutliningSource(ITextSnapshot snapshot)
       : base(snapshot)
@@ -39,18 +41,22 @@ namespace Editor.Common.SyntaxLanguages.MPNET.CodeOutlining
       {
         case EditorConstants.PostBlock:
           definition = PostBlockDefinition;
+          openBlocks.Push(currentlyOpenBlock);
           currentlyOpenBlock = EditorConstants.PostBlock;
           return OutliningNodeAction.Start;
         case EditorConstants.OutputCallBack:
           definition = OutputCallBackDefinition;
+          openBlocks.Push(currentlyOpenBlock);
           currentlyOpenBlock = EditorConstants.OutputCallBack;
           return OutliningNodeAction.Start;
         case EditorConstants.SetCallBack:
           definition = SetCallBackDefinition;
+          openBlocks.Push(currentlyOpenBlock);
           currentlyOpenBlock = EditorConstants.SetCallBack;
           return OutliningNodeAction.Start;
         case EditorConstants.MachineLayer:
           definition = MachineLayerDefinition;
+          openBlocks.Push(currentlyOpenBlock);
           currentlyOpenBlock = EditorConstants.MachineLayer;
           return OutliningNodeAction.Start;
         case EditorConstants.BlockEnd:
@@ -78,6 +84,7 @@ namespace Editor.Common.SyntaxLanguages.MPNET.CodeOutlining
               definition = null;
               return OutliningNodeAction.None;
           }
+          currentlyOpenBlock = openBlocks.Pop();
           return OutliningNodeAction.End;
         // These cases match the token keys from EditorConstants, not the "#region" text held in
         // PostTokenKeys.
