@@ -137,7 +137,7 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Token
 		
 		public static bool IsKeywordOperatorClassificationType(int id)
 		{
-			return (id == KeywordMathOperator);
+			return ((id == KeywordMathOperator) || (id == KeywordOperator));
 		}
 
 		public static bool IsRegionClassificationType(int id)
