@@ -79,10 +79,10 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
             {
                 // The keyword text is emitted exactly as written here. The editor inserts it
                 // verbatim and does not check its syntax.
-                StringBuilder template = new StringBuilder("While <condition> Then").AppendLine();
+                StringBuilder template = new StringBuilder("While <condition>").AppendLine();
                 template.Append("\t");
                 template.AppendLine("\n");
-                template.Append("End While").AppendLine();
+                template.Append("Wend").AppendLine();
                 return template.ToString();
             }
         }
@@ -209,7 +209,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 StringBuilder template = new StringBuilder("Dim CArc").AppendLine();
                 // The class name written after New is inserted into the user's script exactly as
                 // given here.
-                template.Append("Set CArc = New mcLn").AppendLine();
+                template.Append("Set CArc = New mcAr").AppendLine();
                 template.Append("With CArc").AppendLine();
                 template.Append("\t");
                 template.Append(".X = 0").AppendLine();
@@ -426,7 +426,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 StringBuilder template = new StringBuilder("Dim FSO").AppendLine();
                 // The escaped quotes "\"" produce VBScript string delimiters around the ProgID.
                 template.Append("Set FSO = CreateObject(\"Scripting.FileSystemObject\")").AppendLine();
-                template.Append("If FSO = Nothing Then").AppendLine();
+                template.Append("If FSO Is Nothing Then").AppendLine();
                 // The message comes from the VBScriptErrorMessages resource and is inserted
                 // between literal quotes. A quote character in the resource text would end the
                 // VBScript string early.
@@ -452,7 +452,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 // The ProgID used here is "WScript.Shell". Its failure message is the
                 // WindowsScriptingHost resource.
                 template.Append("Set WSH = CreateObject(\"WScript.Shell\")").AppendLine();
-                template.Append("If WSH = Nothing Then").AppendLine();
+                template.Append("If WSH Is Nothing Then").AppendLine();
                 template.Append("\t" + "ShowString(\"" + VBScriptErrorMessages.WindowsScriptingHost + "\")").AppendLine();
                 template.Append("\t" + "End").AppendLine();
                 template.Append("End If").AppendLine();
@@ -473,7 +473,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 // The ProgID "Word.Application" requires the application to be registered on the
                 // machine running the script.
                 template.Append("Set Word = CreateObject(\"Word.Application\")").AppendLine();
-                template.Append("If Word = Nothing Then").AppendLine();
+                template.Append("If Word Is Nothing Then").AppendLine();
                 template.Append("\t" + "ShowString(\"" + VBScriptErrorMessages.MSWord + "\")").AppendLine();
                 template.Append("\t" + "End").AppendLine();
                 template.Append("End If").AppendLine();
@@ -494,7 +494,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 // The ProgID "Excel.Application" has the same registration requirement as the Word
                 // template.
                 template.Append("Set Excel = CreateObject(\"Excel.Application\")").AppendLine();
-                template.Append("If Excel = Nothing Then").AppendLine();
+                template.Append("If Excel Is Nothing Then").AppendLine();
                 template.Append("\t" + "ShowString(\"" + VBScriptErrorMessages.MSExcel + "\")").AppendLine();
                 template.Append("\t" + "End").AppendLine();
                 template.Append("End If").AppendLine();
@@ -515,14 +515,14 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 // The setup and guard lines are the same as WScriptTemplate, with a blank line
                 // added before the path line.
                 template.Append("Set WSH = CreateObject(\"WScript.Shell\")").AppendLine();
-                template.Append("If WSH = Nothing Then").AppendLine();
+                template.Append("If WSH Is Nothing Then").AppendLine();
                 template.Append("\t" + "ShowString(\"" + VBScriptErrorMessages.WindowsScriptingHost + "\")").AppendLine();
                 template.Append("\t" + "End").AppendLine();
                 template.Append("End If").AppendLine();
                 template.AppendLine();
                 // "%WinDir%" is expanded at script run time. The C# "\\" produces a single
                 // backslash in front of NOTEPAD.EXE.
-                template.Append("Notepad = WshShell.ExpandEnvironmentStrings(\"%WinDir%\") & \"\\NOTEPAD.EXE\"").AppendLine();
+                template.Append("Notepad = WSH.ExpandEnvironmentStrings(\"%WinDir%\") & \"\\NOTEPAD.EXE\"").AppendLine();
 
                 return template.ToString();
             }
@@ -540,7 +540,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 // The ProgID "AutoCAD.Application" follows the same CreateObject-and-guard pattern
                 // as the other templates.
                 template.Append("Set ACAD = CreateObject(\"AutoCAD.Application\")").AppendLine();
-                template.Append("If ACAD = Nothing Then").AppendLine();
+                template.Append("If ACAD Is Nothing Then").AppendLine();
                 template.Append("\t" + "ShowString(\"" + VBScriptErrorMessages.AutoCAD + "\")").AppendLine();
                 template.Append("\t" + "End").AppendLine();
                 template.Append("End If").AppendLine();
@@ -824,9 +824,9 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
                 // client cursor keeps its rows available.
                 template.Append("    Set .ActiveConnection = Nothing").AppendLine();
                 template.Append("    ' -- Make sure we have at lease 1 record").AppendLine();
-                // BOF and EOF both being true means zero rows. SafeExit closes the objects, but
-                // the lines below still follow.
-                template.Append("    If .BOF And .EOF Then Call SafeExit(objCn, objRs)").AppendLine();
+                // BOF and EOF both being true means zero rows. SafeExit closes the objects, and
+                // End then stops the script.
+                template.Append("    If .BOF And .EOF Then Call SafeExit(objCn, objRs) : End").AppendLine();
                 // MoveLast then MoveFirst walks the whole set before RecordCount is read, then
                 // returns the cursor to the first row.
                 template.Append("   .MoveLast").AppendLine();
