@@ -141,12 +141,14 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickInfoproviders
                         }
 
                         // Escape is applied to the whole composed text, so the item's own angle
-                        // brackets and ampersands show literally. The text is also passed through
-                        // string.Format with no arguments, so braces in it are parsed as format
-                        // items.
+                        // brackets and ampersands show literally. The item's text is passed to
+                        // string.Format as arguments, so braces in it also show literally.
                         var contentProvider = new HtmlContentProvider(HtmlContentProvider.Escape(string.Format(
                           CultureInfo.InvariantCulture,
-                          languageItem.Name + " " + languageItem.Prototype + "\n" + languageItem.Description)));
+                          "{0} {1}\n{2}",
+                          languageItem.Name,
+                          languageItem.Prototype,
+                          languageItem.Description)));
 
                         session.Content = contentProvider.GetContent();
                         session.Open(view, textRangeContext.Range);
