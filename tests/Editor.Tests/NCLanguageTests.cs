@@ -89,6 +89,12 @@ namespace Editor.Tests
             commenter.Uncomment(document.CurrentSnapshot, firstTwoLines, new TextChangeOptions());
             Assert.Equal("G0 X1\n  G1 X2\nM30", document.CurrentSnapshot.Text);
 
+            // A line that is not commented keeps the end of its trailing comment.
+            var trailingComment = CreateDocument("G0 X1 (A)");
+            var firstLine = new TextPositionRangeCollection(new[] { new TextPositionRange(new TextPosition(0, 0), new TextPosition(0, 0)) });
+            commenter.Uncomment(trailingComment.CurrentSnapshot, firstLine, new TextChangeOptions());
+            Assert.Equal("G0 X1 (A)", trailingComment.CurrentSnapshot.Text);
+
             commenter.StartDelimiter = ";";
             commenter.EndDelimiter = string.Empty;
             var lastLine = new TextPositionRangeCollection(new[] { new TextPositionRange(new TextPosition(2, 1), new TextPosition(2, 1)) });

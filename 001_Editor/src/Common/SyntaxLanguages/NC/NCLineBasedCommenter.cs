@@ -107,10 +107,11 @@ namespace Editor.Common.SyntaxLanguages.NC
                             // The start delimiter is removed only right after the indentation,
                             // which also matches lines that Comment prefixed with "(" before the
                             // indentation.
-                            if ( reader.PeekText( this.StartDelimiter.Length ) == this.StartDelimiter )
+                            bool startRemoved = reader.PeekText( this.StartDelimiter.Length ) == this.StartDelimiter;
+                            if ( startRemoved )
                                 textChange.DeleteText( nonWhitespaceIndex, this.StartDelimiter.Length );
 
-                            if ( !string.IsNullOrEmpty( this.EndDelimiter ) )
+                            if ( startRemoved && !string.IsNullOrEmpty( this.EndDelimiter ) )
                             {
                                 // Look for the end delimiter
                                 nonWhitespaceIndex = line.EndOffset - this.EndDelimiter.Length;
