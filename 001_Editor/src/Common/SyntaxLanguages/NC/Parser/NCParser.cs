@@ -47,9 +47,9 @@ namespace Editor.Common.SyntaxLanguages.NC.Parser
                     {
                         if (!match.Success || !match.Value.Contains("\n"))
                         {
-                            // The match is on text, not position: any single-line comment anywhere
-                            // that contains the same text removes this sync point.
-                            if (match.Value.Contains(range.Text))
+                            // The match is on position: only a single-line comment that spans
+                            // this sync point removes it.
+                            if (range.StartOffset >= match.Index && range.EndOffset <= match.Index + match.Length)
                             {
                                 syncPoints.RemoveAt(index);
                                 // Steps back after removal so the element shifted into this index
