@@ -297,6 +297,13 @@ namespace Editor.Common.SyntaxLanguages.NC.Taggers
             foreach (var cs in documents)
             {
                 var stream = tableBuilder.CreateStream();
+                if (cs.ParseData == null)
+                {
+                    // Not parsed yet: the stream stays empty so stream indices still match the
+                    // document list; its own parse later re-queues this document.
+                    continue;
+                }
+
                 var syncPoints = ((NC.Parser.NCParseData)cs.ParseData)
                     .SyncPoints.OrderBy(range => range.StartLine.Index)
                     .Select(syncPoint => new DocumentSyncPoint(syncPoint));
