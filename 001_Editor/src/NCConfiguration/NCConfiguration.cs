@@ -303,6 +303,8 @@ namespace Editor.NCConfiguration
 			SyncPointPattern.CopyFrom(configuration.SyncPointPattern);
 			ToolCalloutPattern.CopyFrom(configuration.ToolCalloutPattern);
 			BlockNumbering = configuration.BlockNumbering;
+			MultiStreamNCFilePaths = configuration.MultiStreamNCFilePaths;
+			FontsAndColors = new NCConfigurationFontsAndColors(configuration.FontsAndColors);
 
 			// Clearing and refilling keeps the same collection instances, so anything bound to
 			// them stays attached.
