@@ -58,51 +58,57 @@ namespace Editor.Services
                 syntaxEditor.Text = selectedText;
             }
 
-            var size = new Size();
-            // In landscape the media width and height are swapped so the page size follows the
-            // orientation. A missing media dimension becomes 0.
-            if (printQueue.UserPrintTicket.PageOrientation == System.Printing.PageOrientation.Portrait)
+            FixedDocument fixedDocument;
+            try
             {
-                size.Width = printQueue.UserPrintTicket.PageMediaSize.Width ?? 0;
-                size.Height = printQueue.UserPrintTicket.PageMediaSize.Height ?? 0;
+                var size = new Size();
+                // In landscape the media width and height are swapped so the page size follows the
+                // orientation. A missing media dimension becomes 0.
+                if (printQueue.UserPrintTicket.PageOrientation == System.Printing.PageOrientation.Portrait)
+                {
+                    size.Width = printQueue.UserPrintTicket.PageMediaSize.Width ?? 0;
+                    size.Height = printQueue.UserPrintTicket.PageMediaSize.Height ?? 0;
+                }
+                else
+                {
+                    size.Height = printQueue.UserPrintTicket.PageMediaSize.Width ?? 0;
+                    size.Width = printQueue.UserPrintTicket.PageMediaSize.Height ?? 0;
+                }
+
+                //Set the PrintSettings PageSize before generating the FixedDocument
+                syntaxEditor.PrintSettings.PageSize = size;
+                syntaxEditor.PrintSettings.DocumentTitle = Path.GetFileName(filePath);
+                syntaxEditor.PrintSettings.IsDocumentTitleMarginVisible = this.pageSetupService.Options.ShowHeader;
+                syntaxEditor.PrintSettings.IsPageNumberMarginVisible = this.pageSetupService.Options.ShowFooter;
+                // Printing uses a copy of the editor's styles, so the font changes below don't alter
+                // the on-screen registry.
+                syntaxEditor.PrintSettings.HighlightingStyleRegistry = CreatePrintingHighlightingStyleRegistry(syntaxEditor);
+
+                foreach (var highlightingStyle in syntaxEditor.PrintSettings.HighlightingStyleRegistry.HighlightingStyles)
+                {
+                    highlightingStyle.FontSize = (float)syntaxEditor.FontSize;
+                    highlightingStyle.FontFamilyName = syntaxEditor.FontFamily.Source;
+                }
+
+                // Margins are multiplied by 96, the WPF device-independent units per inch, so 0.5
+                // becomes 48.
+                syntaxEditor.PrintSettings.PageMargin = new Thickness(
+                    this.pageSetupService.Options.MarginLeft * 96d,
+                    this.pageSetupService.Options.MarginTop * 96d,
+                    this.pageSetupService.Options.MarginRight * 96d,
+                    this.pageSetupService.Options.MarginBottom * 96d);
+
+                fixedDocument = syntaxEditor.PrintSettings.CreateFixedDocument(syntaxEditor);
             }
-            else
+            finally
             {
-                size.Height = printQueue.UserPrintTicket.PageMediaSize.Width ?? 0;
-                size.Width = printQueue.UserPrintTicket.PageMediaSize.Height ?? 0;
-            }
-
-            //Set the PrintSettings PageSize before generating the FixedDocument
-            syntaxEditor.PrintSettings.PageSize = size;
-            syntaxEditor.PrintSettings.DocumentTitle = Path.GetFileName(filePath);
-            syntaxEditor.PrintSettings.IsDocumentTitleMarginVisible = this.pageSetupService.Options.ShowHeader;
-            syntaxEditor.PrintSettings.IsPageNumberMarginVisible = this.pageSetupService.Options.ShowFooter;
-            // Printing uses a copy of the editor's styles, so the font changes below don't alter
-            // the on-screen registry.
-            syntaxEditor.PrintSettings.HighlightingStyleRegistry = CreatePrintingHighlightingStyleRegistry(syntaxEditor);
-
-            foreach (var highlightingStyle in syntaxEditor.PrintSettings.HighlightingStyleRegistry.HighlightingStyles)
-            {
-                highlightingStyle.FontSize = (float)syntaxEditor.FontSize;
-                highlightingStyle.FontFamilyName = syntaxEditor.FontFamily.Source;
-            }
-
-            // Margins are multiplied by 96, the WPF device-independent units per inch, so 0.5
-            // becomes 48.
-            syntaxEditor.PrintSettings.PageMargin = new Thickness(
-                this.pageSetupService.Options.MarginLeft * 96d,
-                this.pageSetupService.Options.MarginTop * 96d,
-                this.pageSetupService.Options.MarginRight * 96d,
-                this.pageSetupService.Options.MarginBottom * 96d);
-
-            var fixedDocument = syntaxEditor.PrintSettings.CreateFixedDocument(syntaxEditor);
-
-            // Restoring depends on the saved text being non-empty, so it only happens when the
-            // selection branch above replaced the text.
-            if (!string.IsNullOrEmpty(priorText))
-            {
-                syntaxEditor.Text = priorText;
-                syntaxEditor.ActiveView.Selection.SelectRange(new TextPositionRange(priorSelectionStart, priorSelectionEnd));
+                // Restoring depends on the saved text being non-empty, so it only happens when the
+                // selection branch above replaced the text.
+                if (!string.IsNullOrEmpty(priorText))
+                {
+                    syntaxEditor.Text = priorText;
+                    syntaxEditor.ActiveView.Selection.SelectRange(new TextPositionRange(priorSelectionStart, priorSelectionEnd));
+                }
             }
 
             return fixedDocument;
