@@ -72,8 +72,8 @@ namespace Editor.Services.MultiStreamDisplay
                 return 1;
             }
 
-            // This can be negative, which means there is no limit; the count checks below compare
-            // against it directly.
+            // This can be negative, which means there is no limit; the count checks below treat
+            // it that way.
             return ncconfiguration.MaximumStreamCount;
         }
 
@@ -103,9 +103,9 @@ namespace Editor.Services.MultiStreamDisplay
         /// </returns>
         public bool CanAddMoreFiles()
         {
-            // With a negative maximum this comparison returns false, so no files can be added,
-            // even though the documented meaning is no limit.
-            return this.Files.Count < this.GetMaximumFileCount();
+            // A negative maximum means there is no limit, so more files can always be added.
+            int maximum = this.GetMaximumFileCount();
+            return maximum < 0 || this.Files.Count < maximum;
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Editor.Services.MultiStreamDisplay
             // set and at least one file listed; OpenDocument depends on it.
             return NCConfiguration != null &&
                    Files.Count > 0 &&
-                   (Files.Count <= GetMaximumFileCount());
+                   (GetMaximumFileCount() < 0 || Files.Count <= GetMaximumFileCount());
         }
     }
 }
