@@ -124,6 +124,8 @@ namespace Editor.Services.MultiStreamDisplay
       /// </summary>
       private void TrimFileListToMaximumCount()
       {
+         if (viewerConfiguration.GetMaximumFileCount() < 0)
+            return;
          var max = viewerConfiguration.GetMaximumFileCount() - 1;
          for (var i = viewerConfiguration.Files.Count - 1; i > max; --i)
             viewerConfiguration.Files.RemoveAt(i);
@@ -148,7 +150,7 @@ namespace Editor.Services.MultiStreamDisplay
          
          var max = viewerConfiguration.GetMaximumFileCount();
          var count = viewerConfiguration.Files.Count + GetFilesPathsNotAlreadySelected(newFiles).Count();
-         if (count > max)
+         if (max >= 0 && count > max)
          {
             var caption = Strings.MultiStreamViewerStrings.MultiStreamViewCaption;
             var message = string.Format(CultureInfo.CurrentCulture, Strings.MultiStreamViewerStrings.TooManyFilesSelectedMessage, viewerConfiguration.NCConfiguration.Name, max, count - max);
