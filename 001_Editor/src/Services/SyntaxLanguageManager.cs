@@ -112,7 +112,7 @@ namespace Editor.Services
             {
                 var lang = SyntaxLanguageBase.LoadLanguageDefinitionFromResourceStream(LanguageKey.LuaSrc);
                 lang.RegisterLineCommenter(new ActiproSoftware.Text.Implementation.LineBasedLineCommenter { StartDelimiter = "--" });
-                lang.RegisterLineCommenter(new ActiproSoftware.Text.Implementation.RangeLineCommenter { StartDelimiter = "-[[", EndDelimiter = "]]" });
+                lang.RegisterLineCommenter(new ActiproSoftware.Text.Implementation.RangeLineCommenter { StartDelimiter = "--[[", EndDelimiter = "]]" });
                 return lang;
             };
             this.mapFactories[LanguageKey.MCSrc] = () =>
