@@ -287,8 +287,8 @@ namespace Editor.ViewModels
 
                 // FindNext selects the whole regex match; this finds the word inside that match
                 // and narrows the selection to it. If the word is not in the match, IndexOf
-                // returns -1 and the range starts one column before the line.
-                var tokenStartIndex = editor.ActiveView.Selection.SnapshotRange.Text.IndexOf(searchWord, StringComparison.OrdinalIgnoreCase);
+                // returns -1 and the range starts one column before the match.
+                var tokenStartIndex = editor.ActiveView.Selection.StartPosition.Character + editor.ActiveView.Selection.SnapshotRange.Text.IndexOf(searchWord, StringComparison.OrdinalIgnoreCase);
                 // Both ends use the caret's current line, so this assumes the match and the word
                 // lie on one line.
                 editor.ActiveView.Selection.SelectRange(
@@ -1704,6 +1704,10 @@ namespace Editor.ViewModels
                 // Each configured style is looked up by key in the current registry, so a key the
                 // language does not register is expected to be missing.
                 IClassificationType classificationType = editor.HighlightingStyleRegistry[styles.Key];
+                if (classificationType == null)
+                {
+                    continue;
+                }
                 IHighlightingStyle highlightingStyle = editor.HighlightingStyleRegistry[classificationType];
                 highlightingStyle.Background = styles.Background;
                 highlightingStyle.Foreground = styles.Foreground;
