@@ -180,13 +180,14 @@ namespace Editor.Views.MultiStreamDisplay.ViewerDocument
                 var containers = this.SelectedItems
                     .Cast<object>()
                     .Select(item => (UIElement)this.ItemContainerGenerator.ContainerFromItem(item))
+                    .Where(container => container != null)
                     .OrderBy(container => this.ItemContainerGenerator.IndexFromContainer(container))
                     .ToArray();
 
                 // Set up rectangle for each of the adorned containers.
                 var rectangles = new List<Rect>();
                 // Items without a realised container come back as null from ContainerFromItem and
-                // would fail at TransformToAncestor; this matters with virtualised items.
+                // are skipped above; this matters with virtualised items.
                 foreach (var container in containers)
                 {
                     if (this.itemsPanel != null)
