@@ -55,8 +55,8 @@ namespace ManagedUI.Interop
           GC.KeepAlive((object) this);
         }
       }
-      // The derived class overrides only the getter; values set here go to the base field and are
-      // not what the derived getter returns.
+      // The derived class overrides only the getter; values set here go to the base field, which
+      // the derived getter reads.
       set
       {
         this.m_TypedContent = value;
@@ -100,9 +100,8 @@ namespace ZalvoBex.Interop.Planes
 
     private void OnDestroy()
     {
-      // Disposes content held by this class; the base field set through the setter is not disposed
-      // here.
-      SelectNamedPlaneViewModel disposable = this.m_TypedContent;
+      // Disposes the content set through the setter and held in the base field.
+      SelectNamedPlaneViewModel disposable = this.TypedContent;
       if (disposable != null)
         ((IDisposable) disposable).Dispose();
       GC.KeepAlive((object) this);
@@ -114,7 +113,7 @@ namespace ZalvoBex.Interop.Planes
       {
         try
         {
-          return this.m_TypedContent;
+          return base.TypedContent;
         }
         finally
         {
