@@ -119,6 +119,10 @@ namespace ManagedUI.Tests
                 tools.Add(new Tool(4));
                 Assert.Equal(new[] { 4, 3, 2, 1 }, Numbers());
 
+                // A removed tool leaves the sorted list.
+                tools.RemoveAt(0);
+                Assert.Equal(new[] { 4, 3, 1 }, Numbers());
+
                 tools.Clear();
                 Assert.Empty(settings.SortedTools);
             }

@@ -494,8 +494,8 @@ namespace JobSetup.Interop.MachineGroupSetup
             SortTools();
         }
         /// <summary>
-        /// Mirrors changes of the source tools into sortedTools. Only Add and Reset are handled;
-        /// removed, replaced or moved items are not mirrored, so sortedTools keeps them.
+        /// Mirrors changes of the source tools into sortedTools. Add, Remove, Replace, Move and
+        /// Reset are handled.
         /// </summary>
         private void OnToolsCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
@@ -508,6 +508,28 @@ namespace JobSetup.Interop.MachineGroupSetup
                         foreach (var item in e.NewItems)
                         {
                             sortedTools.Add((global::JobSetup.Interop.MachineGroupSetup.ToolReferenceViewModel)item);
+                        }
+                        SortTools();
+                        break;
+                    }
+
+                case NotifyCollectionChangedAction.Remove:
+                case NotifyCollectionChangedAction.Replace:
+                case NotifyCollectionChangedAction.Move:
+                    {
+                        if (e.OldItems != null)
+                        {
+                            foreach (var item in e.OldItems)
+                            {
+                                sortedTools.Remove((global::JobSetup.Interop.MachineGroupSetup.ToolReferenceViewModel)item);
+                            }
+                        }
+                        if (e.NewItems != null)
+                        {
+                            foreach (var item in e.NewItems)
+                            {
+                                sortedTools.Add((global::JobSetup.Interop.MachineGroupSetup.ToolReferenceViewModel)item);
+                            }
                         }
                         SortTools();
                         break;
