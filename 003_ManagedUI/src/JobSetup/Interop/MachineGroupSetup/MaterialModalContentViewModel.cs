@@ -15,7 +15,7 @@ namespace JobSetup.Interop.MachineGroupSetup
       private void ReleaseManaged()
       {
          // The content view model is disposed with its host; a null content is skipped.
-         MaterialModalViewModel oMaterialModalViewModel = m_Content;
+         MaterialModalViewModel oMaterialModalViewModel = this.TypedContent;
          if (oMaterialModalViewModel != null)
          {
             oMaterialModalViewModel.Dispose();
@@ -27,7 +27,7 @@ namespace JobSetup.Interop.MachineGroupSetup
       {
          get
          {
-            return this.m_Content;
+            return base.TypedContent;
          }
       }
 

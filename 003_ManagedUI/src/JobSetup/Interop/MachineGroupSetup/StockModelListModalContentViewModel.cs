@@ -8,14 +8,13 @@ namespace JobSetup.Interop.MachineGroupSetup
     {
         private StockModelListModalViewModel m_Content;
         /// <summary>
-        /// This override reads m_Content, so the base class's TypedContent setter and its field no
-        /// longer affect what is returned.
+        /// This override reads the content set through the base class's TypedContent setter.
         /// </summary>
         public override StockModelListModalViewModel TypedContent
         {
             get
             {
-                return this.m_Content;
+                return base.TypedContent;
             }
         }
         [HandleProcessCorruptedStateExceptions]
@@ -38,9 +37,9 @@ namespace JobSetup.Interop.MachineGroupSetup
         }
         private void DisposeContent()
         {
-            // The child is disposed without clearing m_Content, so TypedContent still returns the
-            // disposed view model afterward.
-            StockModelListModalViewModel stockModelListModalViewModel = this.m_Content;
+            // The child is disposed without clearing it, so TypedContent still returns the disposed
+            // view model afterward.
+            StockModelListModalViewModel stockModelListModalViewModel = this.TypedContent;
             if (stockModelListModalViewModel != null)
             {
                 stockModelListModalViewModel.Dispose();
