@@ -1,16 +1,16 @@
 using NativeInterop;
 
-public sealed partial class CollectionObserverHandle2
+public sealed partial class PlaneReferenceCollectionObserverHandle
 {
   /// <summary>
   /// Holds the object in a new native record.
   /// </summary>
-  public unsafe CollectionObserverHandle2(ManagedUI.Interop.PlaneReferenceCollectionObserver* target)
+  public unsafe PlaneReferenceCollectionObserverHandle(ManagedUI.Interop.PlaneReferenceCollectionObserver* target)
   {
     this.pPtr = (std.InternalRecord16_12*)NativeRecords.Create(target);
   }
 
-  ~CollectionObserverHandle2()
+  ~PlaneReferenceCollectionObserverHandle()
   {
     this.Dispose(false);
   }

@@ -3,12 +3,12 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-public sealed partial class CollectionObserverHandle2 : IDisposable
+public sealed partial class PlaneReferenceCollectionObserverHandle : IDisposable
 {
   private unsafe std.InternalRecord16_12* pPtr;
 
   [SpecialName]
-  public unsafe CollectionObserverHandle2 op_Assign(ManagedUI.Interop.PlaneReferenceCollectionObserver* ptr)
+  public unsafe PlaneReferenceCollectionObserverHandle op_Assign(ManagedUI.Interop.PlaneReferenceCollectionObserver* ptr)
   {
     // Replaces pPtr without releasing the previous record.
     std.InternalRecord16_12* record = (std.InternalRecord16_12*) global::NativeHelpers.@new(16UL);

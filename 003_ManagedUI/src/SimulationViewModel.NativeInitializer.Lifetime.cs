@@ -1,6 +1,6 @@
 using NativeInterop;
 
-public sealed partial class NativeHandle2
+public sealed partial class MachineReferenceWrappingHandle
 {
     private void DestroyNative()
     {

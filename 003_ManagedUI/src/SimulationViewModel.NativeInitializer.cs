@@ -3,7 +3,7 @@ using System.Runtime.ExceptionServices;
 using ManagedUI.Interop;
 using NativeInterop;
 
-public sealed unsafe partial class NativeHandle2 : IDisposable
+public sealed unsafe partial class MachineReferenceWrappingHandle : IDisposable
 {
     /// <summary>
     /// Native guard object of 16 bytes whose first field is the target pointer; GetPointer reads
@@ -11,7 +11,7 @@ public sealed unsafe partial class NativeHandle2 : IDisposable
     /// </summary>
     private NativeGuard* pPtr;
 
-    public NativeHandle2(NativeHandleTarget* target)
+    public MachineReferenceWrappingHandle(NativeHandleTarget* target)
     {
         // The guard is allocated first and built in place; if construction throws, the finally
         // frees the 16 bytes so nothing leaks.
@@ -46,7 +46,7 @@ public sealed unsafe partial class NativeHandle2 : IDisposable
         pPtr = result;
     }
 
-    ~NativeHandle2()
+    ~MachineReferenceWrappingHandle()
     {
         Dispose(false);
     }
@@ -60,7 +60,7 @@ public sealed unsafe partial class NativeHandle2 : IDisposable
     /// <summary>
     /// Builds a new guard for ptr and stores it in pPtr; the guard held before is freed.
     /// </summary>
-    public NativeHandle2 op_Assign(NativeHandleTarget* ptr)
+    public MachineReferenceWrappingHandle op_Assign(NativeHandleTarget* ptr)
     {
         NativeGuard* guard = (NativeGuard*)Module1.NativeAllocate(16ul);
         bool constructed = false;

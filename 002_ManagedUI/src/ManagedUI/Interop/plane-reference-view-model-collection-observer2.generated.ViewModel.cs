@@ -17,7 +17,7 @@ namespace ManagedUI.Interop
       *(global::ObservableCollectionModel**)buffer = input;
       this.m_ProxyWrapping = wrapping;
       this.m_spWrapping = new WrappingHandle(buffer);
-      this.m_spCollectionObserver = new CollectionObserverHandle2(NativeMemory.New<PlaneReferenceCollectionObserver>());
+      this.m_spCollectionObserver = new PlaneReferenceCollectionObserverHandle(NativeMemory.New<PlaneReferenceCollectionObserver>());
     }
 
     protected unsafe PlaneReferenceCollectionBase(global::ObservableCollectionModel* input)

@@ -15,7 +15,7 @@ namespace ManagedUI.Interop
     private bool m_IsDisposed;
     private ProxyWrapping m_ProxyWrapping;
     private readonly WrappingHandle m_spWrapping;
-    private readonly CollectionObserverHandle2 m_spCollectionObserver;
+    private readonly PlaneReferenceCollectionObserverHandle m_spCollectionObserver;
 
     /// <summary>
     /// Teardown order: drop the wrapping factory, detach the native observer so no more change

@@ -86,17 +86,17 @@ public sealed partial class WorkholdingHandle
     }
 }
 
-public sealed partial class ModelObserverHandle3
+public sealed partial class WorkholdingObserverHandle
 {
     /// <summary>
     /// Holds the object in a new native record.
     /// </summary>
-    public unsafe ModelObserverHandle3(NativeSettingsSource* target)
+    public unsafe WorkholdingObserverHandle(NativeSettingsSource* target)
     {
         pPtr = (NativeInterop.NativeFrame*)NativeRecords.Create(target);
     }
 
-    ~ModelObserverHandle3()
+    ~WorkholdingObserverHandle()
     {
         Dispose(false);
     }

@@ -14,7 +14,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new WorkholdingHandle(model);
-            m_spModelObserverImpl = new ModelObserverHandle3(NativeMemory.New<NativeSettingsSource>());
+            m_spModelObserverImpl = new WorkholdingObserverHandle(NativeMemory.New<NativeSettingsSource>());
         }
 
         /// <summary>

@@ -317,7 +317,7 @@ public sealed unsafe partial class WorkholdingHandle : IDisposable
     }
 }
 
-public sealed unsafe partial class ModelObserverHandle3 : IDisposable
+public sealed unsafe partial class WorkholdingObserverHandle : IDisposable
 {
     private NativeInterop.NativeFrame* pPtr;
 
@@ -357,7 +357,7 @@ namespace ManagedUI.Interop
 
         protected readonly WorkholdingHandle m_spNativeModel;
 
-        private readonly ModelObserverHandle3 m_spModelObserverImpl;
+        private readonly WorkholdingObserverHandle m_spModelObserverImpl;
 
         private bool m_IsDisposed;
 

@@ -15,7 +15,7 @@ namespace ManagedUI.Interop
         {
             var wrapped = NativeMemory.New<NativeInterop.NativeHandleTarget>();
             *(global::NativeMachineReference**)wrapped = input;
-            this.m_spWrapping = new NativeHandle2(wrapped);
+            this.m_spWrapping = new MachineReferenceWrappingHandle(wrapped);
             this.m_spCollectionObserver = new NativeReference(NativeMemory.New<NativeInterop.NativeReferenceTarget>());
         }
     }

@@ -17,7 +17,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private bool m_IsDisposed;
         private unsafe MachineReferenceCollection.ProxyWrapping m_ProxyWrapping;
-        private unsafe readonly NativeHandle2 m_spWrapping;
+        private unsafe readonly MachineReferenceWrappingHandle m_spWrapping;
         private unsafe readonly NativeReference m_spCollectionObserver;
         [HandleProcessCorruptedStateExceptions]
         protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

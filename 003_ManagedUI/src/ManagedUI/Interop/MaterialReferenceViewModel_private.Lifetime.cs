@@ -32,17 +32,17 @@ public sealed partial class MaterialReferenceHandle
    }
 }
 
-public sealed partial class ModelObserverHandle2
+public sealed partial class MaterialReferenceObserverHandle
 {
    /// <summary>
    /// Holds the object in a new native record.
    /// </summary>
-   public unsafe ModelObserverHandle2(ManagedUI.Interop.NativeModelObserverArgs* target)
+   public unsafe MaterialReferenceObserverHandle(ManagedUI.Interop.NativeModelObserverArgs* target)
    {
       pPtr = (NativeInterop.Block16Record71*)NativeRecords.Create(target);
    }
 
-   ~ModelObserverHandle2()
+   ~MaterialReferenceObserverHandle()
    {
       Dispose(false);
    }

@@ -15,7 +15,7 @@ namespace ManagedUI.Interop
       {
          m_PropertyDestroyers = new List<Delegate>();
          m_spNativeModel = new MaterialReferenceHandle(model);
-         m_spModelObserverImpl = new ModelObserverHandle2(NativeMemory.New<ManagedUI.Interop.NativeModelObserverArgs>());
+         m_spModelObserverImpl = new MaterialReferenceObserverHandle(NativeMemory.New<ManagedUI.Interop.NativeModelObserverArgs>());
       }
 
       /// <summary>

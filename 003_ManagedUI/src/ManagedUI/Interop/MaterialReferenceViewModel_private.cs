@@ -17,7 +17,7 @@ namespace ManagedUI.Interop
       private PropertyChangedEventHandler m_PropertyChanged;
       private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
       protected readonly MaterialReferenceHandle m_spNativeModel;
-      private readonly ModelObserverHandle2 m_spModelObserverImpl;
+      private readonly MaterialReferenceObserverHandle m_spModelObserverImpl;
       private bool m_IsDisposed;
       private Action<ICommand> m_CommandDestroyer;
       /// <summary>
@@ -232,7 +232,7 @@ public sealed partial class MaterialReferenceHandle : IDisposable
    }
 }
 
-public sealed partial class ModelObserverHandle2 : IDisposable
+public sealed partial class MaterialReferenceObserverHandle : IDisposable
 {
    private unsafe NativeInterop.Block16Record71* pPtr;
 

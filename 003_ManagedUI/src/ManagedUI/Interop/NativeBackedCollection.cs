@@ -18,7 +18,7 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private ProxyWrapping m_ProxyWrapping;
         private readonly global::NativeSourceHandle m_spWrapping;
-        private readonly global::NativeModelHandle2 m_spCollectionObserver;
+        private readonly global::NativeBackedCollectionObserverHandle m_spCollectionObserver;
         /// <summary>
         /// Keeps the native collection and the proxy wrapping; the list always starts empty.
         /// </summary>
@@ -28,7 +28,7 @@ namespace ManagedUI.Interop
             *(NativeCollection**)source = input;
             m_ProxyWrapping = wrapping;
             m_spWrapping = new global::NativeSourceHandle(source);
-            m_spCollectionObserver = new global::NativeModelHandle2(NativeInterop.NativeMemory.New<NativeModel>());
+            m_spCollectionObserver = new global::NativeBackedCollectionObserverHandle(NativeInterop.NativeMemory.New<NativeModel>());
         }
 
         public NativeBackedCollection(NativeCollection* input) : this(input, null, 0)

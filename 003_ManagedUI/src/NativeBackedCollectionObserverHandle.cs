@@ -4,12 +4,12 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using ManagedUI.Interop;
 
-public sealed unsafe partial class NativeModelHandle2 : IDisposable
+public sealed unsafe partial class NativeBackedCollectionObserverHandle : IDisposable
 {
     private NativeInterop.Block16Record53* pPtr;
 
     [SpecialName]
-    public NativeModelHandle2 op_Assign(NativeModel* ptr)
+    public NativeBackedCollectionObserverHandle op_Assign(NativeModel* ptr)
     {
         // Same allocate, construct and free-on-failure steps as NativeSourceHandle uses.
         NativeInterop.Block16Record53* memory = (NativeInterop.Block16Record53*)Module1.NativeAllocate(16UL);

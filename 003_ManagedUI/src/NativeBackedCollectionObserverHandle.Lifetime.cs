@@ -1,17 +1,17 @@
 using ManagedUI.Interop;
 using NativeInterop;
 
-public sealed partial class NativeModelHandle2
+public sealed partial class NativeBackedCollectionObserverHandle
 {
     /// <summary>
     /// Holds the object in a new native record.
     /// </summary>
-    public unsafe NativeModelHandle2(NativeModel* target)
+    public unsafe NativeBackedCollectionObserverHandle(NativeModel* target)
     {
         pPtr = (NativeInterop.Block16Record53*)NativeRecords.Create(target);
     }
 
-    ~NativeModelHandle2()
+    ~NativeBackedCollectionObserverHandle()
     {
         Dispose(false);
     }
