@@ -28,7 +28,7 @@ public sealed partial class AxisCombinationNativeHandle : IDisposable
             {
                 // If allocation returns null, the handle holds a null slot, and GetNativePointer
                 // would then dereference null.
-                ouint64 = (std.NativeSlot16*)((UIntPtr)0U).ToPointer();
+                ouint64 = null;
                 flag = true;
             }
         }
@@ -69,7 +69,7 @@ public sealed partial class AxisCombinationNativeHandle : IDisposable
             }
             else
             {
-                ouint64 = (std.NativeSlot16*)((UIntPtr)0U).ToPointer();
+                ouint64 = null;
                 flag = true;
             }
         }

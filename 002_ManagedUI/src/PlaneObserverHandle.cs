@@ -15,7 +15,7 @@ public sealed partial class PlaneObserverHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -34,6 +34,6 @@ public sealed partial class PlaneObserverHandle : IDisposable
     // finalizer thread.
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -34,7 +34,7 @@ public sealed partial class PlaneReferenceCollectionObserverHandle : IDisposable
     }
     this.OnFinalize();
     this.pPtr = result;
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return this;
   }
 
@@ -50,7 +50,7 @@ public sealed partial class PlaneReferenceCollectionObserverHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return observerPtr;
   }
@@ -64,7 +64,7 @@ public sealed partial class PlaneReferenceCollectionObserverHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -81,6 +81,6 @@ public sealed partial class PlaneReferenceCollectionObserverHandle : IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -34,7 +34,7 @@ public sealed partial class WrappingHandle : IDisposable
         global::NativeHelpers.delete((void*) record, 16UL);
     }
     this.pPtr = result;
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   public unsafe std.NativeBuffer64* GetTarget()
@@ -46,7 +46,7 @@ public sealed partial class WrappingHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return giPtr;
   }
@@ -78,7 +78,7 @@ public sealed partial class WrappingHandle : IDisposable
     this.OnFinalize();
     // Assigning null still allocates a record, wrapping a null target.
     this.pPtr = result;
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return this;
   }
 
@@ -95,6 +95,6 @@ public sealed partial class WrappingHandle : IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -15,7 +15,7 @@ public sealed partial class PlaneSelectionObserverHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -33,6 +33,6 @@ public sealed partial class PlaneSelectionObserverHandle : IDisposable
     // Suppressing finalization after managed release stops a second native release.
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

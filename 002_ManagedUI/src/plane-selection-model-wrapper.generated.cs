@@ -17,7 +17,7 @@ public sealed partial class PlaneSelectionHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return planeSelection;
   }
@@ -32,7 +32,7 @@ public sealed partial class PlaneSelectionHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return planeSelection;
   }
@@ -46,7 +46,7 @@ public sealed partial class PlaneSelectionHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -64,6 +64,6 @@ public sealed partial class PlaneSelectionHandle : IDisposable
     // Managed release then finalizer suppression avoids a double release.
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

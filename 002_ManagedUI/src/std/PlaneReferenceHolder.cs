@@ -36,7 +36,7 @@ public sealed partial class PlaneReferenceHolder : IDisposable
     {
       // Keeps this holder reachable until the read is done, so a finalizer cannot free the native
       // record mid-call.
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return s;
   }
@@ -51,7 +51,7 @@ public sealed partial class PlaneReferenceHolder : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return s;
   }
@@ -66,7 +66,7 @@ public sealed partial class PlaneReferenceHolder : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -84,6 +84,6 @@ public sealed partial class PlaneReferenceHolder : IDisposable
     // Managed path first, then the finalizer is suppressed so native release never runs twice.
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -36,7 +36,7 @@ public sealed partial class SelectNamedPlaneHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return selectNamedPlane;
   }
@@ -51,7 +51,7 @@ public sealed partial class SelectNamedPlaneHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     return selectNamedPlane;
   }
@@ -64,7 +64,7 @@ public sealed partial class SelectNamedPlaneHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -81,7 +81,7 @@ public sealed partial class SelectNamedPlaneHandle : IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }
 public sealed partial class NamedPlaneObserverHandle : IDisposable
@@ -101,7 +101,7 @@ public sealed partial class NamedPlaneObserverHandle : IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   public unsafe void reset(ManagedUI.Interop.SelectNamedPlaneObserver* ptr)
@@ -112,7 +112,7 @@ public sealed partial class NamedPlaneObserverHandle : IDisposable
     }
     finally
     {
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }
@@ -174,13 +174,13 @@ namespace ManagedUI.Interop
       add
       {
         this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Combine((Delegate) this.m_PropertyChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove
       {
         this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Remove((Delegate) this.m_PropertyChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -204,13 +204,13 @@ namespace ManagedUI.Interop
       add
       {
         this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Combine((Delegate) this.m_ErrorsChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove
       {
         this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Remove((Delegate) this.m_ErrorsChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -234,7 +234,7 @@ namespace ManagedUI.Interop
         }
         finally
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
         }
         return selectNamedPlane;
       }
@@ -246,7 +246,7 @@ namespace ManagedUI.Interop
       // Each call adds another entry; the same setter may appear many times and will be run once
       // per entry on teardown.
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -276,7 +276,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public void RaiseErrorsChanged(string propertyName)
@@ -291,7 +291,7 @@ namespace ManagedUI.Interop
       // Each call creates a new collection the property takes ownership of; the previous one is
       // disposed by the setter.
       setter(new ZalvoBex.Interop.Planes.PlaneReferenceViewModelCollection(collection));
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }
@@ -312,7 +312,7 @@ namespace ZalvoBex.Interop.Planes
         }
         finally
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
         }
       }
       private set
@@ -338,7 +338,7 @@ namespace ZalvoBex.Interop.Planes
         }
         finally
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
         }
       }
     }

@@ -73,13 +73,13 @@ namespace ManagedUI.Interop
         // Synchronized accessors lock on this instance, so concurrent subscribe and unsubscribe do
         // not lose handlers.
         this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Combine((Delegate) this.m_PropertyChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove
       {
         this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Remove((Delegate) this.m_PropertyChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -105,13 +105,13 @@ namespace ManagedUI.Interop
       add
       {
         this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Combine((Delegate) this.m_ErrorsChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove
       {
         this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Remove((Delegate) this.m_ErrorsChanged, (Delegate) value);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -143,7 +143,7 @@ namespace ManagedUI.Interop
         }
         finally
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
         }
         return planeReference;
       }
@@ -180,7 +180,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }

@@ -37,7 +37,7 @@ namespace ManagedUI.Interop
         }
         finally
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
         }
       }
     }
@@ -52,7 +52,7 @@ namespace ManagedUI.Interop
         }
         finally
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
         }
       }
       // The derived class overrides only the getter; values set here go to the base field, which
@@ -60,7 +60,7 @@ namespace ManagedUI.Interop
       set
       {
         this.m_TypedContent = value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -104,7 +104,7 @@ namespace ZalvoBex.Interop.Planes
       SelectNamedPlaneViewModel disposable = this.TypedContent;
       if (disposable != null)
         ((IDisposable) disposable).Dispose();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public override SelectNamedPlaneViewModel TypedContent
@@ -117,7 +117,7 @@ namespace ZalvoBex.Interop.Planes
         }
         finally
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
         }
       }
     }

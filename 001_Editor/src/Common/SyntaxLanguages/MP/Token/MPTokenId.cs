@@ -108,7 +108,7 @@ namespace Editor.Common.SyntaxLanguages.MP.Token
         /// </summary>
         public override string GetDescription(int id)
         {
-            foreach (var field in ((System.Type)typeof(em)).GetFields(
+            foreach (var field in typeof(em).GetFields(
                    System.Reflection.BindingFlags.Static | 
                    System.Reflection.BindingFlags.Public)
                    )
@@ -134,7 +134,7 @@ namespace Editor.Common.SyntaxLanguages.MP.Token
         /// </summary>
         public override string GetKey(int id)
         {
-            foreach (var field in ((System.Type)typeof(em)).GetFields(
+            foreach (var field in typeof(em).GetFields(
                    System.Reflection.BindingFlags.Static | 
                    System.Reflection.BindingFlags.Public)
                    )
