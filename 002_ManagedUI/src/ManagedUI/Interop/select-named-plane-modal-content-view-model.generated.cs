@@ -96,8 +96,6 @@ namespace ZalvoBex.Interop.Planes
 {
   public class SelectNamedPlaneModalContentViewModel : ModalNamedPlaneContentBase
   {
-    private SelectNamedPlaneViewModel m_TypedContent;
-
     private void OnDestroy()
     {
       // Disposes the content set through the setter and held in the base field.

@@ -10,8 +10,6 @@ namespace JobSetup.Interop.MachineGroupSetup
    /// </summary>
    public class MaterialModalContentViewModel : ModalContentHostViewModel
    {
-      private MaterialModalViewModel m_Content;
-
       private void ReleaseManaged()
       {
          // The content view model is disposed with its host; a null content is skipped.

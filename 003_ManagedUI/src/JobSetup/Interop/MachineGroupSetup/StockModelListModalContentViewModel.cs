@@ -6,7 +6,6 @@ namespace JobSetup.Interop.MachineGroupSetup
 {
     public class StockModelListModalContentViewModel : StockModelListModalContentBase
     {
-        private StockModelListModalViewModel m_Content;
         /// <summary>
         /// This override reads the content set through the base class's TypedContent setter.
         /// </summary>
