@@ -120,5 +120,15 @@ namespace Editor.Tests
             Assert.Equal("'P(' is not a valid regular expression. Please modify your pattern.", error.Message);
             Assert.Equal("P([1-9][0-9]{0,2})", configuration.SyncPointPattern.Text);
         }
+
+        /// <summary>
+        /// The configuration editor works on copies, which are put in place when it closes with OK.
+        /// </summary>
+        [Fact]
+        public void ACopiedConfigurationKeepsItsMultiStreamFiles()
+        {
+            var configuration = new Editor.NCConfiguration.NCConfiguration("Twin") { MultiStreamNCFilePaths = new[] { "upper.nc", "lower.nc" } };
+            Assert.Equal(new[] { "upper.nc", "lower.nc" }, new Editor.NCConfiguration.NCConfiguration(configuration).MultiStreamNCFilePaths);
+        }
     }
 }

@@ -61,6 +61,7 @@ namespace Editor.NCConfiguration
 			commentEnd = configuration.CommentEnd;
 			postStreamsAsSeparateFiles = configuration.PostStreamsAsSeparateFiles;
 			maximumStreamCount = configuration.MaximumStreamCount;
+			multiStreamNCFilePaths = configuration.MultiStreamNCFilePaths;
 			streamStartPattern = new CommandPattern(configuration.StreamStartPattern);
 			streamEndPattern = new CommandPattern(configuration.StreamEndPattern);
 			syncPointPattern = new CommandPattern(configuration.SyncPointPattern);
