@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Editor.ImportExport;
 using Editor.NCConfiguration;
 using Editor.ViewModels.NCConfigurationManagement.ConfigurationEditor;
@@ -129,6 +130,13 @@ namespace Editor.Tests
         {
             var configuration = new Editor.NCConfiguration.NCConfiguration("Twin") { MultiStreamNCFilePaths = new[] { "upper.nc", "lower.nc" } };
             Assert.Equal(new[] { "upper.nc", "lower.nc" }, new Editor.NCConfiguration.NCConfiguration(configuration).MultiStreamNCFilePaths);
+        }
+
+        [Fact]
+        public void EachCommentOnALineIsMatchedAlone()
+        {
+            var pattern = new Editor.NCConfiguration.NCConfiguration("Comments").GetCommentPattern().Text;
+            Assert.Equal(new[] { "(A)", "(B)" }, Regex.Matches("G1 X1. (A) Y2. (B)", pattern).Cast<Match>().Select(m => m.Value));
         }
     }
 }

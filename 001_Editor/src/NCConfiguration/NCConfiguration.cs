@@ -343,10 +343,10 @@ namespace Editor.NCConfiguration
 					}
 					else
 					{
-						// Example: "(" and ")" give \(.*\)|\(.* so a closed comment is tried
-						// first, and an unclosed one runs to the end of the line. Without
-						// Singleline, .* stops at a newline.
-						pattern = startPattern + Regex.Escape(CommentEnd) + "|" + startPattern;
+						// Example: "(" and ")" give \(.*?\)|\(.* so a closed comment is tried
+						// first and ends at the first ")", and an unclosed one runs to the end of
+						// the line. Without Singleline, .* stops at a newline.
+						pattern = Regex.Escape(CommentStart) + ".*?" + Regex.Escape(CommentEnd) + "|" + startPattern;
 					}
 
 					try
