@@ -158,8 +158,15 @@ namespace Editor.NCConfiguration
 				Regex streamEndPattern = BuildRegexFromPattern(configuration.StreamEndPattern);
 
 				// run the pattern matching
+				int streamEnd = 0;
 				foreach (Match startMatch in streamStartPattern.Matches(multiStream))
 				{
+					// Skip a start that lies inside the stream just taken
+					if (startMatch.Index < streamEnd)
+					{
+						continue;
+					}
+
 					// Get the stream end
 					Match endMatch = streamEndPattern.Match(multiStream, startMatch.Index + startMatch.Length);
 
@@ -171,9 +178,10 @@ namespace Editor.NCConfiguration
 						// A stream runs from its start match through the end of the first end
 						// match after it. Example: a start at 10 with length 5 and an end at 40
 						// with length 3 give length 33, covering characters 10 to 42. A start with
-						// no later end is dropped. Starts are not skipped past the previous end,
-						// so a start inside an earlier stream yields overlapping streams.
+						// no later end is dropped. A start before the end of the previous stream
+						// is skipped above, so streams do not overlap.
 						string stream = multiStream.Substring(startMatch.Index, streamLength);
+						streamEnd = endMatch.Index + endMatch.Length;
 
 						// Add the stream to our collection
 						streams.Add(stream.Trim());
