@@ -153,7 +153,7 @@ namespace Editor.NCConfiguration
 			try
 			{
 				// The patterns are rebuilt on every call. Regex text that does not parse throws
-				// ArgumentException, which the catch below does not handle.
+				// ArgumentException, which the catch below shows.
 				Regex streamStartPattern = BuildRegexFromPattern(configuration.StreamStartPattern);
 				Regex streamEndPattern = BuildRegexFromPattern(configuration.StreamEndPattern);
 
@@ -188,7 +188,7 @@ namespace Editor.NCConfiguration
 					}
 				}
 			}
-			catch (ArgumentNullException e)
+			catch (ArgumentException e)
 			{
 				// The error is shown instead of rethrown. The caller gets the streams collected
 				// before the failure, which may be none.
