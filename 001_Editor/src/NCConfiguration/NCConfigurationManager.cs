@@ -645,9 +645,7 @@ namespace Editor.NCConfiguration
 			fadal.ToolCalloutPattern.Text = "(T([0-9]+)\\s*(M0?6)?)|(TOOL\\sCALL\\s*[0-9]+)";
 			fadal.ToolCalloutPattern.IsRegex = true;
 			fadal.CommentStart = ";";
-			// The single letter is a literal comment end. The built pattern matches ";" through
-			// "n", or else ";" to the end of the line.
-			fadal.CommentEnd = "n";
+			fadal.CommentEnd = string.Empty;
 
 			configurations.Add(fadal);
 		}
