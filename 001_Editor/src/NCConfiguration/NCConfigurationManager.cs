@@ -688,8 +688,9 @@ namespace Editor.NCConfiguration
 
 		private void AddMultiStreamConfigurations()
 		{
-			// Keeps every default from Initialize.
+			// Keeps every other default from Initialize.
 			NCConfiguration fadal = new NCConfiguration(DefaultNCConfigurationStrings.GenericMultiStream);
+			fadal.MaximumStreamCount = 2;
 
 			configurations.Add(fadal);
 		}
