@@ -190,10 +190,10 @@ namespace Editor.Services.MultiStreamDisplay
         private ViewerConfiguration CreateViewerConfigurationInternal(string initialNcConfiguration,
                                                                       IEnumerable<string> initialFileNames)
         {
-            // Only configurations that can hold more than one stream are offered, since a
-            // single-stream machine has nothing to synchronize.
+            // Only configurations that can hold more than one stream (a negative maximum means no
+            // limit) are offered, since a single-stream machine has nothing to synchronize.
             var availableConfigurations = ncconfigurationManager.Configurations
-                .Where(c => c.MaximumStreamCount > 1).ToList();
+                .Where(c => c.MaximumStreamCount > 1 || c.MaximumStreamCount < 0).ToList();
 
             if (availableConfigurations.Count < 1)
             {
