@@ -199,8 +199,9 @@ namespace Editor.Services.MultiStreamDisplay
       }
 
       /// <summary>
-      /// Multiple selection is only offered when at least two more slots are free; the validator
-      /// lets the dialog reject a selection that would exceed the maximum before it closes.
+      /// Multiple selection is only offered when at least two more slots are free or there is no
+      /// limit; the validator lets the dialog reject a selection that would exceed the maximum
+      /// before it closes.
       /// </summary>
       public void BrowseForFiles()
       {
@@ -209,7 +210,7 @@ namespace Editor.Services.MultiStreamDisplay
 
          var options = new BrowseFileOpenOptions();
             options.Filters.Add(new FileFilter(Strings.MultiStreamViewerStrings.SelectFilesNCFileFilterName, viewerConfiguration.NCConfiguration.FileExtensions));
-            options.AllowMultiple = viewerConfiguration.GetMaximumFileCount() - viewerConfiguration.Files.Count > 1;
+            options.AllowMultiple = viewerConfiguration.GetMaximumFileCount() < 0 || viewerConfiguration.GetMaximumFileCount() - viewerConfiguration.Files.Count > 1;
             options.FileValidator = files => !WarnIfNewFileSelectionsGoOverMaximum(files);
          var result    = fileSystemBrowser.BrowseFileOpen(options);
          
