@@ -142,7 +142,7 @@ namespace Editor.Services.MultiStreamDisplay
       /// <summary>
       /// Returns true when the selection should be refused. The count only adds paths not yet in
       /// the list, so reselecting existing files never triggers the warning. The message gets the
-      /// configuration name, the maximum and the overflow, for example 7 against 5 gives 2.
+      /// maximum, the configuration name and the overflow, for example 7 against 5 gives 2.
       /// </summary>
       public bool WarnIfNewFileSelectionsGoOverMaximum(IEnumerable<string> newFiles)
       {
@@ -153,7 +153,7 @@ namespace Editor.Services.MultiStreamDisplay
          if (max >= 0 && count > max)
          {
             var caption = Strings.MultiStreamViewerStrings.MultiStreamViewCaption;
-            var message = string.Format(CultureInfo.CurrentCulture, Strings.MultiStreamViewerStrings.TooManyFilesSelectedMessage, viewerConfiguration.NCConfiguration.Name, max, count - max);
+            var message = string.Format(CultureInfo.CurrentCulture, Strings.MultiStreamViewerStrings.TooManyFilesSelectedMessage, max, viewerConfiguration.NCConfiguration.Name, count - max);
             messageBox.Show(message, caption, MessageBoxButton.OK, MessageBoxImage.Error);
             return true;
          }
