@@ -140,8 +140,8 @@ namespace Editor.ViewModels.MultiStreamDisplay.ConfigureViewer
 
         private void OnOkCommand(DialogOkCommandArgs dialogOkArgs)
         {
-            // Maps the configurator's verdict onto the dialog result; InvalidContinue closes the
-            // dialog as valid but halts what follows.
+            // Maps the configurator's verdict onto the dialog result; InvalidContinue keeps the
+            // dialog open for editing, InvalidCancel closes it without accepting.
             switch (this._viewerConfigurator.ValidateConfigurationForAcceptance())
             {
                 case ValidationResult.Valid:
@@ -149,11 +149,11 @@ namespace Editor.ViewModels.MultiStreamDisplay.ConfigureViewer
                     break;
 
                 case ValidationResult.InvalidContinue:
-                    dialogOkArgs.Result = DialogOkResult.ValidAndCancel;
+                    dialogOkArgs.Result = DialogOkResult.Cancel;
                     break;
 
                 case ValidationResult.InvalidCancel:
-                    dialogOkArgs.Result = DialogOkResult.Cancel;
+                    dialogOkArgs.Result = DialogOkResult.ValidAndCancel;
                     break;
 
                 default:
