@@ -215,8 +215,8 @@ namespace Editor.Views.MultiStreamDisplay.ViewerDocument
                     .Cast<object>()
                     .Where(item => this.connectedItems.Cast<object>().Contains(item))
                     .Select(item => (UIElement)this.ItemContainerGenerator.ContainerFromItem(item))
-                    .OrderBy(container => this.ItemContainerGenerator.IndexFromContainer(container))
                     .OfType<ListBoxItem>()
+                    .OrderBy(container => this.ItemContainerGenerator.IndexFromContainer(container))
                     .ToArray();
 
                 // Set up rectangle for each of the adorned containers.
