@@ -60,7 +60,7 @@ namespace Editor.Services.NCConfigurationManagement
          if (Configurations.Where(c => !ReferenceEquals(c, ignored)).Any(c => string.Compare(c.Name.Trim(), name.Trim(), StringComparison.OrdinalIgnoreCase) == 0))
          {
             var caption = Strings.NCConfigurationManagerStrings.ConfigurationNameAlreadyTakenCaption;
-            var message = Strings.NCConfigurationManagerStrings.ConfigurationNameAlreadyTakenMessage;
+            var message = string.Format(CultureInfo.CurrentCulture, Strings.NCConfigurationManagerStrings.ConfigurationNameAlreadyTakenMessage, name);
             messageBox.Show(message, caption, MessageBoxButton.OK, MessageBoxImage.Error);
             return false;
          }
