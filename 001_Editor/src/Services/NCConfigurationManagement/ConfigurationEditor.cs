@@ -98,7 +98,7 @@ namespace Editor.Services.NCConfigurationManagement
          var oldName = configuration.Name;
          // The configuration being renamed is excluded so its current name is accepted.
          Predicate<string> validator = name => ValidateName(name, configuration);
-         var viewModel = new NamePromptViewModel(Strings.NCConfigurationManagerStrings.RenameNCConfigurationNamePromptTitle, oldName, validator);
+         var viewModel = new NamePromptViewModel(string.Format(CultureInfo.CurrentCulture, Strings.NCConfigurationManagerStrings.RenameNCConfigurationNamePromptTitle, oldName), oldName, validator);
          if (modalWindowRunner.Show<NamePromptView>(viewModel))
          {
             configuration.Name = viewModel.Name;
@@ -118,7 +118,7 @@ namespace Editor.Services.NCConfigurationManagement
          // opens with a free name.
          var defaultName = string.Format(CultureInfo.InvariantCulture, Strings.NCConfigurationManagerStrings.ConfigurationNameCopyFormat, configuration.Name).CreateUnusedVariation(configurations.Select(cfg => cfg.Name), " {0}");
 
-         var viewModel = new NamePromptViewModel(Strings.NCConfigurationManagerStrings.CopyNCConfigurationNamePromptTitle,	defaultName, validator);
+         var viewModel = new NamePromptViewModel(string.Format(CultureInfo.CurrentCulture, Strings.NCConfigurationManagerStrings.CopyNCConfigurationNamePromptTitle, configuration.Name),	defaultName, validator);
          if (modalWindowRunner.Show<NamePromptView>(viewModel))
          {
             // Built from the source configuration, then given the prompted name before it is
