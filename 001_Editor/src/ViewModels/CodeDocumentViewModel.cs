@@ -1606,10 +1606,7 @@ namespace Editor.ViewModels
         /// </remarks>
         private TextSnapshotRange? GetCurrentSnapshotRangeForCommands()
         {
-            // This uses the selection start line, while GetCurrentLineForCommands uses the
-            // selection end line, so a multi-line selection can give the two methods different
-            // lines.
-            return this.GetSnapshotRangeFromLine(this.editorHitTestResult?.Type == HitTestResultType.LineNumberMargin ? this.editorHitTestResult.GetReader().Position.Line : this.SyntaxEditor.ActiveView.Selection.StartPosition.Line);
+            return this.GetSnapshotRangeFromLine(this.editorHitTestResult?.Type == HitTestResultType.LineNumberMargin ? this.editorHitTestResult.GetReader().Position.Line : this.SyntaxEditor.ActiveView.Selection.EndSnapshotOffset.Line.Index);
         }
 
         /// <summary>Initializes editor properties from options.<para/></summary>
