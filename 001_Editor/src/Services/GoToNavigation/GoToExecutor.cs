@@ -106,9 +106,9 @@ namespace Editor.Services.GoToNavigation
                     + Convert.ToDouble(block, CultureInfo.CurrentCulture).ToString("F1", CultureInfo.InvariantCulture);
             }
             // Prefix match, ignoring case, on the line start, so the first line whose text begins
-            // with the search string wins. For example, "N12" also matches a line starting "N120".
+            // with the search string wins, unless a digit follows it: "N12" does not match "N120".
             var lineFound = gotoTarget.Document.CurrentSnapshot.Lines.Cast<ITextSnapshotLine>().FirstOrDefault(l =>
-                l.Text.StartsWith(searchBlock, StringComparison.OrdinalIgnoreCase));
+                l.Text.StartsWith(searchBlock, StringComparison.OrdinalIgnoreCase) && (l.Text.Length == searchBlock.Length || !char.IsDigit(l.Text[searchBlock.Length])));
 
             if (lineFound == null)
             {
