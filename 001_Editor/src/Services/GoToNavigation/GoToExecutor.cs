@@ -81,11 +81,11 @@ namespace Editor.Services.GoToNavigation
             var blockStep = Convert.ToInt32(10d * blockNumberingSettings.Increment);
 
             // The number must lie within the configured range and fall on the increment grid
-            // counted from the start number. A blockStep of 0, from an increment below 0.05, would
-            // make the modulo throw.
+            // counted from the start number. A blockStep of 0, from an increment below 0.05, has
+            // no grid, so only the range is checked.
             if (searchBlockNumber < minBlockNumber ||
                 searchBlockNumber > maxBlockNumber ||
-                (searchBlockNumber - minBlockNumber) % blockStep != 0)
+                (blockStep != 0 && (searchBlockNumber - minBlockNumber) % blockStep != 0))
             {
                 var blockNumberCaption = Resources.Strings.GoToExecutorStrings.GoToCaption;
                 var messageText = Resources.Strings.GoToExecutorStrings.BlockNumberIsOutsideOfRangeInNCConfiguration;
