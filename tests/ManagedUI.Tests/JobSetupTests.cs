@@ -125,6 +125,10 @@ namespace ManagedUI.Tests
 
                 tools.Clear();
                 Assert.Empty(settings.SortedTools);
+
+                // A collection set with tools already in it lists them, in the current order.
+                Push(settings, "Tools", new ToolReferenceViewModelCollection { new Tool(5), new Tool(7), new Tool(6) });
+                Assert.Equal(new[] { 7, 6, 5 }, Numbers());
             }
         }
 

@@ -18,6 +18,12 @@ namespace JobSetup.Interop.MachineGroupSetup
                 if (e.PropertyName == nameof(Tools) && Tools != null)
                 {
                     ((INotifyCollectionChanged)Tools).CollectionChanged += m_CollectionChangedHandler;
+                    sortedTools.Clear();
+                    foreach (var tool in Tools)
+                    {
+                        sortedTools.Add(tool);
+                    }
+                    SortTools();
                 }
             };
         }
