@@ -197,8 +197,8 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 			// Add KeywordBoolean pattern group			
 			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "KeywordBoolean", classificationTypeProvider.KeywordBoolean);
 			lexicalPatternGroup.TokenId = 19;
-			lexicalPatternGroup.LookBehindPattern = "\\z";
-			lexicalPatternGroup.LookAheadPattern = "\\z";
+			lexicalPatternGroup.LookBehindPattern = "{NonWord}|\\z";
+			lexicalPatternGroup.LookAheadPattern = "{NonWord}|\\z";
 			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("False"));
 			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("True"));
 			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
@@ -206,8 +206,8 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 			// Add KeywordLogic pattern group			
 			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "KeywordLogic", classificationTypeProvider.KeywordLogic);
 			lexicalPatternGroup.TokenId = 20;
-			lexicalPatternGroup.LookBehindPattern = "\\z";
-			lexicalPatternGroup.LookAheadPattern = "\\z";
+			lexicalPatternGroup.LookBehindPattern = "{NonWord}|\\z";
+			lexicalPatternGroup.LookAheadPattern = "{NonWord}|\\z";
 			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("AND"));
 			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("OR"));
 			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
@@ -215,8 +215,8 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 			// Add KeywordOperator pattern group			
 			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "KeywordOperator", classificationTypeProvider.KeywordOperator);
 			lexicalPatternGroup.TokenId = 25;
-			lexicalPatternGroup.LookBehindPattern = "\\z";
-			lexicalPatternGroup.LookAheadPattern = "\\z";
+			lexicalPatternGroup.LookBehindPattern = "{NonWord}|\\z";
+			lexicalPatternGroup.LookAheadPattern = "{NonWord}|\\z";
 			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("Sync"));
 			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("ToolTable"));
 			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
