@@ -239,13 +239,6 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern(@"{Digit}+{Alpha}+({Word})*"));
 			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
 
-			// Add Identifier pattern group
-			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Regex, "Identifier", classificationTypeProvider.Identifier);
-			lexicalPatternGroup.TokenId = 23;
-			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("{Alpha}({Word})*"));
-			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("{Digit}+{Alpha}+({Word})*"));
-			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
-
 			// Add KeywordMathOperator pattern group
 			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "KeywordMathOperator", classificationTypeProvider.Operator);
 			lexicalPatternGroup.TokenId = 24;
@@ -375,6 +368,13 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 			lexicalPatternGroup.CaseSensitivity = CaseSensitivity.Insensitive;
 			lexicalPatternGroup.LookBehindPattern = @"^|[^\.]";
 			lexicalPatternGroup.LookAheadPattern = "{NonWord}|\\z";
+			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
+
+			// Add Identifier pattern group
+			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Regex, "Identifier", classificationTypeProvider.Identifier);
+			lexicalPatternGroup.TokenId = 23;
+			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("{Alpha}({Word})*"));
+			lexicalPatternGroup.Patterns.Add(new DynamicLexicalPattern("{Digit}+{Alpha}+({Word})*"));
 			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
 
 			// Configure PrimaryString lexical state
