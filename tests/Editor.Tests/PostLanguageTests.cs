@@ -18,7 +18,7 @@ namespace Editor.Tests
     /// The MP.NET post lexer, outliner and block matcher, registered on a language as
     /// <see cref="PostSyntaxLanguage"/> registers them. PostSyntaxLanguage cannot load under Mono
     /// (its base names the WPF editor control), so its handler of the debugger's PostAnalyzed
-    /// event cannot run: the tests fill the "KeywordLine" group with the debugger's line keywords
+    /// event cannot run: the tests fill the groups with the debugger's keywords and names
     /// as that handler does. The real classification type provider makes WPF colours, so the
     /// lexer is handed plain classification types.
     /// </summary>
@@ -76,14 +76,14 @@ namespace Editor.Tests
         }
 
         /// <summary>
-        /// What the handler of PostAnalyzed does with the debugger's line keywords.
+        /// What the handler of PostAnalyzed does with the debugger's line keywords and names.
         /// </summary>
-        private static void FillLineKeywords(CodeDocument document, params string[] keywords)
+        private static void FillGroup(CodeDocument document, string tokenKey, params string[] keywords)
         {
             var lexer = (DynamicLexer)document.Language.GetService<ILexer>();
             using (lexer.CreateChangeBatch())
             {
-                var group = lexer.LexicalStates["Default"].LexicalPatternGroups.Single(g => g.TokenKey == "KeywordLine");
+                var group = lexer.LexicalStates["Default"].LexicalPatternGroups.Single(g => g.TokenKey == tokenKey);
                 group.Patterns.Clear();
                 foreach (var keyword in keywords)
                 {
@@ -114,12 +114,24 @@ namespace Editor.Tests
                 "1.5|26|RealNumber|Number", "End|17|KeywordBlockEnd|KeywordBlockEnd",
             }, Tokens(document));
 
-            FillLineKeywords(document, "if", "endif");
+            FillGroup(document, "KeywordLine", "if", "endif");
 
             var tokens = Tokens(document);
             Assert.Equal("IF|12|KeywordLine|KeywordLine", tokens[2]);
             Assert.Equal("if|12|KeywordLine|KeywordLine", tokens[11]);
             Assert.Equal("x|23|Identifier|Identifier", tokens[3]);
+        }
+
+        [Fact]
+        public void BooleansLogicAndTheDebuggersPostBlocksAreNotIdentifiersOnceAnalysed()
+        {
+            var document = CreateDocument("if True AND pbDrill\n");
+            FillGroup(document, "PostBlocksUser", "pbDrill");
+
+            var tokens = Tokens(document);
+            Assert.Equal("True|19|KeywordBoolean|KeywordBoolean", tokens[1]);
+            Assert.Equal("AND|20|KeywordLogic|KeywordLogic", tokens[2]);
+            Assert.Equal("pbDrill|70|PostBlocksUser|PostBlocksUser", tokens[3]);
         }
 
         [Fact]
@@ -139,7 +151,7 @@ namespace Editor.Tests
         public void ControlBlocksAreMatchedAcrossNestedPairs()
         {
             var document = CreateDocument("if a\n  if b\n  endif\nendif\nwhile c\nendwhile\nif d\n");
-            FillLineKeywords(document, "if", "endif", "while", "endwhile");
+            FillGroup(document, "KeywordLine", "if", "endif", "while", "endwhile");
             var matcher = document.Language.GetService<IStructureMatcher>();
 
             string[] Match(int offset)

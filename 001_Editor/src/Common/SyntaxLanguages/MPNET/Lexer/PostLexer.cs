@@ -291,7 +291,7 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
 
 			// Add PostBlocksUser pattern group			
-			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "PostBlocksUser", classificationTypeProvider.PostBlocksOverrideUser);
+			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "PostBlocksUser", classificationTypeProvider.PostBlocksUser);
 			lexicalPatternGroup.TokenId = 70;
 			lexicalPatternGroup.CaseSensitivity = CaseSensitivity.Insensitive;
 			lexicalPatternGroup.LookBehindPattern = @"^|[^\.]";
@@ -355,7 +355,7 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 			defaultLexicalState.LexicalPatternGroups.Add(lexicalPatternGroup);
 
 			// Add FormatsOverride pattern group			
-			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "FormatsOverride", classificationTypeProvider.FormatsSystem);
+			lexicalPatternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Simple, "FormatsOverride", classificationTypeProvider.FormatsOverride);
 			lexicalPatternGroup.TokenId = 84;
 			lexicalPatternGroup.CaseSensitivity = CaseSensitivity.Insensitive;
 			lexicalPatternGroup.LookBehindPattern = @"^|[^\.]";
