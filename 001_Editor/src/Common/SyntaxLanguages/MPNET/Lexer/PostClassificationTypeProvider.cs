@@ -462,7 +462,7 @@ namespace Editor.Common.SyntaxLanguages.MPNET.Lexer
 					this.regionValue = this.registryValue.GetClassificationType("Region");
 					if (this.regionValue == null)
 					{
-						this.regionValue = new ClassificationType("Region", PostClassificationTypeProviderStrings.IClassificationTypeRegionLines);
+						this.regionValue = new ClassificationType("Region", PostClassificationTypeProviderStrings.IClassificationTypeRegion);
 						this.registryValue.Register(this.regionValue, new HighlightingStyle(Color.FromArgb(255, 172, 166, 22), null, null, null, LineKind.None));
 					}
 				}
