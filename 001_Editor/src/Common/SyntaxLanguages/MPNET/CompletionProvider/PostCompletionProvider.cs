@@ -48,7 +48,7 @@ namespace Editor.Common.SyntaxLanguages.MPNET.CompletionProvider
                 if (currentToken == null) return false;
                 // Token keys that mean the caret is inside a string or comment. No completion list
                 // is offered there. The comparison ignores case.
-                string[] tokenKeyInComments = { "stringtext", "commenttext", "singlelinecommenttext", "primarystringenddelimiter", "commentenddelimiter", "stringenddelimiter", "singlelinecommentenddelimiter" };
+                string[] tokenKeyInComments = { "stringtext", "primarystringtext", "alternatestringtext", "commenttext", "singlelinecommenttext", "primarystringenddelimiter", "alternatestringenddelimiter", "commentenddelimiter", "stringenddelimiter", "singlelinecommentenddelimiter" };
                 if (currentToken.Key != null)
                 {
                     if (tokenKeyInComments.Any(tk => string.Compare(currentToken.Key, tk, StringComparison.OrdinalIgnoreCase) == 0))
