@@ -222,8 +222,7 @@ namespace Editor.Common.SyntaxLanguages.MPNET.QuickInfoProviders
 			if (view.CurrentSnapshot.GetReader(textRangeContext.Range.StartOffset).Token != null)
 			{
 				// Needs at least three characters past the word so the extended range stays inside
-				// the snapshot; near the end of the document this returns null and no help
-				// appears.
+				// the snapshot; near the end of the document the word itself is returned.
 				if (view.CurrentSnapshot.Length > textRangeContext.Range.EndOffset + 3)
 				{
 					// Look at the following 3 character to see if the token is in a macro world. (Eg. token name is [Var1]
@@ -241,6 +240,8 @@ namespace Editor.Common.SyntaxLanguages.MPNET.QuickInfoProviders
 					// including the "]".
 					return textRangeFullExtended;
 				}				
+
+				return view.CurrentSnapshot.GetSubstring(textRangeContext.Range);
 			}
 
 			return null;
