@@ -46,6 +46,8 @@ namespace Editor.Common.SyntaxLanguages.MP.CompletionProvider
                         "primarystringtext",
 						"RegionPreprocessorDirective",
 						"EndRegionPreprocessorDirective",
+						"SingleLineCommentText",
+						"PreprocessorDirectiveText",
 						"preprocessordirectiveenddelimiter"
 				}.Any(tk => string.Compare(currentToken.Key, tk, StringComparison.OrdinalIgnoreCase) == 0))
 					return false;
