@@ -448,7 +448,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.QuickCodeProvider
         {
             get
             {
-                StringBuilder template = new StringBuilder("Dim Word").AppendLine();
+                StringBuilder template = new StringBuilder("Dim WSH").AppendLine();
                 // The ProgID used here is "WScript.Shell". Its failure message is the
                 // WindowsScriptingHost resource.
                 template.Append("Set WSH = CreateObject(\"WScript.Shell\")").AppendLine();
