@@ -293,9 +293,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.CompletionProvider
 
 			session.Items.Add(NewCodeSnippetItem("FSO", "fsoSnippet", "fso \n" + VBScriptCodeSnippetStrings.FSOSnippetDescription));
 			session.Items.Add(NewCodeSnippetItem("WSH", "wshSnippet", "wsh \n" + VBScriptCodeSnippetStrings.WSHSnippetDescription));
-			// Description text comes from the If snippet resource; MSESnippetDescription pairs
-			// with the next line.
-			session.Items.Add(NewCodeSnippetItem("MSW", "mswSnippet", "word \n" + VBScriptCodeSnippetStrings.IfSnippetDescription));
+			session.Items.Add(NewCodeSnippetItem("MSW", "mswSnippet", "word \n" + VBScriptCodeSnippetStrings.MSWSnippetDescription));
 			session.Items.Add(NewCodeSnippetItem("MSE", "mseSnippet", "excel \n" + VBScriptCodeSnippetStrings.MSESnippetDescription));
 			session.Items.Add(NewCodeSnippetItem("NotePad", "notepadSnippet", "notepad \n" + VBScriptCodeSnippetStrings.NotepadSnippetDescription));
 			session.Items.Add(NewCodeSnippetItem("AutoCad", "autocadSnippet", "autocad \n" + VBScriptCodeSnippetStrings.AutoCADSnippetDescription));
