@@ -290,6 +290,13 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.CompletionProvider
 			session.Items.Add(NewCodeSnippetItem("For", "fornextSnippet", "for \n" + VBScriptCodeSnippetStrings.ForSnippetDescription));
 			session.Items.Add(NewCodeSnippetItem("Foreach", "foreachSnippet", "foreach \n" + VBScriptCodeSnippetStrings.ForEachSnippetDescription));
 
+			session.Items.Add(NewCodeSnippetItem("mcArc", "arcSnippet", "mcarc \n" + VBScriptCodeSnippetStrings.mcArcSnippetDescription));
+			session.Items.Add(NewCodeSnippetItem("mcLine", "lineSnippet", "mcline \n" + VBScriptCodeSnippetStrings.mcLineSnippetDescription));
+			session.Items.Add(NewCodeSnippetItem("mcPoint", "pointSnippet", "mcpoint \n" + VBScriptCodeSnippetStrings.mcPointSnippetDescription));
+			session.Items.Add(NewCodeSnippetItem("mcRect", "rectangleSnippet", "mcrect \n" + VBScriptCodeSnippetStrings.mcRectSnippetDescription));
+			session.Items.Add(NewCodeSnippetItem("mcLeads", "leadsSnippet", "mcleads \n" + VBScriptCodeSnippetStrings.mcLeadsSnippetDescription));
+			session.Items.Add(NewCodeSnippetItem("mcDepthCut", "depthSnippet", "mcdepthcut \n" + VBScriptCodeSnippetStrings.mcDepthCutSnippetDescription));
+			session.Items.Add(NewCodeSnippetItem("mcOverrides", "overrideSnippet", "mcoverrides \n" + VBScriptCodeSnippetStrings.mcOverridesSnippetDescription));
 
 			session.Items.Add(NewCodeSnippetItem("FSO", "fsoSnippet", "fso \n" + VBScriptCodeSnippetStrings.FSOSnippetDescription));
 			session.Items.Add(NewCodeSnippetItem("WSH", "wshSnippet", "wsh \n" + VBScriptCodeSnippetStrings.WSHSnippetDescription));
@@ -339,8 +346,7 @@ namespace Editor.Common.SyntaxLanguages.MastercamVBScript.CompletionProvider
 				case "foreachSnippet":
 					template = QuickCodeProvider.QuickCodeProvider.ForEachTemplate;
 					break;
-				// These tags are never produced by BuildCodeSnippetSession, so these cases are
-				// reached only if some other source creates items with these tags.
+				// The Mastercam object snippets, offered after Foreach by BuildCodeSnippetSession.
 				case "arcSnippet":
 					template = QuickCodeProvider.QuickCodeProvider.MastercamArcTemplate;
 					break;
