@@ -56,8 +56,8 @@ namespace Editor.Common.SyntaxLanguages.NC.Taggers
                     foreach (Match match in matches)
                     {
                         // Only the first comment match per range is considered; a marker counts
-                        // when it does not fall strictly inside that comment.
-                        if (!commentMatch.Success || (commentMatch.Index >= match.Index || commentMatch.Index + commentMatch.Length <= match.Index + match.Length))
+                        // when that comment does not cover it.
+                        if (!commentMatch.Success || (commentMatch.Index > match.Index || commentMatch.Index + commentMatch.Length < match.Index + match.Length))
                         {
                             yield return new TagSnapshotRange<SyncPointTag>(TextSnapshotRange.FromSpan(range.Snapshot, range.StartOffset + trimmedLength + match.Index, match.Length), new SyncPointTag());
                         }
@@ -68,7 +68,7 @@ namespace Editor.Common.SyntaxLanguages.NC.Taggers
                     var index = text.IndexOf(pattern, System.StringComparison.Ordinal);
                     while (index > -1)
                     {
-                        if (!commentMatch.Success || (commentMatch.Index >= index || commentMatch.Index + commentMatch.Length <= index + pattern.Length))
+                        if (!commentMatch.Success || (commentMatch.Index > index || commentMatch.Index + commentMatch.Length < index + pattern.Length))
                         {
                             yield return new TagSnapshotRange<SyncPointTag>(TextSnapshotRange.FromSpan(range.Snapshot, range.StartOffset + trimmedLength + index, pattern.Length), new SyncPointTag());
                         }
