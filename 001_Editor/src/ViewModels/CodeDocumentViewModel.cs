@@ -299,7 +299,7 @@ namespace Editor.ViewModels
             }
         }
 
-        /// <summary>Inserts code at the start of the current line.<para/></summary>
+        /// <summary>Inserts code at the caret.<para/></summary>
         public void CodeProvider(SyntaxEditor editor, string code)
         {
             if (editor == null)
@@ -308,9 +308,7 @@ namespace Editor.ViewModels
             }
 
             editor.Focus();
-            // The code goes at the start of the caret's line, not at the caret; a caret at column
-            // 12 of line 5 still inserts at column 0 of line 5.
-            int caretOffset = editor.ActiveView.CurrentSnapshotLine.TextRange.StartOffset;
+            int caretOffset = editor.ActiveView.Selection.CaretOffset;
 
             // Insert the content
             var textUpdateOptions = new TextChangeOptions { CheckReadOnly = true, RetainSelection = true };
