@@ -6,6 +6,8 @@ using System.Windows.Input;
 using ManagedUI.Interop;
 using NativeInterop;
 using Xunit;
+using ZalvoBex.Interop.Chaining;
+using ZalvoBex.Interop.Color;
 using ZalvoBex.Interop.Planes;
 using ZalvoBex.Interop.Toolpath;
 
@@ -107,9 +109,9 @@ namespace ManagedUI.Tests
 
         private static IntPtr WrappedCollection(IDisposable collection)
         {
-            var wrapping = typeof(PlaneReferenceCollectionBase).GetField("m_spWrapping", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(collection);
-            var buffer = (std.NativeBuffer64*)Pointer.Unbox(wrapping.GetType().GetMethod("GetTarget").Invoke(wrapping, null));
-            return *(IntPtr*)buffer;
+            var wrapping = collection.GetType().BaseType.GetField("m_spWrapping", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(collection);
+            var target = wrapping.GetType().GetMethod("GetTarget") ?? wrapping.GetType().GetMethod("Get");
+            return *(IntPtr*)Pointer.Unbox(target.Invoke(wrapping, null));
         }
 
         [Fact]
@@ -132,6 +134,14 @@ namespace ManagedUI.Tests
 
             CheckLifetime<IPlaneReferenceCollection>(
                 model => new PlaneReferenceViewModelCollection((IPlaneReferenceCollection*)model),
+                WrappedCollection);
+
+            CheckLifetime<IChainReferenceCollection>(
+                model => new ChainReferenceViewModelCollection((IChainReferenceCollection*)model),
+                WrappedCollection);
+
+            CheckLifetime<IColorReferenceCollection>(
+                model => new ColorReferenceViewModelCollection((IColorReferenceCollection*)model),
                 WrappedCollection);
         }
     }

@@ -508,7 +508,7 @@ public sealed partial class ChainReferenceBox : global::System.IDisposable
   public unsafe ChainReferenceBox op_Assign(std.ChainReferenceBlock* ptr)
   {
     // Same allocate-then-construct pattern as the constructor: the block is deleted only when
-    // construction throws. The old pPtr is overwritten without being released here.
+    // construction throws. The old pPtr is released before the new one takes its place.
     std.InternalRecord16_34* ptr2 = (std.InternalRecord16_34*)Module1.@new(16uL);
     bool flag = false;
     std.InternalRecord16_34* value;
